@@ -1,0 +1,103 @@
+namespace WelneRa;
+
+/// <summary>
+/// Temporary payable row. Amounts, taxes, withholdings and the pending balance are separate
+/// nullable decimals, and nothing here computes one from another.
+/// </summary>
+public class Ttemporal_Cxp
+{
+    public int Unico { get; set; }
+    public string? Identificadortemp { get; set; }
+    /// <summary>
+    /// Declared as long here but as int in Ttemporal_Cxp_Pagos_Detalles. Copying into that class
+    /// needs an explicit cast, which can overflow.
+    /// </summary>
+    public long? Cxp_Id { get; set; }
+    public string? Modulo { get; set; }
+    public int? Codigo_Transaccion { get; set; }
+    public int? Codigo_Sub_Transaccion { get; set; }
+    public int? Numero { get; set; }
+    /// <summary>
+    /// Declared as a string, while Numero beside it is an int.
+    /// </summary>
+    public string? Proximo { get; set; }
+    public int? Empresa_Id { get; set; }
+    public int? Oficina_Id { get; set; }
+    public DateTime? Fecha { get; set; }
+    public int? Suplidor_Id { get; set; }
+    /// <summary>
+    /// The same identifier is stored again as Cedularnc in the DGII 606 and payment breakdown rows.
+    /// </summary>
+    public string? Cedularnc { get; set; }
+    public string? Nombre { get; set; }
+    public string? Direccion { get; set; }
+    public string? Telefono { get; set; }
+    public int? Tipo_Ncf { get; set; }
+    public string? Factura_Numero { get; set; }
+    public DateTime? Factura_Fecha { get; set; }
+    public int? Factura_Dias_Credito { get; set; }
+    public DateTime? Factura_Fecha_Vence { get; set; }
+    public string? Ncf { get; set; }
+    public int? Tipo_Gastos_Dgii { get; set; }
+    public int? Orden_Id { get; set; }
+    public string? Concepto { get; set; }
+    public decimal? Sub_Total { get; set; }
+    public decimal? Descuento { get; set; }
+    public decimal? Neto { get; set; }
+    public decimal? Itbis { get; set; }
+    public int? Otros_Tipo { get; set; }
+    public decimal? Otros { get; set; }
+    public decimal? Total { get; set; }
+    public decimal? Retencion_Itbis { get; set; }
+    public decimal? Retencion_Neto { get; set; }
+    public decimal? Monto_Apagar { get; set; }
+    public int? Entidad_Reembolsar_Id { get; set; }
+    public decimal? Total_Debitado { get; set; }
+    public decimal? Total_Acreditado { get; set; }
+    public decimal? Monto_Pendiente { get; set; }
+    public DateTime? Fecha_Ultimo_Abono { get; set; }
+    public string? Forma_Ultimo_Pago { get; set; }
+    public string? Referencia_Ultimo_Pago { get; set; }
+    public string? Estatus_Id { get; set; }
+    public string? Estatus { get; set; }
+    public string? Adicionado_Por { get; set; }
+    public DateTime? Fecha_Adicionado { get; set; }
+    public string? Modificado_Por { get; set; }
+    public DateTime? Fecha_Modificado { get; set; }
+    public int? Gastos_Fijo_Id { get; set; }
+    public long? Asiento_Id { get; set; }
+    public long? Cxp_Origenid { get; set; }
+    /// <summary>
+    /// Held as free text, and Tasa_Cambio is a separate nullable decimal. A null rate has to be
+    /// handled by whoever converts amounts.
+    /// </summary>
+    public string? Moneda { get; set; }
+    public decimal? Tasa_Cambio { get; set; }
+    public DateTime? Fecha_Requerida { get; set; }
+    public int? Empleado_Id { get; set; }
+    public int? Departamento_Id { get; set; }
+    public decimal? Cantidad_Pendiente { get; set; }
+    public string? Aprobado_Por { get; set; }
+    public DateTime? Fecha_Aprobado { get; set; }
+    public DateTime? Fecha_Rechazado { get; set; }
+    public long? Uregistro_Id { get; set; }
+    public decimal? Enservicios { get; set; }
+    public decimal? Enbienes { get; set; }
+    public decimal? Itbis_Proporcionalidad { get; set; }
+    public decimal? Itbis_Costo { get; set; }
+    public decimal? Itbis_Por_Adelantar { get; set; }
+    /// <summary>
+    /// The spelling Isr_Percivido and Itbis_Percivido is repeated in Ttemporal_Dgii_606. Code that
+    /// maps fields by name relies on both classes using the same spelling.
+    /// </summary>
+    public decimal? Itbis_Percivido { get; set; }
+    public int? Tipo_Retencion_Isr { get; set; }
+    public decimal? Isr_Percivido { get; set; }
+    public decimal? Impuesto_Selectivo_Consumo { get; set; }
+    public decimal? Otros_Impuestos { get; set; }
+    public decimal? Propina_Legal { get; set; }
+    public int? Forma_Pago_Dgii { get; set; }
+    public decimal? Montoncf { get; set; }
+    public string? Telefono1 { get; set; }
+    public string? Telefono2 { get; set; }
+}
