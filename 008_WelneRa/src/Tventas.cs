@@ -51,6 +51,7 @@ namespace WelneRa
 
         public decimal? Sub_Total { get; set; }
         public decimal? Descuento { get; set; }
+        public decimal? Descuento_General { get; set; }
         public decimal? Neto { get; set; }
         public decimal? Itbis { get; set; }
         public decimal? Monto { get; set; }

@@ -79,5 +79,11 @@ namespace WelneRa
 
         // E-CF DGII
         public int? Codigo_dgii { get; set; }
+
+        // Descuentos (columnas que llena el motor de descuentos y lee Maps)
+        public decimal? Precio_Original_Sin_Itbis { get; set; }
+        public string? Tipo_Descuento { get; set; }
+        public decimal? Porc_Descuento { get; set; }
+        public decimal? Descuento_General_Prorrateado { get; set; }
     }
 }

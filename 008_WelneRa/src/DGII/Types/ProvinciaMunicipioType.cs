@@ -1,0 +1,78 @@
+using System.Xml.Serialization;
+
+namespace WelneRa.DGII.Types
+{
+    /// <summary>
+    /// Códigos de provincia y municipio de la DGII (seis dígitos: provincia, municipio, distrito
+    /// municipal). Maps.NormalizarCodigoProvinciaMunicipioDgii acepta solo los códigos de este
+    /// catálogo: las 32 provincias y el municipio cabecera de cada una.
+    /// </summary>
+    [XmlType("ProvinciaMunicipioType")]
+    public enum ProvinciaMunicipioType
+    {
+        [XmlEnum("010000")] DistritoNacional,
+        [XmlEnum("010100")] SantoDomingoDeGuzman,
+        [XmlEnum("020000")] Azua,
+        [XmlEnum("020100")] AzuaDeCompostela,
+        [XmlEnum("030000")] Bahoruco,
+        [XmlEnum("030100")] Neiba,
+        [XmlEnum("040000")] Barahona,
+        [XmlEnum("040100")] SantaCruzDeBarahona,
+        [XmlEnum("050000")] Dajabon,
+        [XmlEnum("050100")] DajabonMunicipio,
+        [XmlEnum("060000")] Duarte,
+        [XmlEnum("060100")] SanFranciscoDeMacoris,
+        [XmlEnum("070000")] EliasPina,
+        [XmlEnum("070100")] Comendador,
+        [XmlEnum("080000")] ElSeibo,
+        [XmlEnum("080100")] ElSeiboMunicipio,
+        [XmlEnum("090000")] Espaillat,
+        [XmlEnum("090100")] Moca,
+        [XmlEnum("100000")] Independencia,
+        [XmlEnum("100100")] Jimani,
+        [XmlEnum("110000")] LaAltagracia,
+        [XmlEnum("110100")] Higuey,
+        [XmlEnum("120000")] LaRomana,
+        [XmlEnum("120100")] LaRomanaMunicipio,
+        [XmlEnum("130000")] LaVega,
+        [XmlEnum("130100")] ConcepcionDeLaVega,
+        [XmlEnum("140000")] MariaTrinidadSanchez,
+        [XmlEnum("140100")] Nagua,
+        [XmlEnum("150000")] MonteCristi,
+        [XmlEnum("150100")] SanFernandoDeMonteCristi,
+        [XmlEnum("160000")] Pedernales,
+        [XmlEnum("160100")] PedernalesMunicipio,
+        [XmlEnum("170000")] Peravia,
+        [XmlEnum("170100")] Bani,
+        [XmlEnum("180000")] PuertoPlata,
+        [XmlEnum("180100")] SanFelipeDePuertoPlata,
+        [XmlEnum("190000")] HermanasMirabal,
+        [XmlEnum("190100")] Salcedo,
+        [XmlEnum("200000")] Samana,
+        [XmlEnum("200100")] SantaBarbaraDeSamana,
+        [XmlEnum("210000")] SanCristobal,
+        [XmlEnum("210100")] SanCristobalMunicipio,
+        [XmlEnum("220000")] SanJuan,
+        [XmlEnum("220100")] SanJuanDeLaMaguana,
+        [XmlEnum("230000")] SanPedroDeMacoris,
+        [XmlEnum("230100")] SanPedroDeMacorisMunicipio,
+        [XmlEnum("240000")] SanchezRamirez,
+        [XmlEnum("240100")] Cotui,
+        [XmlEnum("250000")] Santiago,
+        [XmlEnum("250100")] SantiagoDeLosCaballeros,
+        [XmlEnum("260000")] SantiagoRodriguez,
+        [XmlEnum("260100")] SanIgnacioDeSabaneta,
+        [XmlEnum("270000")] Valverde,
+        [XmlEnum("270100")] Mao,
+        [XmlEnum("280000")] MonsenorNouel,
+        [XmlEnum("280100")] Bonao,
+        [XmlEnum("290000")] MontePlata,
+        [XmlEnum("290100")] MontePlataMunicipio,
+        [XmlEnum("300000")] HatoMayor,
+        [XmlEnum("300100")] HatoMayorDelRey,
+        [XmlEnum("310000")] SanJoseDeOcoa,
+        [XmlEnum("310100")] SanJoseDeOcoaMunicipio,
+        [XmlEnum("320000")] SantoDomingo,
+        [XmlEnum("320100")] SantoDomingoEste,
+    }
+}
