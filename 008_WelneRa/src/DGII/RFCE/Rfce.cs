@@ -61,7 +61,7 @@ namespace WelneRa.DGII.RFCE
                         ImpuestosAdicionales = ecf.Encabezado.Totales.ImpuestosAdicionales,
                         MontoTotal = ecf.Encabezado.Totales.MontoTotal,
                         MontoNoFacturable = ecf.Encabezado.Totales.MontoNoFacturable,
-                        MontoPeriodo = ecf.Encabezado.Totales.MontoNoFacturable
+                        MontoPeriodo = ecf.Encabezado.Totales.MontoPeriodo
                     },
                     CodigoSeguridadeCF = ecf.Encabezado.CodigoSeguridadeCF,
                     Version = ecf.Encabezado.Version
