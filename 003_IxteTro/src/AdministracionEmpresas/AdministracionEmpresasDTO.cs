@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 
 namespace IxteTro.AdministracionEmpresas;
@@ -6,7 +7,7 @@ namespace IxteTro.AdministracionEmpresas;
 /// <summary>
 /// Contiene los indicadores operativos y financieros consolidados del módulo de cobros.
 /// </summary>
-public class EmpresaDashboardMetricasDTO
+public class EmpresaDashboardMetricasDTO : VelreFenDAL.Models.EmpresaDashboardMetricasDTO
 {
     /// <summary>
     /// Obtiene o establece el número de empresas con estado activo.
@@ -47,6 +48,12 @@ public class EmpresaDashboardMetricasDTO
     /// Obtiene o establece la cantidad de pagos o abonos asentados en el mes corriente.
     /// </summary>
     public int PagosRegistradosMes { get; set; }
+
+    /// <summary>Indicadores por código de moneda (sin distinguir mayúsculas).</summary>
+    public Dictionary<string, EmpresaDashboardMonedaDTO> PorMoneda { get; set; } = new(StringComparer.OrdinalIgnoreCase);
+
+    /// <summary>Las mismas filas de PorMoneda, en orden de aparición.</summary>
+    public List<EmpresaDashboardMonedaDTO> DesglosePorMoneda { get; set; } = new();
 }
 
 /// <summary>
@@ -86,6 +93,9 @@ public class EmpresaAdministrableDTO
     public decimal SaldoPendiente { get; set; }
     public string UsuarioNotificar { get; set; } = "-";
     public string EstadoNotificaciones { get; set; } = "Normal";
+    public int MonedaId { get; set; }
+    public string Moneda { get; set; } = string.Empty;
+    public string SimboloMoneda { get; set; } = string.Empty;
 }
 
 /// <summary>
@@ -98,6 +108,21 @@ public class EmpresaDetalle360DTO
     public string RNC { get; set; } = string.Empty;
     public string DireccionWeb { get; set; } = string.Empty;
     public bool EsActivo { get; set; }
+    /// <summary>false cuando la empresa no está en TEMPRESAS.</summary>
+    public bool Existe { get; set; }
+    public string Siglas { get; set; } = string.Empty;
+    public string Slogan { get; set; } = string.Empty;
+    public string MensajeFactura { get; set; } = string.Empty;
+    public DateTime? FechaAdicionado { get; set; }
+    public DateTime? FechaModificado { get; set; }
+    public int MonedaId { get; set; }
+    public string Moneda { get; set; } = string.Empty;
+    public string SimboloMoneda { get; set; } = string.Empty;
+    public string PlanServicio { get; set; } = string.Empty;
+    public DateTime? ProximaFechaFacturacion { get; set; }
+    public DateTime? FechaUltimoPago { get; set; }
+    public string UltimoPago { get; set; } = "-";
+    public decimal UltimoPagoMonto { get; set; }
 
     /// <summary>Configuración de facturación.</summary>
     public ConfiguracionFacturacionDTO Configuracion { get; set; } = null!;
@@ -138,6 +163,13 @@ public class UsuarioSistemaDTO
     public string NombreUsuario { get; set; } = string.Empty;
     public string NombreCompleto { get; set; } = string.Empty;
     public bool EsActivo { get; set; }
+    public int Unico { get; set; }
+    public string Nombres { get; set; } = string.Empty;
+    public string Apellidos { get; set; } = string.Empty;
+    public int OficinaId { get; set; }
+    public bool EsBloqueado { get; set; }
+    public bool EsSuperAdmin { get; set; }
+    public DateTime? UltimoLogin { get; set; }
 }
 
 /// <summary>
@@ -152,6 +184,8 @@ public class ResultadoCicloDiarioDTO
     public DateTime FechaEjecucion { get; set; } = DateTime.Now;
     public int FacturasVencidasActualizadas { get; set; }
     public int RecordatoriosDespachados { get; set; }
+    public int EmisionesInciertasReintentadas { get; set; }
+    public int EmisionesInciertasResueltas { get; set; }
     /// <summary>
     /// Starts as an empty summary rather than null, so readers of a failed or partial run can
     /// inspect it without a null check.

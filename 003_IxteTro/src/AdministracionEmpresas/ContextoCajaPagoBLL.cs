@@ -2,7 +2,6 @@
 using Microsoft.Data.SqlClient;
 using VelreFenDAL;
 using System;
-using UtilityTools.TiposPersonalizados;
 #endregion
 
 namespace IxteTro.AdministracionEmpresas

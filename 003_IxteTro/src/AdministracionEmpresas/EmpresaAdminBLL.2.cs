@@ -28,7 +28,7 @@ namespace IxteTro.AdministracionEmpresas
             // Permission is checked before any query runs. Failures surface as
             // UnauthorizedAccessException or InvalidOperationException, which the catch below
             // rethrows rather than logging.
-            ValidarAutorizacionYAlcance(db, ctx, new[] { "ADMIN_EMPRESAS_CONSULTAR" }, null, requierePasswordSiTiene: false);
+            ValidarAutorizacionYAlcance(db, ctx, new[] { "ADMIN_EMPRESAS_CONSULTAR" }, null, false);
 
             try
             {
@@ -357,7 +357,7 @@ namespace IxteTro.AdministracionEmpresas
             List<EmpresaAdministrableDTO> lista = new List<EmpresaAdministrableDTO>();
             // A null db yields an empty list without the permission check.
             if (db == null) return lista;
-            ValidarAutorizacionYAlcance(db, ctx, new[] { "ADMIN_EMPRESAS_CONSULTAR" }, null, requierePasswordSiTiene: false);
+            ValidarAutorizacionYAlcance(db, ctx, new[] { "ADMIN_EMPRESAS_CONSULTAR" }, null, false);
             // The unvalidated listing runs only after the permission check above, so callers
             // reaching it by another path must validate first.
             return ObtenerListadoEmpresasSinValidar(db, filtro, clock);

@@ -5,15 +5,7 @@ using System.Linq;
 using VelreFenDAL.Interfaces;
 using VelreFenDAL.Logging;
 using VelreFenDAL;
-using IxteTro.Configuracion;
 using IxteTro.Seguridad;
-using IxteTro.TesoreriaRecaudos;
-using IxteTro.SistemaMotorReportes.Servicios;
-using IxteTro.GeneracionArchivos.Contrato;
-using IxteTro.Sistema.Correlacion;
-using UtilityTools;
-using VelreFenERP.ArchivosDTO.Controles;
-using VelreFenERP.ArchivosDTO.Pagos;
 namespace IxteTro.AdministracionEmpresas
 {
     public partial class EmpresaAdminBLL
@@ -37,7 +29,7 @@ namespace IxteTro.AdministracionEmpresas
                 ctx,
                 new[] { "ADMIN_EMPRESAS_CONFIGURAR_FACTURACION" },
                 config.EmpresaId,
-                validarBloqueoPlatforma: false);
+                false);
 
             // Blank callers are recorded as SYS in both the row and the audit.
             string usr = string.IsNullOrWhiteSpace(usuario) ? "SYS" : usuario.Trim();
@@ -113,8 +105,8 @@ namespace IxteTro.AdministracionEmpresas
                 // Both MonedaId and the code are overwritten from the resolved currency, so the
                 // stored id and the audited code come from the same lookup.
                 var resolvedMoneda = ResolverMoneda(db, empresaAdminId, config.MonedaId, config.Moneda);
-                config.MonedaId = resolvedMoneda.MonedaId;
-                config.Moneda = resolvedMoneda.Codigo;
+                config.MonedaId = resolvedMoneda.monedaId;
+                config.Moneda = resolvedMoneda.monedaIso;
 
                 // Guard P1: producto/servicio del catálogo
                 // (TCLASIFICADOR_PRODUCTOS).

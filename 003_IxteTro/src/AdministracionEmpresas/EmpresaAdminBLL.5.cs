@@ -5,7 +5,6 @@ using System.Data;
 using VelreFenDAL;
 using VelreFenDAL.Interfaces;
 using VelreFenDAL.Logging;
-using UtilityTools;
 
 namespace IxteTro.AdministracionEmpresas
 {
@@ -29,7 +28,7 @@ namespace IxteTro.AdministracionEmpresas
                     ctx,
                     empresaId,
                     operacion: "CONSULTA_DETALLE_360_NOTIFICACIONES",
-                    tablaAfectada: "TEMPRESAS_NOTIFICACIONES_PROGRAMADAS");
+                    tabla: "TEMPRESAS_NOTIFICACIONES_PROGRAMADAS");
                 return tabla;
             }
             catch (UnauthorizedAccessException)
@@ -72,7 +71,7 @@ namespace IxteTro.AdministracionEmpresas
                     ctx,
                     empresaId,
                     operacion: "CONSULTA_DETALLE_360_CONFIGURACION",
-                    tablaAfectada: "TEMPRESAS_CONFIGURACION_FACTURACION");
+                    tabla: "TEMPRESAS_CONFIGURACION_FACTURACION");
                 return config;
             }
             catch (UnauthorizedAccessException)
@@ -134,12 +133,12 @@ namespace IxteTro.AdministracionEmpresas
 
             try
             {
-                bool tieneAccesoResumen = TienePermisoEnContexto(db, ctx, "ADMIN_EMPRESAS_CONSULTAR", permitirSuperAdmin: true);
-                bool tieneAccesoAuditoria = TienePermisoEnContexto(db, ctx, "ADMIN_EMPRESAS_AUDITORIA", permitirSuperAdmin: true);
+                bool tieneAccesoResumen = TienePermisoEnContexto(db, ctx, "ADMIN_EMPRESAS_CONSULTAR");
+                bool tieneAccesoAuditoria = TienePermisoEnContexto(db, ctx, "ADMIN_EMPRESAS_AUDITORIA");
 
                 // This replaces the placeholder dto. If the summary throws first, the caller gets
                 // the placeholder with only EmpresaId and empty tables.
-                dto = ObtenerResumenBasicoInterno(db, empresaId, tieneAccesoResumen, clonarTablasAuxiliares: false, clock: clock);
+                dto = ObtenerResumenBasicoInterno(db, empresaId, tieneAccesoResumen, cargarAgregadosFinancieros: false, clock: clock);
                 // The collections are reset to fresh empty tables, so sections without permission
                 // come back empty rather than null.
                 dto.Facturas = new DataTable();
@@ -157,7 +156,7 @@ namespace IxteTro.AdministracionEmpresas
                         ctx,
                         empresaId,
                         operacion: "CONSULTA_DETALLE_360",
-                        tablaAfectada: "TEMPRESAS");
+                        tabla: "TEMPRESAS");
                     return dto;
                 }
 
@@ -275,7 +274,7 @@ namespace IxteTro.AdministracionEmpresas
                 {
                     // The overview takes a fixed 100 audit rows and, unlike
                     // ObtenerAuditoriaEmpresa, does not ask for a cloned result.
-                    dto.Auditoria = ObtenerAuditoriaEmpresaInterno(db, ctx, empresaId, 100, clonarResultado: false);
+                    dto.Auditoria = ObtenerAuditoriaEmpresaInterno(db, ctx, empresaId, 100, auditarTransversal: false);
                 }
 
                 // Reached only on success. Any failure above skips this audit record.
@@ -284,7 +283,7 @@ namespace IxteTro.AdministracionEmpresas
                     ctx,
                     empresaId,
                     operacion: "CONSULTA_DETALLE_360",
-                    tablaAfectada: "TEMPRESAS");
+                    tabla: "TEMPRESAS");
             }
             catch (UnauthorizedAccessException)
             {
@@ -315,7 +314,7 @@ namespace IxteTro.AdministracionEmpresas
             try
             {
                 // The standalone query asks for a cloned result, while the overview does not.
-                return ObtenerAuditoriaEmpresaInterno(db, ctx, empresaId, top, clonarResultado: true);
+                return ObtenerAuditoriaEmpresaInterno(db, ctx, empresaId, top, auditarTransversal: true);
             }
             catch (UnauthorizedAccessException)
             {
@@ -436,7 +435,7 @@ namespace IxteTro.AdministracionEmpresas
                     ctx,
                     empresaId,
                     operacion: "CONSULTA_USUARIOS",
-                    tablaAfectada: "TACCESOS_USUARIOS");
+                    tabla: "TACCESOS_USUARIOS");
             }
             catch (UnauthorizedAccessException)
             {
@@ -532,19 +531,19 @@ namespace IxteTro.AdministracionEmpresas
             if (empresaUsuario != empresaId)
             {
                 AuditarOperacion(
-                    db: db,
-                    actorId: actorId,
-                    empresaId: empresaId,
-                    accion: "ACCESO_CRUZADO_DENEGADO",
-                    tablaAfectada: "TACCESOS_USUARIOS",
-                    entityId: usuarioNormalizado,
-                    detalle: "Intento de cambiar estado de usuario perteneciente a otra empresa",
-                    descripcion: $"Usuario={usuarioNormalizado}, EmpresaUsuario={empresaUsuario}, EmpresaObjetivo={empresaId}",
-                    valorAnterior: null,
-                    valorNuevo: null,
-                    resultado: "DENEGADO",
-                    correlacionId: contexto?.CorrelacionId,
-                    estacionPC: contexto?.EstacionPC);
+                    db,
+                    actorId,
+                    empresaId,
+                    "ACCESO_CRUZADO_DENEGADO",
+                    "TACCESOS_USUARIOS",
+                    usuarioNormalizado,
+                    "Intento de cambiar estado de usuario perteneciente a otra empresa",
+                    $"Usuario={usuarioNormalizado}, EmpresaUsuario={empresaUsuario}, EmpresaObjetivo={empresaId}",
+                    null,
+                    null,
+                    "DENEGADO",
+                    contexto?.CorrelacionId,
+                    contexto?.EstacionPC);
                 throw new UnauthorizedAccessException($"Acceso cruzado denegado: el usuario '{usuarioNormalizado}' no pertenece a la empresa {empresaId}.");
             }
 
@@ -553,19 +552,19 @@ namespace IxteTro.AdministracionEmpresas
             if (!esActivo && string.Equals(usuarioNormalizado, actorId, StringComparison.OrdinalIgnoreCase))
             {
                 AuditarOperacion(
-                    db: db,
-                    actorId: actorId,
-                    empresaId: empresaId,
-                    accion: "BLOQUEO_PROPIO_DENEGADO",
-                    tablaAfectada: "TACCESOS_USUARIOS",
-                    entityId: usuarioNormalizado,
-                    detalle: "Intento de auto-desactivación de usuario bloqueado",
-                    descripcion: $"Actor={actorId}",
-                    valorAnterior: null,
-                    valorNuevo: null,
-                    resultado: "DENEGADO",
-                    correlacionId: contexto?.CorrelacionId,
-                    estacionPC: contexto?.EstacionPC);
+                    db,
+                    actorId,
+                    empresaId,
+                    "BLOQUEO_PROPIO_DENEGADO",
+                    "TACCESOS_USUARIOS",
+                    usuarioNormalizado,
+                    "Intento de auto-desactivación de usuario bloqueado",
+                    $"Actor={actorId}",
+                    null,
+                    null,
+                    "DENEGADO",
+                    contexto?.CorrelacionId,
+                    contexto?.EstacionPC);
                 throw new InvalidOperationException("No es posible desactivar su propio usuario en sesión.");
             }
 
@@ -575,19 +574,19 @@ namespace IxteTro.AdministracionEmpresas
             if (esObjetivoAdmin && !ejecutorEsSuperAdmin)
             {
                 AuditarOperacion(
-                    db: db,
-                    actorId: actorId,
-                    empresaId: empresaId,
-                    accion: "ESCALAMIENTO_BLOQUEADO",
-                    tablaAfectada: "TACCESOS_USUARIOS",
-                    entityId: usuarioNormalizado,
-                    detalle: "Intento no autorizado de modificar estado de cuenta SuperAdmin",
-                    descripcion: $"Actor={actorId}, Objetivo={usuarioNormalizado}",
-                    valorAnterior: null,
-                    valorNuevo: null,
-                    resultado: "DENEGADO",
-                    correlacionId: contexto?.CorrelacionId,
-                    estacionPC: contexto?.EstacionPC);
+                    db,
+                    actorId,
+                    empresaId,
+                    "ESCALAMIENTO_BLOQUEADO",
+                    "TACCESOS_USUARIOS",
+                    usuarioNormalizado,
+                    "Intento no autorizado de modificar estado de cuenta SuperAdmin",
+                    $"Actor={actorId}, Objetivo={usuarioNormalizado}",
+                    null,
+                    null,
+                    "DENEGADO",
+                    contexto?.CorrelacionId,
+                    contexto?.EstacionPC);
                 throw new UnauthorizedAccessException("Solo un Super Administrador puede modificar el estado de una cuenta SuperAdmin.");
             }
 
@@ -601,19 +600,19 @@ namespace IxteTro.AdministracionEmpresas
                 if (IxteTro.Seguridad.SeguridadBLL.EsUsuarioAdmin(usuarioNormalizado) || string.Equals(usuarioNormalizado, "ADMIN", StringComparison.OrdinalIgnoreCase))
                 {
                     AuditarOperacion(
-                        db: db,
-                        actorId: actorId,
-                        empresaId: empresaId,
-                        accion: "DESACTIVACION_ADMIN_DENEGADA",
-                        tablaAfectada: "TACCESOS_USUARIOS",
-                        entityId: usuarioNormalizado,
-                        detalle: "Intento de desactivar cuenta administradora principal del sistema",
-                        descripcion: $"Actor={actorId}, Objetivo={usuarioNormalizado}",
-                        valorAnterior: null,
-                        valorNuevo: null,
-                        resultado: "DENEGADO",
-                        correlacionId: contexto?.CorrelacionId,
-                        estacionPC: contexto?.EstacionPC);
+                        db,
+                        actorId,
+                        empresaId,
+                        "DESACTIVACION_ADMIN_DENEGADA",
+                        "TACCESOS_USUARIOS",
+                        usuarioNormalizado,
+                        "Intento de desactivar cuenta administradora principal del sistema",
+                        $"Actor={actorId}, Objetivo={usuarioNormalizado}",
+                        null,
+                        null,
+                        "DENEGADO",
+                        contexto?.CorrelacionId,
+                        contexto?.EstacionPC);
                     throw new InvalidOperationException("No es posible desactivar la cuenta del Administrador principal del sistema (JCH_0042).");
                 }
             }
@@ -647,19 +646,19 @@ namespace IxteTro.AdministracionEmpresas
                 string auditoriaNuevo = System.Text.Json.JsonSerializer.Serialize(new { EsActivo = esActivo });
 
                 AuditarOperacion(
-                    db: db,
-                    actorId: actorId,
-                    empresaId: empresaId,
-                    accion: esActivo ? "ACTIVAR_USUARIO" : "DESACTIVAR_USUARIO",
-                    tablaAfectada: "TACCESOS_USUARIOS",
-                    entityId: usuarioNormalizado,
-                    detalle: esActivo ? "Activación de usuario" : "Desactivación de usuario",
-                    descripcion: $"Usuario={usuarioNormalizado}, EsActivo: {estadoActual} -> {esActivo}",
-                    valorAnterior: auditoriaAnterior,
-                    valorNuevo: auditoriaNuevo,
-                    resultado: "EXITO",
-                    correlacionId: contexto?.CorrelacionId,
-                    estacionPC: contexto?.EstacionPC);
+                    db,
+                    actorId,
+                    empresaId,
+                    esActivo ? "ACTIVAR_USUARIO" : "DESACTIVAR_USUARIO",
+                    "TACCESOS_USUARIOS",
+                    usuarioNormalizado,
+                    esActivo ? "Activación de usuario" : "Desactivación de usuario",
+                    $"Usuario={usuarioNormalizado}, EsActivo: {estadoActual} -> {esActivo}",
+                    auditoriaAnterior,
+                    auditoriaNuevo,
+                    "EXITO",
+                    contexto?.CorrelacionId,
+                    contexto?.EstacionPC);
                 return true;
             }
 
@@ -731,19 +730,19 @@ namespace IxteTro.AdministracionEmpresas
             if (empresaUsuario != empresaId)
             {
                 AuditarOperacion(
-                    db: db,
-                    actorId: actorId,
-                    empresaId: empresaId,
-                    accion: "ACCESO_CRUZADO_DENEGADO",
-                    tablaAfectada: "TACCESOS_USUARIOS",
-                    entityId: usuarioNormalizado,
-                    detalle: "Intento de operar sobre usuario de otra empresa",
-                    descripcion: $"Usuario={usuarioNormalizado}, EmpresaUsuario={empresaUsuario}, EmpresaObjetivo={empresaId}",
-                    valorAnterior: null,
-                    valorNuevo: null,
-                    resultado: "DENEGADO",
-                    correlacionId: contexto?.CorrelacionId,
-                    estacionPC: contexto?.EstacionPC);
+                    db,
+                    actorId,
+                    empresaId,
+                    "ACCESO_CRUZADO_DENEGADO",
+                    "TACCESOS_USUARIOS",
+                    usuarioNormalizado,
+                    "Intento de operar sobre usuario de otra empresa",
+                    $"Usuario={usuarioNormalizado}, EmpresaUsuario={empresaUsuario}, EmpresaObjetivo={empresaId}",
+                    null,
+                    null,
+                    "DENEGADO",
+                    contexto?.CorrelacionId,
+                    contexto?.EstacionPC);
                 throw new UnauthorizedAccessException($"Acceso cruzado denegado: el usuario '{usuarioNormalizado}' no pertenece a la empresa {empresaId}.");
             }
 
@@ -752,19 +751,19 @@ namespace IxteTro.AdministracionEmpresas
             if (esObjetivoAdmin && !ejecutorEsSuperAdmin)
             {
                 AuditarOperacion(
-                    db: db,
-                    actorId: actorId,
-                    empresaId: empresaId,
-                    accion: "ESCALAMIENTO_BLOQUEADO",
-                    tablaAfectada: "TACCESOS_USUARIOS",
-                    entityId: usuarioNormalizado,
-                    detalle: "Intento no autorizado de gestionar cuenta SuperAdmin",
-                    descripcion: $"Actor={actorId}, Objetivo={usuarioNormalizado}",
-                    valorAnterior: null,
-                    valorNuevo: null,
-                    resultado: "DENEGADO",
-                    correlacionId: contexto?.CorrelacionId,
-                    estacionPC: contexto?.EstacionPC);
+                    db,
+                    actorId,
+                    empresaId,
+                    "ESCALAMIENTO_BLOQUEADO",
+                    "TACCESOS_USUARIOS",
+                    usuarioNormalizado,
+                    "Intento no autorizado de gestionar cuenta SuperAdmin",
+                    $"Actor={actorId}, Objetivo={usuarioNormalizado}",
+                    null,
+                    null,
+                    "DENEGADO",
+                    contexto?.CorrelacionId,
+                    contexto?.EstacionPC);
                 throw new UnauthorizedAccessException("Solo un Super Administrador puede gestionar cuentas SuperAdmin.");
             }
         }

@@ -1,7 +1,6 @@
 using System.Data;
 using System.Threading;
 using System.Collections.Concurrent;
-using WelneRa.AdministracionEmpresas;
 using VelreFenDAL;
 using VelreFenDAL.Interfaces;
 using VelreFenDAL.Logging;

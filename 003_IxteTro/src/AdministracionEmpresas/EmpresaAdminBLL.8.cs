@@ -37,7 +37,7 @@ namespace IxteTro.AdministracionEmpresas
 
             // Authorization runs outside the try, so a denial always reaches the caller and is
             // never logged and swallowed.
-            ValidarAutorizacionYAlcance(db, ctx, new[] { "ADMIN_EMPRESAS_CONSULTAR" }, empresaFiltroId, permitirDesdeSuscripcion: false);
+            ValidarAutorizacionYAlcance(db, ctx, new[] { "ADMIN_EMPRESAS_CONSULTAR" }, empresaFiltroId, false);
 
             try
             {
@@ -255,7 +255,7 @@ namespace IxteTro.AdministracionEmpresas
                 ? empresaId
                 : null;
 
-            ValidarAutorizacionYAlcance(db, ctx, new[] { "ADMIN_EMPRESAS_CONSULTAR" }, empresaFiltroId, permitirDesdeSuscripcion: false);
+            ValidarAutorizacionYAlcance(db, ctx, new[] { "ADMIN_EMPRESAS_CONSULTAR" }, empresaFiltroId, false);
 
             try
             {

@@ -4,7 +4,6 @@ using VelreFenDAL.Logging;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using UtilityTools;
 
 namespace IxteTro.Dashboard
 {

@@ -1,5 +1,3 @@
-using VelreFenDAL.Dashboard;
-using VelreFenDAL.Org;
 using System.Collections.Generic;
 
 namespace IxteTro.Dashboard

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using VelreFenDAL.Dashboard;
-using WelneRa.Dashboard;
 
 namespace IxteTro.Dashboard {
     public sealed class PermisoDashboardRolDTO {

@@ -114,7 +114,7 @@ public static class FacturaDescuentoAutorizacionBLL
                 empresa,
                 esSuperAdministrador: true,
                 migracionPendiente: false,
-                porcMaximoEfectivoMaximo: 100m,
+                porcentajeMaximoRol: 100m,
                 mapa);
         }
 
@@ -137,7 +137,7 @@ public static class FacturaDescuentoAutorizacionBLL
                 empresa,
                 esSuperAdministrador: false,
                 migracionPendiente: false,
-                porcMaximoEfectivoMaximo: 0m,
+                porcentajeMaximoRol: 0m,
                 mapa);
         }
 
@@ -171,7 +171,7 @@ public static class FacturaDescuentoAutorizacionBLL
                 empresa,
                 esSuperAdministrador: false,
                 migracionPendiente: true,
-                porcMaximoEfectivoMaximo: legacy ? 100m : 0m,
+                porcentajeMaximoRol: legacy ? 100m : 0m,
                 mapa);
         }
 
@@ -228,7 +228,7 @@ public static class FacturaDescuentoAutorizacionBLL
             empresa,
             esSuperAdministrador: false,
             migracionPendiente: false,
-            porcMaximoEfectivoMaximo: maxGeneral,
+            porcentajeMaximoRol: maxGeneral,
             mapa);
     }
 

@@ -4,17 +4,6 @@ using System.Collections.Generic;
 namespace IxteTro.Descuentos
 {
     /// <summary>
-    /// Underlying values are explicit, so reordering the members does not change what a stored
-    /// number means.
-    /// </summary>
-    public enum TipoDescuentoLinea
-    {
-        Ninguno = 0,
-        Porcentaje = 1,
-        MontoFijo = 2
-    }
-
-    /// <summary>
     /// Quantity defaults to 1, and both ITBIS flags default to true. A request that leaves them
     /// unset is read as one unit, priced with ITBIS included, on an invoice that carries ITBIS.
     /// </summary>

@@ -1,5 +1,9 @@
 namespace IxteTro.Descuentos;
 
+/// <summary>
+/// Underlying values are explicit, so reordering the members does not change what a stored
+/// number means.
+/// </summary>
 public enum TipoDescuentoLinea
 {
     /// <summary>

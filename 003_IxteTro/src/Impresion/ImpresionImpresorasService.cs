@@ -87,7 +87,7 @@ namespace IxteTro.Impresion
                 EsEspecial = true,
                 EsPredeterminadaSO = !string.IsNullOrWhiteSpace(predeterminadaSO),
                 Disponible = !string.IsNullOrWhiteSpace(predeterminadaSO),
-                Estado = string.IsNullOrWhiteSpace(predeterminadaSO) ? EstadoImpresora.Desconocido : EstadoImpresora.OnlinePredeterminada
+                Estado = string.IsNullOrWhiteSpace(predeterminadaSO) ? EstadoImpresora.SinConfigurar : EstadoImpresora.PredeterminadaSO
             });
 
             resultado.Add(new ImpresoraSistemaInfoDTO
@@ -114,7 +114,7 @@ namespace IxteTro.Impresion
                     EsEspecial = false,
                     EsPredeterminadaSO = esPredeterminada,
                     Disponible = true,
-                    Estado = esPredeterminada ? EstadoImpresora.OnlinePredeterminada : EstadoImpresora.Online
+                    Estado = esPredeterminada ? EstadoImpresora.PredeterminadaSO : EstadoImpresora.Disponible
                 });
             }
 

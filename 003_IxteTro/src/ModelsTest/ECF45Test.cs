@@ -21,7 +21,7 @@ namespace IxteTro.ModelsTest
             // The single cash payment must equal MontoTotal and ValorPagar (936920.00).
             var tablaFormasPago = new TablaFormasPago
             {
-                FormaDePagoList = [new FormaDePago{FormaPago = FormaPagoType.EFECTIVO, MontoPago = 936920.00M}]
+                FormaDePagoList = [new FormaDePago{FormaPago = FormaPagoType.Efectivo, MontoPago = 936920.00M}]
             };
 
             // Both invoices carry the same two issuer phone numbers.
@@ -41,11 +41,11 @@ namespace IxteTro.ModelsTest
 					{
 						// NumeroLinea runs 1 to 10 with no gaps, in list order.
 						NumeroLinea = 1,
-						IndicadorFacturacion = IndicadorFacturacionType.GRAVAD018,
+						IndicadorFacturacion = IndicadorFacturacionType.ITBIS1,
 						NombreItem = "RADIO CASETTE",
 						IndicadorBienoServicio = IndicadorBienoServicioType.Bien,
 						CantidadItem = 20.00M,
-						UnidadMedida = UnidadMedidaType.UNIDAD,
+						UnidadMedida = UnidadMedidaType.UND,
 						PrecioUnitarioItem = 1500.0000M,
 						MontoItem = 30000.00M,
 						OtraMonedaDetalle = new OtraMonedaDetalle
@@ -57,11 +57,11 @@ namespace IxteTro.ModelsTest
                     new Item
 					{
 						NumeroLinea = 2,
-						IndicadorFacturacion = IndicadorFacturacionType.GRAVAD018,
+						IndicadorFacturacion = IndicadorFacturacionType.ITBIS1,
 						NombreItem = "VIDEO GRABADORA",
 						IndicadorBienoServicio = IndicadorBienoServicioType.Bien,
 						CantidadItem = 20.00M,
-						UnidadMedida = UnidadMedidaType.UNIDAD,
+						UnidadMedida = UnidadMedidaType.UND,
 						PrecioUnitarioItem = 2500.0000M,
 						MontoItem = 50000.00M,
 						OtraMonedaDetalle = new OtraMonedaDetalle
@@ -73,11 +73,11 @@ namespace IxteTro.ModelsTest
                     new Item
 					{
 						NumeroLinea = 3,
-						IndicadorFacturacion = IndicadorFacturacionType.GRAVAD018,
+						IndicadorFacturacion = IndicadorFacturacionType.ITBIS1,
 						NombreItem = "BOCINAS",
 						IndicadorBienoServicio = IndicadorBienoServicioType.Bien,
 						CantidadItem = 20.00M,
-						UnidadMedida = UnidadMedidaType.UNIDAD,
+						UnidadMedida = UnidadMedidaType.UND,
 						PrecioUnitarioItem = 3700.0000M,
 						MontoItem = 74000.00M,
 						OtraMonedaDetalle = new OtraMonedaDetalle
@@ -89,11 +89,11 @@ namespace IxteTro.ModelsTest
                     new Item
 					{
 						NumeroLinea = 4,
-						IndicadorFacturacion = IndicadorFacturacionType.GRAVAD018,
+						IndicadorFacturacion = IndicadorFacturacionType.ITBIS1,
 						NombreItem = "ABANICOS",
 						IndicadorBienoServicio = IndicadorBienoServicioType.Bien,
 						CantidadItem = 20.00M,
-						UnidadMedida = UnidadMedidaType.UNIDAD,
+						UnidadMedida = UnidadMedidaType.UND,
 						PrecioUnitarioItem = 4500.0000M,
 						MontoItem = 90000.00M,
 						OtraMonedaDetalle = new OtraMonedaDetalle
@@ -105,11 +105,11 @@ namespace IxteTro.ModelsTest
                     new Item
 					{
 						NumeroLinea = 5,
-						IndicadorFacturacion = IndicadorFacturacionType.GRAVAD018,
+						IndicadorFacturacion = IndicadorFacturacionType.ITBIS1,
 						NombreItem = "CABLES ELECTRONICOS",
 						IndicadorBienoServicio = IndicadorBienoServicioType.Bien,
 						CantidadItem = 20.00M,
-						UnidadMedida = UnidadMedidaType.UNIDAD,
+						UnidadMedida = UnidadMedidaType.UND,
 						PrecioUnitarioItem = 3750.0000M,
 						MontoItem = 75000.00M,
 						OtraMonedaDetalle = new OtraMonedaDetalle
@@ -121,11 +121,11 @@ namespace IxteTro.ModelsTest
                     new Item
 					{
 						NumeroLinea = 6,
-						IndicadorFacturacion = IndicadorFacturacionType.GRAVAD018,
+						IndicadorFacturacion = IndicadorFacturacionType.ITBIS1,
 						NombreItem = "NEVERA NEDOCA",
 						IndicadorBienoServicio = IndicadorBienoServicioType.Bien,
 						CantidadItem = 20.00M,
-						UnidadMedida = UnidadMedidaType.UNIDAD,
+						UnidadMedida = UnidadMedidaType.UND,
 						PrecioUnitarioItem = 4000.0000M,
 						MontoItem = 80000.00M,
 						OtraMonedaDetalle = new OtraMonedaDetalle
@@ -137,11 +137,11 @@ namespace IxteTro.ModelsTest
                     new Item
 					{
 						NumeroLinea = 7,
-						IndicadorFacturacion = IndicadorFacturacionType.GRAVAD018,
+						IndicadorFacturacion = IndicadorFacturacionType.ITBIS1,
 						NombreItem = "ESTUFA",
 						IndicadorBienoServicio = IndicadorBienoServicioType.Bien,
 						CantidadItem = 20.00M,
-						UnidadMedida = UnidadMedidaType.UNIDAD,
+						UnidadMedida = UnidadMedidaType.UND,
 						PrecioUnitarioItem = 3700.0000M,
 						MontoItem = 74000.00M,
 						OtraMonedaDetalle = new OtraMonedaDetalle
@@ -153,11 +153,11 @@ namespace IxteTro.ModelsTest
                     new Item
 					{
 						NumeroLinea = 8,
-						IndicadorFacturacion = IndicadorFacturacionType.GRAVAD018,
+						IndicadorFacturacion = IndicadorFacturacionType.ITBIS1,
 						NombreItem = "LICUADORA",
 						IndicadorBienoServicio = IndicadorBienoServicioType.Bien,
 						CantidadItem = 20.00M,
-						UnidadMedida = UnidadMedidaType.UNIDAD,
+						UnidadMedida = UnidadMedidaType.UND,
 						PrecioUnitarioItem = 4500.0000M,
 						MontoItem = 90000.00M,
 						OtraMonedaDetalle = new OtraMonedaDetalle
@@ -169,11 +169,11 @@ namespace IxteTro.ModelsTest
                     new Item
 					{
 						NumeroLinea = 9,
-						IndicadorFacturacion = IndicadorFacturacionType.GRAVAD018,
+						IndicadorFacturacion = IndicadorFacturacionType.ITBIS1,
 						NombreItem = "TOSTADORA",
 						IndicadorBienoServicio = IndicadorBienoServicioType.Bien,
 						CantidadItem = 20.00M,
-						UnidadMedida = UnidadMedidaType.UNIDAD,
+						UnidadMedida = UnidadMedidaType.UND,
 						PrecioUnitarioItem = 4550.0000M,
 						MontoItem = 91000.00M,
 						OtraMonedaDetalle = new OtraMonedaDetalle
@@ -185,11 +185,11 @@ namespace IxteTro.ModelsTest
                     new Item
 					{
 						NumeroLinea = 10,
-						IndicadorFacturacion = IndicadorFacturacionType.GRAVAD018,
+						IndicadorFacturacion = IndicadorFacturacionType.ITBIS1,
 						NombreItem = "MICROONDAS",
 						IndicadorBienoServicio = IndicadorBienoServicioType.Bien,
 						CantidadItem = 20.00M,
-						UnidadMedida = UnidadMedidaType.UNIDAD,
+						UnidadMedida = UnidadMedidaType.UND,
 						PrecioUnitarioItem = 7000.0000M,
 						MontoItem = 140000.00M,
 						OtraMonedaDetalle = new OtraMonedaDetalle
@@ -214,12 +214,12 @@ namespace IxteTro.ModelsTest
                 {
                     IdDoc = new IdDoc
                     {
-                        TipoeCF = TipoeCFType.FacturadeConsumoElectrónica,
+                        TipoeCF = TipoeCFType.FacturaConsumoElectronica,
                         eNCF = "E450000000010",
                         FechaVencimientoSecuencia = new DateTime(2025, 12, 31).ToUniversalTime().ToString("dd-MM-yyyy"),
-                        IndicadorMontoGravado = IndicadorMontoGravadoType.NoContieneITBIS,
-                        TipoIngresos = TipoIngresosValidationType.IngresosPorOperaciones,
-                        TipoPago = TipoPagoType.Efectivo,
+                        IndicadorMontoGravado = IndicadorMontoGravadoType.SinITBIS,
+                        TipoIngresos = TipoIngresosValidationType.IngresosPorOperacionesNoFinancieros,
+                        TipoPago = TipoPagoType.Contado,
                         TablaFormasPago = tablaFormasPago
                     },
                     Emisor = new Emisor
@@ -276,7 +276,7 @@ namespace IxteTro.ModelsTest
                     },
                     OtraMoneda = new OtraMoneda
                     {
-                        TipoMoneda = TipoMonedaType.DOLAR,
+                        TipoMoneda = TipoMonedaType.USD,
                         TipoCambio = 56.3000M,
                         MontoGravadoTotalOtraMoneda = 14103.02M,
                         MontoGravado1OtraMoneda = 14103.02M,
@@ -286,9 +286,9 @@ namespace IxteTro.ModelsTest
                     }
                 },
                 DetallesItems = detalles,
-                Subtotales = [],
-                DescuentosORecargos = [],
-                Paginacion = [],
+                Subtotales = new(),
+                DescuentosORecargos = new(),
+                Paginacion = new(),
                 FechaHoraFirma = DateTime.UtcNow.AddHours(-4).ToString("dd-MM-yyyy HH:mm:ss")
             };
             // The empty Subtotales, DescuentosORecargos and Paginacion lists are set explicitly
@@ -306,7 +306,7 @@ namespace IxteTro.ModelsTest
             // The cash payment equals MontoTotal (96657.80).
             var tablaFormasPago = new TablaFormasPago
             {
-                FormaDePagoList = [new FormaDePago{FormaPago = FormaPagoType.EFECTIVO, MontoPago = 96657.80M}]
+                FormaDePagoList = [new FormaDePago{FormaPago = FormaPagoType.Efectivo, MontoPago = 96657.80M}]
             };
 
             // This is the same phone table as in the first invoice, built anew so the two invoices
@@ -324,14 +324,14 @@ namespace IxteTro.ModelsTest
                 [
                     new Item
                     {
-                        // Brackets per line: 1 and 4 are GRAVAD018, 2 and 5 are GRAVAD016, and 3
-                        // is EXENTO. Totales groups the amounts by these brackets.
+                        // Brackets per line: 1 and 4 are ITBIS1 (18%), 2 and 5 are ITBIS2 (16%), and 3
+                        // is Exento. Totales groups the amounts by these brackets.
                         NumeroLinea = 1,
-                        IndicadorFacturacion= IndicadorFacturacionType.GRAVAD018,
+                        IndicadorFacturacion= IndicadorFacturacionType.ITBIS1,
                         NombreItem="LAPICES",
                         IndicadorBienoServicio = IndicadorBienoServicioType.Bien,
                         CantidadItem = 23.00M,
-                        UnidadMedida = UnidadMedidaType.UNIDAD,
+                        UnidadMedida = UnidadMedidaType.UND,
                         PrecioUnitarioItem = 35.0000M,
                         MontoItem = 805.00M,
                         OtraMonedaDetalle= new OtraMonedaDetalle
@@ -343,7 +343,7 @@ namespace IxteTro.ModelsTest
                     new Item
                     {
                         NumeroLinea = 2,
-                        IndicadorFacturacion = IndicadorFacturacionType.GRAVAD016,
+                        IndicadorFacturacion = IndicadorFacturacionType.ITBIS2,
                         NombreItem="GALLETAS",
                         IndicadorBienoServicio = IndicadorBienoServicioType.Bien,
                         CantidadItem = 547.00M,
@@ -359,11 +359,11 @@ namespace IxteTro.ModelsTest
                     new Item
                     {
                         NumeroLinea = 3,
-                        IndicadorFacturacion = IndicadorFacturacionType.EXENTO,
+                        IndicadorFacturacion = IndicadorFacturacionType.Exento,
                         NombreItem="PAN",
                         IndicadorBienoServicio = IndicadorBienoServicioType.Bien,
                         CantidadItem = 14.00M,
-                        UnidadMedida = UnidadMedidaType.LIBRA,
+                        UnidadMedida = UnidadMedidaType.LB,
                         PrecioUnitarioItem = 55.0000M,
                         MontoItem = 770.00M,
                         OtraMonedaDetalle = new OtraMonedaDetalle
@@ -375,11 +375,11 @@ namespace IxteTro.ModelsTest
                     new Item
                     {
                         NumeroLinea = 4,
-                        IndicadorFacturacion = IndicadorFacturacionType.GRAVAD018,
+                        IndicadorFacturacion = IndicadorFacturacionType.ITBIS1,
                         NombreItem="SANDWICH",
                         IndicadorBienoServicio = IndicadorBienoServicioType.Bien,
                         CantidadItem = 25.00M,
-                        UnidadMedida = UnidadMedidaType.PAQUETE,
+                        UnidadMedida = UnidadMedidaType.PAQ,
                         PrecioUnitarioItem = 65.0000M,
                         MontoItem = 1625.00M,
                         OtraMonedaDetalle = new OtraMonedaDetalle
@@ -391,11 +391,11 @@ namespace IxteTro.ModelsTest
                     new Item
                     {
                         NumeroLinea = 5,
-                        IndicadorFacturacion = IndicadorFacturacionType.GRAVAD016,
+                        IndicadorFacturacion = IndicadorFacturacionType.ITBIS2,
                         NombreItem="SALSA",
                         IndicadorBienoServicio = IndicadorBienoServicioType.Bien,
                         CantidadItem = 35.00M,
-                        UnidadMedida = UnidadMedidaType.GALON,
+                        UnidadMedida = UnidadMedidaType.GL,
                         PrecioUnitarioItem = 25.0000M,
                         MontoItem = 875.00M
                     }
@@ -413,12 +413,12 @@ namespace IxteTro.ModelsTest
                 {
                     IdDoc = new IdDoc
                     {
-                        TipoeCF = TipoeCFType.FacturadeConsumoElectrónica,
+                        TipoeCF = TipoeCFType.FacturaConsumoElectronica,
                         eNCF = "E450000000011",
                         FechaVencimientoSecuencia = new DateTime(2025, 12, 31).ToUniversalTime().ToString("dd-MM-yyyy"),
-                        IndicadorMontoGravado = IndicadorMontoGravadoType.NoContieneITBIS,
-                        TipoIngresos = TipoIngresosValidationType.IngresosPorOperaciones,
-                        TipoPago = TipoPagoType.Efectivo,
+                        IndicadorMontoGravado = IndicadorMontoGravadoType.SinITBIS,
+                        TipoIngresos = TipoIngresosValidationType.IngresosPorOperacionesNoFinancieros,
+                        TipoPago = TipoPagoType.Contado,
                         TablaFormasPago = tablaFormasPago
                     },
                     Emisor = new Emisor
@@ -471,9 +471,9 @@ namespace IxteTro.ModelsTest
                     }
                 },
                 DetallesItems = detalles,
-                Subtotales = [],
-                DescuentosORecargos = [],
-                Paginacion = [],
+                Subtotales = new(),
+                DescuentosORecargos = new(),
+                Paginacion = new(),
                 FechaHoraFirma = DateTime.UtcNow.AddHours(-4).ToString("dd-MM-yyyy HH:mm:ss")
             };
             // The signing time is again taken from the clock at call time, while every other field

@@ -9,7 +9,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using VelreFenDAL;
 using VelreFenDAL.Interfaces;
-using VelreFenDTO.Integraciones;
 using IxteTro.DGII;
 using IxteTro.DGII.Enums;
 using IxteTro.DGII.Simulacion;

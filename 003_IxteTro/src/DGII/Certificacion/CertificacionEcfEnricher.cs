@@ -100,11 +100,11 @@ public sealed class CertificacionEcfEnricher
 
         // IndicadorEnvioDiferido = 0 (Normal) — lo dispara el fixture con value == 1 (ECF-FC-11).
         if (casoExcel.IndicadorEnvioDiferido == 1)
-            idDoc.IndicadorEnvioDiferido = IndicadorEnvioDiferidoType.Normal;
+            idDoc.IndicadorEnvioDiferido = IndicadorEnvioDiferidoType.EnvioDiferidoAutorizado;
 
         // IndicadorServicioTodoIncluido = 0 (No Incluido) — lo dispara el fixture con value == 1 (ECF-FC-12).
         if (casoExcel.IndicadorServicioTodoIncluido == 1)
-            idDoc.IndicadorServicioTodoIncluido = IndicadorServicioTodoIncluidoType.NoIncluido;
+            idDoc.IndicadorServicioTodoIncluido = IndicadorServicioTodoIncluidoType.ServicioTodoIncluido;
 
         // Numeric text such as "01" parses to 1. An unparseable value keeps the ERP type, except a
         // blank E34 value, which clears it.
@@ -157,7 +157,7 @@ public sealed class CertificacionEcfEnricher
             // Otra.
             idDoc.TipoCuentaPago = casoExcel.TipoCuentaPago.Trim().ToUpperInvariant() switch
             {
-                "CT" => TipoCuentaPagoType.Corriente,
+                "CT" => TipoCuentaPagoType.CuentaCorriente,
                 "AH" => TipoCuentaPagoType.Ahorro,
                 _ => TipoCuentaPagoType.Otra
             };
@@ -564,8 +564,8 @@ public sealed class CertificacionEcfEnricher
                 // 10-01-2025 is 36 days. Exactly 30 days, or a referenced date after emission,
                 // gives PreVencimiento.
                 idDoc.IndicadorNotaCredito = (fechaEmisionEncabezado.Date - fechaModificada.Date).TotalDays > 30
-                    ? IndicadorNotaCreditoType.PostVencimiento
-                    : IndicadorNotaCreditoType.PreVencimiento;
+                    ? IndicadorNotaCreditoType.Mayor30Dias
+                    : IndicadorNotaCreditoType.Menor30Dias;
             }
         }
 
@@ -669,8 +669,8 @@ public sealed class CertificacionEcfEnricher
                 itemErp.IndicadorFacturacion = (IndicadorFacturacionType)itemCaso.IndicadorFacturacion;
             // Any value other than 2, including 0, is treated as goods.
             itemErp.IndicadorBienoServicio = itemCaso.IndicadorBienoServicio == 2
-                ? IndicadorBienoServicioType.Servicios
-                : IndicadorBienoServicioType.Bienes;
+                ? IndicadorBienoServicioType.Servicio
+                : IndicadorBienoServicioType.Bien;
 
             // A blank case name keeps the ERP name.
             if (!string.IsNullOrWhiteSpace(itemCaso.NombreItem))
@@ -701,8 +701,8 @@ public sealed class CertificacionEcfEnricher
                     // 1=Agente de Retención | 2=Agente de Percepción
                     IndicadorAgenteRetencionoPercepcion =
                         itemCaso.IndicadorAgenteRetencionoPercepcion == 2
-                            ? IndicadorAgenteRetencionoPercepcionType.AgentePercepcion
-                            : IndicadorAgenteRetencionoPercepcionType.AgenteRetencion,
+                            ? IndicadorAgenteRetencionoPercepcionType.Percepcion
+                            : IndicadorAgenteRetencionoPercepcionType.Retencion,
                     // En el e47 no se informa ITBIS retenido.
                     MontoITBISRetenido = casoExcel.TipoECF == 47 ? null : itemCaso.MontoITBISRetenido,
                     MontoISRRetenido = itemCaso.MontoISRRetenido
@@ -721,7 +721,7 @@ public sealed class CertificacionEcfEnricher
             if (itemCaso.UnidadMedidaCodigo.HasValue && Enum.IsDefined(typeof(UnidadMedidaType), itemCaso.UnidadMedidaCodigo.Value))
                 itemErp.UnidadMedida = (UnidadMedidaType)itemCaso.UnidadMedidaCodigo.Value;
             else
-                itemErp.UnidadMedida ??= UnidadMedidaType.Unidad;
+                itemErp.UnidadMedida ??= UnidadMedidaType.UND;
 
             // From here, reference quantity, alcohol, reference price, dates, quantity, price and
             // amount always come from the case, nulls included.
@@ -869,11 +869,12 @@ public sealed class CertificacionEcfEnricher
 
     private static WelneRa.DGII.Types.CodificacionTipoImpuestosType ParseTipoImpuesto(string? raw)
     {
-        // Blank, non-numeric or undefined tax codes all become ISC, so every entry gets a type.
+        // Blank, non-numeric or undefined tax codes all become the first ISC code (006), so every
+        // entry gets a type.
         if (int.TryParse((raw ?? "").Trim(), NumberStyles.Integer, CultureInfo.InvariantCulture, out var n) && Enum.IsDefined(typeof(CodificacionTipoImpuestosType), n))
             return (CodificacionTipoImpuestosType)n;
 
-        return CodificacionTipoImpuestosType.ISC;
+        return CodificacionTipoImpuestosType.Cerveza;
     }
 
     private static bool TryParseFechaDgii(string? rawFecha, out DateTime parsed)

@@ -6,9 +6,7 @@ using System.Text;
 using System.Text.Json;
 using System.Threading;
 using System.Threading.Tasks;
-using IxteTro.DGII.Generation;
 using IxteTro.DGII.Certificacion;
-using IxteTro.DGII.ConsultaResultado;
 using WelneRa.DGII;
 
 namespace IxteTro.DGII.Certificacion
@@ -154,7 +152,7 @@ namespace IxteTro.DGII.Certificacion
 
             // The current EstadoLote is passed back unchanged; only the authorization flag and
             // user are set.
-            await _repo.ActualizarEstadoLoteAsync(loteId, empresaId, lote.EstadoLote, autorizadoEnvio: true, usuario: usuario, ct: ct);
+            await _repo.ActualizarEstadoLoteAsync(loteId, empresaId, lote.EstadoLote, autorizadoEnvio: true, autorizadoPor: usuario, ct: ct);
         }
 
         public async Task<List<CertificacionCasoEstadoDto>> EmitirLoteAsync(
@@ -543,7 +541,7 @@ namespace IxteTro.DGII.Certificacion
                 caso.ModuloERP,
                 caso.DocumentoERPId.Value,
                 usuario,
-                mostrarReimpreso: true,
+                esCertificacion: true,
                 ct: ct);
 
             // Guardar evidencia PDF en tabla de certificación

@@ -47,7 +47,7 @@ public sealed class ErpCertificacionFiscalGateway : ICertificacionFiscalGateway
         return Task.FromResult(ecf);
     }
 
-    public async Task<(bool esValido, List<string> errores, List<string> advertencias)> ValidarLocalEnBusAsync(int empresaId, Ecf ecf, CancellationToken ct = default)
+    public async Task<(bool Ok, List<string> Errores, List<string> Advertencias)> ValidarLocalEnBusAsync(int empresaId, Ecf ecf, CancellationToken ct = default)
     {
         var errs = new List<string>();
         var warns = new List<string>();
@@ -114,7 +114,7 @@ public sealed class ErpCertificacionFiscalGateway : ICertificacionFiscalGateway
         return (rx.IsSuccess, rx.Data, raw, rx.StatusCode, rx.Message ?? string.Empty);
     }
 
-    public async Task<(bool success, byte[]? content, string? contentType, string? fileName, string message)> DescargarEvidenciaXmlAsync(int empresaId, string encf, string? tipo, string? ambiente, CancellationToken ct = default)
+    public async Task<(bool ok, byte[]? content, string? sec, string? sha, string message)> DescargarEvidenciaXmlAsync(int empresaId, string encf, string? tipo, string? ambiente, CancellationToken ct = default)
     {
         var ds = new ServiciosDGII(_db, empresaId);
         var r = await ds.DescargarEvidenciaXmlPorEncfAsync(encf, tipo, ambiente, ct).ConfigureAwait(false);

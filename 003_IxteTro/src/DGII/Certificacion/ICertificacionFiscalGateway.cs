@@ -15,20 +15,20 @@ namespace IxteTro.DGII.Certificacion
             ValidarLocalEnBusAsync(int empresaId, Ecf ecf, CancellationToken ct = default);
 
         /// <summary>
-        /// EmitirAsync returns both the local EcfId and the DGII TrackId. The TrackId is what
-        /// ConsultarTrackIdAsync takes later.
+        /// EmitirAsync returns the DGII reply, its raw JSON and the HTTP status. The reply's TrackId
+        /// is what ConsultarTrackIdAsync takes later.
         /// </summary>
-        Task<(bool Ok, RespuestaRecepcionDGII? Dgii, string Mensaje, int EcfId, string TrackId)>
+        Task<(bool success, RespuestaRecepcionDGII? respuesta, string rawJson, int statusCode, string message)>
             EmitirAsync(int empresaId, Ecf ecf, CancellationToken ct = default);
 
-        Task<(bool Ok, RespuestaConsultaTrackId? Resultado, string Mensaje, int EcfId, string TrackId)>
+        Task<(bool success, RespuestaConsultaTrackId? respuesta, string rawJson, int statusCode, string message)>
             ConsultarTrackIdAsync(int empresaId, string trackId, CancellationToken ct = default);
 
         /// <summary>
-        /// Xml holds the evidence bytes. RutaRelativa and Origen report where those bytes came
-        /// from.
+        /// content holds the evidence bytes; sec and sha are the security code and hash the service
+        /// reports for them.
         /// </summary>
-        Task<(bool Ok, byte[] Xml, string Mensaje, string RutaRelativa, string Origen)>
+        Task<(bool ok, byte[] content, string sec, string sha, string message)>
             DescargarEvidenciaXmlAsync(int empresaId, string encf, string tipo, string ambiente, CancellationToken ct = default);
 
         /// <summary>

@@ -289,7 +289,7 @@ WHERE LoteId = @LoteId AND Empresa_Id = @EmpresaId;", conn);
     /// second fetches the stored file, which the listing queries leave out. A missing batch yields
     /// (null, empty name, null bytes).
     /// </summary>
-    public async Task<(CertificacionLoteDto? Lote, string NombreArchivo, byte[]? ArchivoRaw)> ObtenerArchivoOriginalLoteAsync(Guid loteId, int empresaId, CancellationToken ct = default)
+    public async Task<(CertificacionLoteDto? Lote, string NombreArchivo, byte[]? Contenido)> ObtenerArchivoOriginalLoteAsync(Guid loteId, int empresaId, CancellationToken ct = default)
     {
         var lote = await ObtenerLoteAsync(loteId, empresaId, ct);
         if (lote == null) return (null, string.Empty, null);

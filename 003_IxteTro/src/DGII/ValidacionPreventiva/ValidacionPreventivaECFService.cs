@@ -171,7 +171,7 @@ namespace IxteTro.DGII.ValidacionPreventiva
         /// <summary>
         /// Valida un XML de e-CF estrictamente contra los archivos XSD oficiales de la DGII.
         /// </summary>
-        public (bool IsValid, List<string> Errors) ValidarXmlContraXsd(string xmlContent, int tipoNCF, bool omitirFirmaYFechaHoraFirma = true)
+        public (bool BienFormado, List<string> Errores) ValidarXmlContraXsd(string xmlContent, int tipoNCF, bool omitirFirmaYFechaHoraFirma = true)
         {
             return XsdSchemaValidationHelper.ValidarXml(xmlContent, tipoNCF, null, omitirFirmaYFechaHoraFirma);
         }
@@ -916,7 +916,7 @@ namespace IxteTro.DGII.ValidacionPreventiva
             {
                 if (!idDoc.TipoIngresos.HasValue)
                 {
-                    idDoc.TipoIngresos = TipoIngresosValidationType.IngresosPorOperaciones;
+                    idDoc.TipoIngresos = TipoIngresosValidationType.IngresosPorOperacionesNoFinancieros;
                     resultado.AgregarAdvertencia("ECF-HOM-001", SeccionECF.Factura, "TipoIngresos", "Tipo de Ingresos", "El Tipo de Ingresos fue homologado automáticamente a '01 - Ingresos por Operaciones (No Financieros)'.", "Verifique el tipo de ingreso según catálogo DGII.", null, OrigenReglaValidacion.ReglaNegocio);
                 }
             }
@@ -1232,7 +1232,7 @@ namespace IxteTro.DGII.ValidacionPreventiva
                 // Homologación UnidadMedida
                 if (!item.UnidadMedida.HasValue)
                 {
-                    item.UnidadMedida = UnidadMedidaType.Unidad;
+                    item.UnidadMedida = UnidadMedidaType.UND;
                     resultado.AgregarAdvertencia(
                         "ECF-HOM-004", SeccionECF.Productos, "UnidadMedida", "Unidad de Medida DGII",
                         $"Línea {lineNo} ({item.NombreItem}): No tenía unidad de medida DGII definida; se homologó preventivamente a 'UND' (Unidad - código 43).",
@@ -1263,7 +1263,7 @@ namespace IxteTro.DGII.ValidacionPreventiva
                     {
                         item.Retencion = new WelneRa.DGII.ECF.Retencion
                         {
-                            IndicadorAgenteRetencionoPercepcion = IndicadorAgenteRetencionoPercepcionType.NormalAgenteRetencionPercepcion,
+                            IndicadorAgenteRetencionoPercepcion = IndicadorAgenteRetencionoPercepcionType.Retencion,
                             MontoISRRetenido = 0.00m,
                             MontoITBISRetenido = null
                         };
@@ -1272,7 +1272,7 @@ namespace IxteTro.DGII.ValidacionPreventiva
                     {
                         if (!item.Retencion.IndicadorAgenteRetencionoPercepcion.HasValue)
                         {
-                            item.Retencion.IndicadorAgenteRetencionoPercepcion = IndicadorAgenteRetencionoPercepcionType.NormalAgenteRetencionPercepcion;
+                            item.Retencion.IndicadorAgenteRetencionoPercepcion = IndicadorAgenteRetencionoPercepcionType.Retencion;
                         }
                         if (!item.Retencion.MontoISRRetenido.HasValue)
                         {
@@ -1287,7 +1287,7 @@ namespace IxteTro.DGII.ValidacionPreventiva
                     {
                         item.Retencion = new WelneRa.DGII.ECF.Retencion
                         {
-                            IndicadorAgenteRetencionoPercepcion = IndicadorAgenteRetencionoPercepcionType.NormalAgenteRetencionPercepcion,
+                            IndicadorAgenteRetencionoPercepcion = IndicadorAgenteRetencionoPercepcionType.Retencion,
                             MontoITBISRetenido = 0.00m,
                             MontoISRRetenido = 0.00m
                         };
@@ -1296,7 +1296,7 @@ namespace IxteTro.DGII.ValidacionPreventiva
                     {
                         if (!item.Retencion.IndicadorAgenteRetencionoPercepcion.HasValue)
                         {
-                            item.Retencion.IndicadorAgenteRetencionoPercepcion = IndicadorAgenteRetencionoPercepcionType.NormalAgenteRetencionPercepcion;
+                            item.Retencion.IndicadorAgenteRetencionoPercepcion = IndicadorAgenteRetencionoPercepcionType.Retencion;
                         }
                         if (!item.Retencion.MontoITBISRetenido.HasValue)
                         {
@@ -1452,7 +1452,7 @@ namespace IxteTro.DGII.ValidacionPreventiva
 
             // A zero total is allowed only for a credit or debit note whose reference code is the
             // annulment code. A negative total is always an error.
-            bool esAnulacion = (tipoNCF == 33 || tipoNCF == 34) && infoRef != null && infoRef.CodigoModificacion == WelneRa.DGII.Types.CodigoModificacionType.AnulaNCF_NDE;
+            bool esAnulacion = (tipoNCF == 33 || tipoNCF == 34) && infoRef != null && infoRef.CodigoModificacion == WelneRa.DGII.Types.CodigoModificacionType.AnulaNCFModificado;
 
             if (totales.MontoTotal < 0 || (totales.MontoTotal == 0 && !esAnulacion))
             {

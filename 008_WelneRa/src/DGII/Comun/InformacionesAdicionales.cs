@@ -26,6 +26,26 @@ public class InformacionesAdicionales {
     /// </summary>
     [XmlElement("NumeroReferencia")]
     public int? NumeroReferencia { get; set; }
+    [XmlElement("NombrePuertoEmbarque")]
+    public string? NombrePuertoEmbarque { get; set; }
+    [XmlElement("CondicionesEntrega")]
+    public string? CondicionesEntrega { get; set; }
+    [XmlElement("TotalFob")]
+    public decimal? TotalFob { get; set; }
+    [XmlElement("Seguro")]
+    public decimal? Seguro { get; set; }
+    [XmlElement("Flete")]
+    public decimal? Flete { get; set; }
+    [XmlElement("OtrosGastos")]
+    public decimal? OtrosGastos { get; set; }
+    [XmlElement("TotalCif")]
+    public decimal? TotalCif { get; set; }
+    [XmlElement("RegimenAduanero")]
+    public string? RegimenAduanero { get; set; }
+    [XmlElement("NombrePuertoSalida")]
+    public string? NombrePuertoSalida { get; set; }
+    [XmlElement("NombrePuertoDesembarque")]
+    public string? NombrePuertoDesembarque { get; set; }
     /// <summary>
     /// Peso bruto de la mercancía embarcada.
     /// </summary>
