@@ -37,6 +37,7 @@ namespace Microsoft.Data.SqlClient
         public void Dispose()
         {
             try { if (TranCount > 0) Nativo("ROLLBACK"); } catch { }
+            SoltarBloqueos();
             TranCount = 0;
             Db.Dispose();
         }
@@ -91,65 +92,108 @@ namespace Microsoft.Data.SqlClient
         /// Ejecuta una sentencia SQLite ya traducida con sus parámetros. Si devuelve filas las lee
         /// todas (con los tipos de SQL Server); si no, devuelve las filas cambiadas.
         /// </summary>
-        internal (TSqlResultSet? set, int cambios) Correr(string sql, IDictionary<string, object?> parametros, bool leer, Type?[]? pistas = null)
+        internal (TSqlResultSet? set, int cambios) Correr(string sql, IDictionary<string, object?> parametros, bool leer, Type?[]? pistas = null,
+            bool crudo = false, bool dml = false)
         {
             var anterior = Actual;
             Actual = this;
+            var pendiente = ErrorPendiente;
+            ErrorPendiente = null;
+            // Una sentencia que modifica datos va en un SAVEPOINT: si una función falla, se deshace entera.
+            bool punto = dml;
             try
             {
-                using var cmd = Db.CreateCommand();
-                cmd.CommandText = sql;
-                foreach (Match m in Regex.Matches(sql, @"(?<![\w@$#])@[\w$#@]+"))
+                if (punto) Nativo("SAVEPOINT __tsql_stmt");
+                var r = CorrerSqlite(sql, parametros, leer, pistas, crudo);
+                if (ErrorPendiente != null)
                 {
-                    var n = m.Value;
-                    if (cmd.Parameters.Contains(n)) continue;
-                    parametros.TryGetValue(n.ToLowerInvariant(), out var v);
-                    cmd.Parameters.Add(new SqliteParameter(n, v ?? DBNull.Value));
+                    var e = ErrorPendiente;
+                    if (punto) { Nativo("ROLLBACK TO __tsql_stmt"); Nativo("RELEASE __tsql_stmt"); punto = false; }
+                    throw e;
                 }
-                if (!leer) return (null, cmd.ExecuteNonQuery());
-                using var r = cmd.ExecuteReader();
-                var rs = new TSqlResultSet();
-                int nc = r.FieldCount;
-                rs.Names = new string[nc];
-                rs.Types = new Type[nc];
-                var decl = new string?[nc];
-                var tipos = new Type?[nc];
-                var escalas = new int[nc];
-                for (int i = 0; i < nc; i++)
-                {
-                    rs.Names[i] = r.GetName(i);
-                    try { decl[i] = r.GetDataTypeName(i); } catch { decl[i] = null; }
-                    tipos[i] = pistas != null && i < pistas.Length && pistas[i] != null ? pistas[i] : TSqlTypes.TipoDeclarado(decl[i]);
-                    escalas[i] = TSqlTypes.Escala(decl[i]);
-                }
-                var crudas = new List<object?[]>();
-                while (r.Read())
-                {
-                    var fila = new object?[nc];
-                    for (int i = 0; i < nc; i++)
-                    {
-                        object? v;
-                        try { v = r.GetValue(i); }
-                        catch (Exception) { v = r.GetString(i); }
-                        fila[i] = v is DBNull ? null : v;
-                    }
-                    crudas.Add(fila);
-                }
-                for (int i = 0; i < nc; i++)
-                {
-                    int c = i;
-                    rs.Types[i] = tipos[i] ?? TSqlTypes.Inferir(crudas.Select(f => f[c]));
-                }
-                foreach (var f in crudas)
-                {
-                    var fila = new object[nc];
-                    for (int i = 0; i < nc; i++) fila[i] = TSqlTypes.AClr(f[i], rs.Types[i], escalas[i]);
-                    rs.Rows.Add(fila);
-                }
-                return (rs, r.RecordsAffected);
+                if (punto) { punto = false; Nativo("RELEASE __tsql_stmt"); }
+                return r;
             }
-            catch (SqliteException ex) { throw Traducir(ex, sql); }
-            finally { Actual = anterior; }
+            catch (SqliteException ex)
+            {
+                var e = ErrorPendiente ?? Traducir(ex, sql);
+                if (punto) { try { Nativo("ROLLBACK TO __tsql_stmt"); Nativo("RELEASE __tsql_stmt"); } catch (SqlException) { } }
+                throw e;
+            }
+            catch
+            {
+                if (punto) { try { Nativo("ROLLBACK TO __tsql_stmt"); Nativo("RELEASE __tsql_stmt"); } catch (SqlException) { } }
+                throw;
+            }
+            finally
+            {
+                ErrorPendiente = pendiente;
+                Actual = anterior;
+            }
+        }
+
+        private (TSqlResultSet? set, int cambios) CorrerSqlite(string sql, IDictionary<string, object?> parametros, bool leer, Type?[]? pistas, bool crudo)
+        {
+            using var cmd = Db.CreateCommand();
+            cmd.CommandText = sql;
+            var sinTextos = Regex.Replace(sql, @"'(?:[^']|'')*'", "''");
+            foreach (Match m in Regex.Matches(sinTextos, @"(?<![\w@$#""])@[\w$#@]+"))
+            {
+                var n = m.Value;
+                if (cmd.Parameters.Contains(n)) continue;
+                parametros.TryGetValue(n.ToLowerInvariant(), out var v);
+                cmd.Parameters.Add(new SqliteParameter(n, v ?? DBNull.Value));
+            }
+            if (!leer) return (null, cmd.ExecuteNonQuery());
+            using var r = cmd.ExecuteReader();
+            var rs = new TSqlResultSet();
+            int nc = r.FieldCount;
+            rs.Names = new string[nc];
+            rs.Types = new Type[nc];
+            var tipos = new Type?[nc];
+            var escalas = new int[nc];
+            for (int i = 0; i < nc; i++)
+            {
+                rs.Names[i] = r.GetName(i);
+                string? decl;
+                try { decl = r.GetDataTypeName(i); } catch { decl = null; }
+                tipos[i] = pistas != null && i < pistas.Length && pistas[i] != null ? pistas[i] : TSqlTypes.TipoDeclarado(decl);
+                escalas[i] = TSqlTypes.Escala(decl);
+            }
+            var crudas = new List<object?[]>();
+            while (r.Read())
+            {
+                var fila = new object?[nc];
+                for (int i = 0; i < nc; i++)
+                {
+                    object? v;
+                    try { v = r.GetValue(i); }
+                    catch (Exception) { v = r.GetString(i); }
+                    if (v is DBNull) v = null;
+                    // Mono.Data.Sqlite convierte por el tipo declarado; el valor crudo vuelve a la forma SQLite.
+                    fila[i] = crudo ? TSqlTypes.ASqlite(v) : v;
+                }
+                crudas.Add(fila);
+            }
+            int cambios = r.RecordsAffected;
+            if (crudo)
+            {
+                rs.Types = Enumerable.Repeat(typeof(object), nc).ToArray();
+                foreach (var f in crudas) rs.Rows.Add(f.Select(x => x ?? DBNull.Value).ToArray());
+                return (rs, cambios);
+            }
+            for (int i = 0; i < nc; i++)
+            {
+                int c = i;
+                rs.Types[i] = tipos[i] ?? TSqlTypes.Inferir(crudas.Select(f => f[c]));
+            }
+            foreach (var f in crudas)
+            {
+                var fila = new object[nc];
+                for (int i = 0; i < nc; i++) fila[i] = TSqlTypes.AClr(f[i], rs.Types[i], escalas[i]);
+                rs.Rows.Add(fila);
+            }
+            return (rs, cambios);
         }
 
         /// <summary>Convierte un error de SQLite en el error equivalente de SQL Server.</summary>

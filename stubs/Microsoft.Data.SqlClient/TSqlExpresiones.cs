@@ -1,0 +1,245 @@
+// Stand-in de Microsoft.Data.SqlClient sobre SQLite: traducción de expresiones T-SQL.
+using System.Text.RegularExpressions;
+
+namespace Microsoft.Data.SqlClient
+{
+    internal static partial class Traductor
+    {
+        private static readonly Regex LiteralFecha = new(
+            @"^(\d{4})-?(\d{2})-?(\d{2})(?:[ T](\d{2}):(\d{2})(?::(\d{2})(?:\.(\d{1,7}))?)?)?$", RegexOptions.Compiled);
+
+        /// <summary>
+        /// Traduce los símbolos de un nivel de paréntesis: funciones y subconsultas (recursivo), CASE,
+        /// TOP/OFFSET-FETCH → LIMIT y las cadenas de '+'/'-' → TSQL_ADD/TSQL_SUB.
+        /// </summary>
+        private static List<Tok> Nivel(List<Tok> t, IContextoTraduccion c)
+        {
+            // 1. Átomos: paréntesis, llamadas a funciones, CASE ... END, literales y variables de sistema.
+            var a = new List<Tok>();
+            for (int i = 0; i < t.Count; i++)
+            {
+                var x = t[i];
+                if (x.Is("("))
+                {
+                    int j = TSqlLexer.Cierre(t, i);
+                    a.Add(Raw("(" + Texto(Nivel(t.GetRange(i + 1, j - i - 1), c)) + ")"));
+                    i = j;
+                    continue;
+                }
+                if (x.K == TK.Word && i + 1 < t.Count && t[i + 1].Is("(") && (!Reservadas.Contains(x.T) || x.IsAny("LEFT", "RIGHT", "REPLACE")))
+                {
+                    int j = TSqlLexer.Cierre(t, i + 1);
+                    a.Add(Funcion(x, t.GetRange(i + 2, j - i - 2), c));
+                    i = j;
+                    continue;
+                }
+                if (x.Is("CASE"))
+                {
+                    int prof = 0, j = i;
+                    for (; j < t.Count; j++)
+                    {
+                        if (t[j].Is("(")) { j = TSqlLexer.Cierre(t, j); continue; }
+                        if (t[j].Is("CASE")) prof++;
+                        else if (t[j].Is("END") && --prof == 0) break;
+                    }
+                    a.Add(Raw("CASE " + Texto(Nivel(t.GetRange(i + 1, j - i - 1), c)) + " END"));
+                    i = j;
+                    continue;
+                }
+                if (x.K == TK.Word && x.IsAny("CURRENT_TIMESTAMP")) { a.Add(Raw("GETDATE()")); continue; }
+                if (x.K == TK.Word && x.IsAny("SYSTEM_USER", "CURRENT_USER", "SESSION_USER")) { a.Add(Raw("SUSER_SNAME()")); continue; }
+                if (x.K == TK.Var && x.T.StartsWith("@@")) { a.Add(new Tok(TK.Var, "@__" + x.T.Substring(2))); continue; }
+                if (x.K == TK.Str && LiteralFecha.Match(x.T) is { Success: true } m && TSqlTypes.IntentarFecha(x.T, out var f)
+                    && (x.T.Contains("-") || m.Groups[4].Success))
+                {
+                    a.Add(new Tok(TK.Str, TSqlTypes.TextoFecha(f)));
+                    continue;
+                }
+                // Un literal de texto compara sin distinguir mayúsculas ni acentos, como la intercalación de SQL Server.
+                if (x.K == TK.Str) { a.Add(Raw(Texto(x) + " COLLATE TSQL_CI")); continue; }
+                a.Add(x);
+            }
+
+            // 2. TOP n / TOP (expr) de cada SELECT de este nivel y OFFSET ... FETCH.
+            var miembros = new List<List<Tok>>();
+            var ops = new List<Tok>();
+            var act = new List<Tok>();
+            foreach (var x in a)
+            {
+                if (x.IsAny("UNION", "EXCEPT", "INTERSECT")) { miembros.Add(act); act = new List<Tok>(); ops.Add(x); continue; }
+                act.Add(x);
+            }
+            miembros.Add(act);
+            var r = new List<Tok>();
+            for (int k = 0; k < miembros.Count; k++)
+            {
+                var mbr = miembros[k];
+                string? limite = null, desplazamiento = null;
+                int s = mbr.FindIndex(x => x.Is("SELECT"));
+                if (s >= 0)
+                {
+                    int p = s + 1;
+                    if (p < mbr.Count && mbr[p].IsAny("DISTINCT", "ALL")) p++;
+                    if (p + 1 < mbr.Count && mbr[p].Is("TOP"))
+                    {
+                        limite = Texto(Cadenas(new List<Tok> { mbr[p + 1] }));
+                        int q = p + 2;
+                        if (q < mbr.Count && mbr[q].Is("PERCENT")) q++;
+                        if (q + 1 < mbr.Count && mbr[q].Is("WITH") && mbr[q + 1].Is("TIES")) q += 2;
+                        mbr.RemoveRange(p, q - p);
+                    }
+                }
+                int off = mbr.FindIndex(x => x.Is("OFFSET"));
+                if (off > 0 && off + 2 < mbr.Count && mbr[off + 2].IsAny("ROWS", "ROW"))
+                {
+                    desplazamiento = Texto(new[] { mbr[off + 1] });
+                    int fin = off + 3;
+                    if (fin + 4 < mbr.Count + 1 && fin < mbr.Count && mbr[fin].Is("FETCH"))
+                    {
+                        limite = Texto(new[] { mbr[fin + 2] });
+                        fin += 5;
+                    }
+                    mbr.RemoveRange(off, Math.Min(fin, mbr.Count) - off);
+                }
+                var cuerpo = Cadenas(mbr);
+                if (limite != null || desplazamiento != null)
+                {
+                    var lim = " LIMIT " + (limite ?? "-1") + (desplazamiento != null ? " OFFSET " + desplazamiento : "");
+                    cuerpo = miembros.Count > 1
+                        ? new List<Tok> { Raw("SELECT * FROM (" + Texto(cuerpo) + lim + ")") }
+                        : cuerpo.Concat(new[] { Raw(lim.Trim()) }).ToList();
+                }
+                if (k > 0) r.Add(ops[k - 1]);
+                r.AddRange(cuerpo);
+            }
+            return r;
+        }
+
+        /// <summary>¿Es un valor (literal, variable, nombre o átomo ya traducido)?</summary>
+        private static bool EsValor(Tok x) => x.K switch
+        {
+            TK.Str or TK.Num or TK.Var or TK.Blob or TK.Raw or TK.QIdent => true,
+            TK.Word => !Reservadas.Contains(x.T),
+            _ => false,
+        };
+
+        /// <summary>Lee un operando: [signos] valor[.valor] [(*|/|%) operando]. Null si no hay.</summary>
+        private static List<Tok>? LeerOperando(List<Tok> t, ref int j)
+        {
+            var o = new List<Tok>();
+            int ini = j;
+            while (true)
+            {
+                while (j < t.Count && t[j].IsAny("+", "-", "~")) o.Add(t[j++]);
+                if (j >= t.Count || !EsValor(t[j])) { j = ini; return null; }
+                o.Add(t[j++]);
+                while (j + 1 < t.Count && t[j].Is(".") && (EsValor(t[j + 1]) || t[j + 1].Is("*"))) { o.Add(t[j]); o.Add(t[j + 1]); j += 2; }
+                if (j + 1 < t.Count && t[j].IsAny("*", "/", "%")) { o.Add(t[j++]); continue; }
+                return o;
+            }
+        }
+
+        /// <summary>Cadenas a ± b ± c: '+' de SQL Server (suma, o concatena textos) y '-' (también en fechas).</summary>
+        private static List<Tok> Cadenas(List<Tok> t)
+        {
+            var r = new List<Tok>();
+            int i = 0;
+            while (i < t.Count)
+            {
+                int j = i;
+                var o = EsValor(t[i]) || t[i].IsAny("+", "-", "~") ? LeerOperando(t, ref j) : null;
+                if (o == null) { r.Add(t[i++]); continue; }
+                var operandos = new List<List<Tok>> { o };
+                var signos = new List<string>();
+                while (j < t.Count && t[j].IsAny("+", "-"))
+                {
+                    int k = j + 1;
+                    var o2 = LeerOperando(t, ref k);
+                    if (o2 == null) break;
+                    signos.Add(t[j].T);
+                    operandos.Add(o2);
+                    j = k;
+                }
+                i = j;
+                if (signos.Count == 0 || operandos.All(x => x.All(y => y.K == TK.Num || y.IsAny("-", "+", "*", "/", "%"))))
+                {
+                    for (int k = 0; k < operandos.Count; k++)
+                    {
+                        if (k > 0) r.Add(new Tok(TK.Op, signos[k - 1]));
+                        r.AddRange(operandos[k]);
+                    }
+                    continue;
+                }
+                var acc = Texto(operandos[0]);
+                for (int k = 1; k < operandos.Count; k++)
+                    acc = (signos[k - 1] == "+" ? "TSQL_ADD(" : "TSQL_SUB(") + acc + ", " + Texto(operandos[k]) + ")";
+                r.Add(Raw(acc));
+            }
+            return r;
+        }
+
+        /// <summary>Una llamada a función de T-SQL traducida a la de SQLite (o a una registrada).</summary>
+        private static Tok Funcion(Tok nombre, List<Tok> args, IContextoTraduccion c)
+        {
+            string E(List<Tok> x) => Texto(Nivel(x, c));
+            List<List<Tok>> A() => TSqlLexer.Comas(args);
+            string Todos() => E(args);
+            string Parte(List<Tok> x) => "'" + (x.Count > 0 ? x[0].T : "").ToUpperInvariant().Replace("'", "") + "'";
+            string Lista(IEnumerable<List<Tok>> xs) => string.Join(", ", xs.Select(E));
+            var n = nombre.U;
+            switch (n)
+            {
+                case "ISNULL": return Raw("IFNULL(" + Todos() + ")");
+                case "GETDATE": case "SYSDATETIME": case "CURRENT_TIMESTAMP": return Raw("GETDATE()");
+                case "GETUTCDATE": case "SYSUTCDATETIME": return Raw("GETUTCDATE()");
+                case "LEN": case "DATALENGTH": case "LEFT": case "RIGHT": case "CHARINDEX": case "CONCAT": case "REPLICATE": case "SPACE":
+                case "STUFF": case "REVERSE": case "STR": case "ISNUMERIC": case "ISDATE": case "PATINDEX": case "FORMAT": case "EOMONTH":
+                case "DATEFROMPARTS": case "IDENT_CURRENT": case "PWDENCRYPT": case "PWDCOMPARE": case "HASHBYTES": case "ROUND":
+                    return Raw("TSQL_" + n + "(" + Todos() + ")");
+                case "SUBSTRING": return Raw("substr(" + Todos() + ")");
+                case "COUNT_BIG": return Raw("count(" + Todos() + ")");
+                case "CEILING": return Raw("ceil(" + Todos() + ")");
+                case "STRING_AGG": return Raw("group_concat(" + Todos() + ")");
+                case "CAST":
+                case "TRY_CAST":
+                {
+                    int p = IndiceNivel0(args, "AS");
+                    var tipo = Texto(args.Skip(p + 1)).Replace("'", "");
+                    return Raw($"TSQL_{(n == "CAST" ? "CONVERT" : "TRYCONVERT")}('{tipo}', {E(args.Take(p).ToList())})");
+                }
+                case "CONVERT":
+                case "TRY_CONVERT":
+                {
+                    var p = A();
+                    var tipo = Texto(p[0]).Replace("'", "");
+                    return Raw($"TSQL_{(n == "CONVERT" ? "CONVERT" : "TRYCONVERT")}('{tipo}', {E(p[1])}" + (p.Count > 2 ? ", " + E(p[2]) : "") + ")");
+                }
+                case "DATEADD": case "DATEDIFF": case "DATEDIFF_BIG": case "DATEPART": case "DATENAME":
+                {
+                    var p = A();
+                    return Raw($"TSQL_{(n == "DATEDIFF_BIG" ? "DATEDIFF" : n)}({Parte(p[0])}, {Lista(p.Skip(1))})");
+                }
+                case "YEAR": case "MONTH": case "DAY":
+                    return Raw($"TSQL_DATEPART('{n}', {Todos()})");
+                case "IIF":
+                {
+                    var p = A();
+                    return Raw($"CASE WHEN {E(p[0])} THEN {E(p[1])} ELSE {E(p[2])} END");
+                }
+                case "CHOOSE":
+                {
+                    var p = A();
+                    return Raw("CASE " + E(p[0]) + string.Concat(p.Skip(1).Select((x, k) => $" WHEN {k + 1} THEN {E(x)}")) + " END");
+                }
+                case "SCOPE_IDENTITY": return Raw("@__identity");
+                case "ERROR_MESSAGE": case "ERROR_NUMBER": case "ERROR_SEVERITY": case "ERROR_STATE": case "ERROR_LINE": case "ERROR_PROCEDURE":
+                case "XACT_STATE":
+                    return Raw("@__" + n.ToLowerInvariant());
+                case "NEWID": case "NEWSEQUENTIALID": return Raw("NEWID()");
+            }
+            if (c.EsFuncionUsuario(nombre.T))
+                return Raw($"__udf('{nombre.T.Replace("'", "''")}'" + (args.Count > 0 ? ", " + Todos() : "") + ")");
+            return Raw(Texto(nombre) + "(" + Todos() + ")");
+        }
+    }
+}

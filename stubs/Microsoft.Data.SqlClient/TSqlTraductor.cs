@@ -1,0 +1,737 @@
+// Stand-in de Microsoft.Data.SqlClient sobre SQLite: traducción de sentencias T-SQL a SQLite.
+using System.Globalization;
+using System.Text.RegularExpressions;
+
+namespace Microsoft.Data.SqlClient
+{
+    /// <summary>Lo que el traductor pregunta a la sesión mientras traduce.</summary>
+    internal interface IContextoTraduccion
+    {
+        /// <summary>¿Es una función escalar definida con CREATE FUNCTION?</summary>
+        bool EsFuncionUsuario(string nombre);
+        /// <summary>Nombre de la tabla temporal de una variable de tabla (@t), o null.</summary>
+        string? TablaDeVariable(string variable);
+        /// <summary>Tipo declarado de una variable escalar, o null.</summary>
+        string? TipoDeVariable(string variable);
+        /// <summary>Columnas de una tabla (en mayúsculas).</summary>
+        HashSet<string> Columnas(string tabla);
+    }
+
+    /// <summary>
+    /// Traduce una sentencia T-SQL (ya separada por el intérprete) al SQL de SQLite: quita dbo.,
+    /// [corchetes], WITH (NOLOCK) y COLLATE; TOP → LIMIT; ISNULL, LEN, CONVERT/CAST, DATEADD...
+    /// a funciones registradas; '+' a TSQL_ADD (concatena si ambos lados son texto); UPDATE/DELETE
+    /// con FROM, OUTER APPLY, SELECT INTO, OUTPUT INSERTED y CREATE TABLE con IDENTITY.
+    /// </summary>
+    internal static partial class Traductor
+    {
+        public static string NombreTabla(string n)
+        {
+            var t = TSqlLexer.Leer(n);
+            var partes = t.Where(x => !x.Is(".")).ToList();
+            var ultimo = partes.Count > 0 ? partes[partes.Count - 1].T : n;
+            return Ident(ultimo);
+        }
+
+        public static string Ident(string n) => "\"" + n.Replace("\"", "\"\"") + "\"";
+
+        private static Tok Raw(string s) => new(TK.Raw, s);
+        private static Tok W(string s) => new(TK.Word, s);
+
+        private static readonly HashSet<string> Reservadas = new(StringComparer.OrdinalIgnoreCase)
+        {
+            "SELECT","FROM","WHERE","AND","OR","NOT","AS","ON","JOIN","INNER","LEFT","RIGHT","FULL","OUTER","CROSS","WHEN","THEN","ELSE",
+            "END","CASE","IS","IN","LIKE","BETWEEN","ESCAPE","ORDER","BY","GROUP","HAVING","SET","VALUES","INTO","UNION","ALL","EXCEPT",
+            "INTERSECT","DISTINCT","TOP","LIMIT","OFFSET","DESC","ASC","EXISTS","INSERT","UPDATE","DELETE","WITH","OVER","PARTITION",
+            "RETURNING","COLLATE","GLOB","USING","DEFAULT","PRIMARY","KEY","REFERENCES","CHECK","UNIQUE","CONSTRAINT","ROWS","FETCH",
+            "NEXT","ONLY","OUTPUT","APPLY","IF","PERCENT","TIES","ROW","FIRST","NULLS","LAST","WINDOW","RANGE","PRECEDING","FOLLOWING",
+            "UNBOUNDED","CURRENT","FILTER","CREATE","TABLE","VIEW","INDEX","DROP","ALTER","ADD","COLUMN","TEMP",
+        };
+
+        private static readonly HashSet<string> Pistas = new(StringComparer.OrdinalIgnoreCase)
+        {
+            "NOLOCK","UPDLOCK","HOLDLOCK","ROWLOCK","READPAST","TABLOCK","TABLOCKX","XLOCK","PAGLOCK","NOWAIT","READCOMMITTED",
+            "READUNCOMMITTED","REPEATABLEREAD","SERIALIZABLE","INDEX","FORCESEEK","FORCESCAN","SNAPSHOT","READCOMMITTEDLOCK","NOEXPAND",
+        };
+
+        #region Sentencias
+
+        /// <summary>Traduce una sentencia completa. <paramref name="filas"/> dice si devuelve filas.</summary>
+        public static string Sentencia(List<Tok> t, IContextoTraduccion c, out Type?[]? pistas, out bool filas)
+        {
+            pistas = null;
+            filas = false;
+            t = Preparar(t, c);
+            if (t.Count == 0) return "";
+            var k = t[0].U;
+            switch (k)
+            {
+                case "CREATE":
+                    if (t.Count > 2 && (t[1].Is("TABLE") || (t[1].IsAny("TEMP", "TEMPORARY") && t[2].Is("TABLE")))) return CrearTabla(t, c);
+                    if (t.Any(x => x.Is("INDEX"))) return CrearIndice(t);
+                    if (t.Count > 2 && t[1].Is("VIEW")) return "CREATE VIEW " + Texto(t[2]) + " AS " + Consulta(t.Skip(t.FindIndex(x => x.Is("AS")) + 1).ToList(), c, out _);
+                    break;
+                case "DROP":
+                    return Borrar(t);
+                case "ALTER":
+                    return AlterarTabla(t, c);
+                case "TRUNCATE":
+                    var nt = Texto(t[2]);
+                    return $"DELETE FROM {nt}; DELETE FROM sqlite_sequence WHERE name = '{t[2].T.Replace("'", "''")}'";
+                case "INSERT":
+                    return Insertar(t, c, out filas);
+                case "UPDATE":
+                    return Actualizar(t, c, out filas);
+                case "DELETE":
+                    return Eliminar(t, c, out filas);
+                case "SELECT":
+                case "WITH":
+                    int into = IndiceNivel0(t, "INTO");
+                    if (k == "SELECT" && into > 0 && into + 1 < t.Count)
+                    {
+                        var destino = t[into + 1];
+                        var resto = t.Take(into).Concat(t.Skip(into + 2)).ToList();
+                        var temp = destino.T.StartsWith("#");
+                        return (temp ? "CREATE TEMP TABLE " : "CREATE TABLE ") + Texto(destino) + " AS " + Consulta(resto, c, out _);
+                    }
+                    filas = true;
+                    pistas = PistasSelect(t, c);
+                    return Consulta(t, c, out _);
+            }
+            filas = k == "SELECT" || k == "WITH" || k == "VALUES";
+            return Texto(Nivel(t, c));
+        }
+
+        /// <summary>Traduce una expresión escalar (de IF, SET, RETURN, DECLARE...).</summary>
+        public static string Expresion(List<Tok> t, IContextoTraduccion c) => Texto(Nivel(Preparar(t, c), c));
+
+        /// <summary>Una consulta (SELECT, WITH...): aplica OUTER APPLY y traduce.</summary>
+        private static string Consulta(List<Tok> t, IContextoTraduccion c, out bool filas)
+        {
+            filas = true;
+            return Texto(Nivel(Aplicar(t), c));
+        }
+
+        private static string Texto(Tok t) => TSqlLexer.Texto(new[] { t });
+        private static string Texto(IEnumerable<Tok> t) => TSqlLexer.Texto(t);
+
+        private static int IndiceNivel0(List<Tok> t, string palabra, int desde = 0)
+        {
+            int d = 0;
+            for (int i = desde; i < t.Count; i++)
+            {
+                if (t[i].Is("(")) d++;
+                else if (t[i].Is(")")) d--;
+                else if (d == 0 && t[i].Is(palabra)) return i;
+            }
+            return -1;
+        }
+
+        /// <summary>
+        /// Primera pasada: nombres (dbo., base..tabla, sys.*, variables de tabla), pistas de bloqueo,
+        /// COLLATE y OPTION(...).
+        /// </summary>
+        private static List<Tok> Preparar(List<Tok> t, IContextoTraduccion c)
+        {
+            var r = new List<Tok>();
+            for (int i = 0; i < t.Count; i++)
+            {
+                var x = t[i];
+                // base.dbo.tabla, base..tabla, dbo.tabla
+                if (x.EsNombre && i + 2 < t.Count && t[i + 1].Is(".") && t[i + 2].Is(".")) { i += 2; continue; }
+                if (x.EsNombre && i + 3 < t.Count && t[i + 1].Is(".") && t[i + 2].EsNombre && t[i + 3].Is(".") && t[i + 2].T.Equals("dbo", StringComparison.OrdinalIgnoreCase)
+                    && (i == 0 || !t[i - 1].Is("."))) { i += 3; continue; }
+                if (x.EsNombre && x.T.Equals("dbo", StringComparison.OrdinalIgnoreCase) && i + 1 < t.Count && t[i + 1].Is(".")) { i++; continue; }
+                if (x.EsNombre && (x.T.Equals("sys", StringComparison.OrdinalIgnoreCase) || x.T.Equals("INFORMATION_SCHEMA", StringComparison.OrdinalIgnoreCase))
+                    && i + 2 < t.Count && t[i + 1].Is(".") && VistaSistema(x.T, t[i + 2].T) is string vs)
+                {
+                    r.Add(Raw("(" + vs + ")"));
+                    bool conAlias = i + 3 < t.Count && (t[i + 3].Is("AS") || (t[i + 3].K == TK.Word && !Reservadas.Contains(t[i + 3].T)));
+                    if (!conAlias) r.Add(W(t[i + 2].T));
+                    i += 2;
+                    continue;
+                }
+                if (x.K == TK.Var && c.TablaDeVariable(x.T) is string tv) { r.Add(W(tv)); continue; }
+                // WITH (NOLOCK, ...) y (NOLOCK)
+                if (x.Is("WITH") && i + 2 < t.Count && t[i + 1].Is("(") && t[i + 2].K == TK.Word && Pistas.Contains(t[i + 2].T))
+                {
+                    i = TSqlLexer.Cierre(t, i + 1);
+                    continue;
+                }
+                if (x.Is("(") && i + 2 < t.Count && t[i + 1].K == TK.Word && Pistas.Contains(t[i + 1].T) && t[i + 2].Is(")") && i > 0 && t[i - 1].EsNombre)
+                {
+                    i += 2;
+                    continue;
+                }
+                if (x.Is("COLLATE") && i + 1 < t.Count)
+                {
+                    if (t[i + 1].T.IndexOf("_CS_", StringComparison.OrdinalIgnoreCase) >= 0 || t[i + 1].T.EndsWith("_BIN", StringComparison.OrdinalIgnoreCase)
+                        || t[i + 1].T.EndsWith("_BIN2", StringComparison.OrdinalIgnoreCase)) { r.Add(W("COLLATE")); r.Add(W("BINARY")); }
+                    i++;
+                    continue;
+                }
+                if (x.Is("OPTION") && i + 1 < t.Count && t[i + 1].Is("(")) { i = TSqlLexer.Cierre(t, i + 1); continue; }
+                if (x.Is(";")) continue;
+                r.Add(x);
+            }
+            return r;
+        }
+
+        /// <summary>Vistas de catálogo de SQL Server leídas de sqlite_master y del catálogo de procedimientos.</summary>
+        private static string? VistaSistema(string esquema, string vista)
+        {
+            const string obj = "SELECT name, rowid AS object_id, CASE type WHEN 'table' THEN 'U' WHEN 'view' THEN 'V' ELSE type END AS type, " +
+                               "CASE type WHEN 'table' THEN 'USER_TABLE' WHEN 'view' THEN 'VIEW' ELSE type END AS type_desc, 1 AS schema_id FROM sqlite_master " +
+                               "WHERE type IN ('table','view') AND name NOT LIKE 'sqlite%' AND name NOT LIKE '__tsql%' " +
+                               "UNION ALL SELECT name, id, type, CASE type WHEN 'P' THEN 'SQL_STORED_PROCEDURE' ELSE 'SQL_SCALAR_FUNCTION' END, 1 FROM __tsql_objects";
+            var v = vista.ToUpperInvariant();
+            if (esquema.Equals("sys", StringComparison.OrdinalIgnoreCase))
+                return v switch
+                {
+                    "OBJECTS" or "ALL_OBJECTS" => obj,
+                    "TABLES" => "SELECT * FROM (" + obj + ") WHERE type = 'U'",
+                    "VIEWS" => "SELECT * FROM (" + obj + ") WHERE type = 'V'",
+                    "PROCEDURES" => "SELECT * FROM (" + obj + ") WHERE type = 'P'",
+                    "COLUMNS" or "ALL_COLUMNS" => "SELECT p.name AS name, m.rowid AS object_id, p.cid + 1 AS column_id, p.type AS type_name, " +
+                                   "CASE WHEN p.\"notnull\" THEN 0 ELSE 1 END AS is_nullable FROM sqlite_master m JOIN pragma_table_info(m.name) p " +
+                                   "WHERE m.type IN ('table','view')",
+                    "INDEXES" => "SELECT m.name AS name, (SELECT t.rowid FROM sqlite_master t WHERE t.name = m.tbl_name AND t.type = 'table') AS object_id, " +
+                                 "2 AS type FROM sqlite_master m WHERE m.type = 'index'",
+                    "SCHEMAS" => "SELECT 'dbo' AS name, 1 AS schema_id",
+                    _ => null,
+                };
+            return v switch
+            {
+                "TABLES" => "SELECT 'dbo' AS TABLE_SCHEMA, name AS TABLE_NAME, CASE type WHEN 'table' THEN 'BASE TABLE' ELSE 'VIEW' END AS TABLE_TYPE " +
+                            "FROM sqlite_master WHERE type IN ('table','view') AND name NOT LIKE 'sqlite%' AND name NOT LIKE '__tsql%'",
+                "COLUMNS" => "SELECT 'dbo' AS TABLE_SCHEMA, m.name AS TABLE_NAME, p.name AS COLUMN_NAME, p.cid + 1 AS ORDINAL_POSITION, " +
+                             "lower(CASE WHEN instr(p.type, '(') > 0 THEN substr(p.type, 1, instr(p.type, '(') - 1) ELSE p.type END) AS DATA_TYPE, " +
+                             "CASE WHEN p.\"notnull\" THEN 'NO' ELSE 'YES' END AS IS_NULLABLE FROM sqlite_master m JOIN pragma_table_info(m.name) p WHERE m.type IN ('table','view')",
+                "ROUTINES" => "SELECT 'dbo' AS ROUTINE_SCHEMA, name AS ROUTINE_NAME, CASE type WHEN 'P' THEN 'PROCEDURE' ELSE 'FUNCTION' END AS ROUTINE_TYPE FROM __tsql_objects",
+                _ => null,
+            };
+        }
+
+        /// <summary>Tipos de las columnas de un SELECT que llevan CAST/CONVERT, COUNT o una variable.</summary>
+        private static Type?[]? PistasSelect(List<Tok> t, IContextoTraduccion c)
+        {
+            if (!t[0].Is("SELECT")) return null;
+            int from = IndiceNivel0(t, "FROM");
+            var lista = t.Skip(1).Take((from < 0 ? t.Count : from) - 1).ToList();
+            while (lista.Count > 0 && lista[0].IsAny("DISTINCT", "ALL")) lista.RemoveAt(0);
+            if (lista.Count > 0 && lista[0].Is("TOP"))
+                lista.RemoveRange(0, lista.Count > 1 && lista[1].Is("(") ? TSqlLexer.Cierre(lista, 1) + 1 : 2);
+            var items = TSqlLexer.Comas(lista);
+            var r = new Type?[items.Count];
+            bool alguna = false;
+            for (int i = 0; i < items.Count; i++)
+            {
+                var it = items[i];
+                if (it.Count >= 2 && it[it.Count - 2].Is("AS")) it = it.Take(it.Count - 2).ToList();
+                else if (it.Count >= 2 && it[it.Count - 1].EsNombre && it[it.Count - 2].Is(")")) it = it.Take(it.Count - 1).ToList();
+                if (it.Count >= 3 && it[0].K == TK.Word && it[1].Is("(") && TSqlLexer.Cierre(it, 1) == it.Count - 1)
+                {
+                    var f = it[0].U;
+                    var args = it.Skip(2).Take(it.Count - 3).ToList();
+                    if (f is "CAST" or "TRY_CAST")
+                    {
+                        int a = IndiceNivel0(args, "AS");
+                        if (a > 0) r[i] = TSqlTypes.TipoDeclarado(Texto(args.Skip(a + 1)));
+                    }
+                    else if (f is "CONVERT" or "TRY_CONVERT")
+                        r[i] = TSqlTypes.TipoDeclarado(Texto(TSqlLexer.Comas(args)[0]));
+                    else if (f == "COUNT") r[i] = typeof(int);
+                    else if (f == "COUNT_BIG") r[i] = typeof(long);
+                }
+                else if (it.Count == 1 && it[0].K == TK.Var && c.TipoDeVariable(it[0].T) is string tv)
+                    r[i] = TSqlTypes.TipoDeclarado(tv);
+                alguna |= r[i] != null;
+            }
+            return alguna ? r : null;
+        }
+
+        #endregion
+
+        #region DML
+
+        private static string Insertar(List<Tok> t, IContextoTraduccion c, out bool filas)
+        {
+            var l = new List<Tok>(t);
+            if (!l[1].Is("INTO")) l.Insert(1, W("INTO"));
+            var ret = SacarOutput(l);
+            filas = ret != null;
+            int sel = IndiceNivel0(l, "SELECT");
+            if (sel < 0) sel = IndiceNivel0(l, "WITH");
+            string sql = sel > 0
+                ? Texto(Nivel(l.Take(sel).ToList(), c)) + " " + Consulta(l.Skip(sel).ToList(), c, out _)
+                : Texto(Nivel(l, c));
+            return sql + ret;
+        }
+
+        /// <summary>Quita "OUTPUT INSERTED.x, ..." y devuelve el " RETURNING x, ..." de SQLite.</summary>
+        private static string? SacarOutput(List<Tok> l)
+        {
+            int o = IndiceNivel0(l, "OUTPUT");
+            if (o < 0) return null;
+            int fin = o + 1;
+            int d = 0;
+            for (; fin < l.Count; fin++)
+            {
+                if (l[fin].Is("(")) d++;
+                else if (l[fin].Is(")")) d--;
+                else if (d == 0 && l[fin].IsAny("VALUES", "SELECT", "FROM", "WHERE", "DEFAULT", "INTO")) break;
+            }
+            var items = l.Skip(o + 1).Take(fin - o - 1).Where((x, i) => true).ToList();
+            var limpios = new List<Tok>();
+            for (int i = 0; i < items.Count; i++)
+            {
+                if (items[i].IsAny("INSERTED", "DELETED") && i + 1 < items.Count && items[i + 1].Is(".")) { i++; continue; }
+                limpios.Add(items[i]);
+            }
+            l.RemoveRange(o, fin - o);
+            return " RETURNING " + Texto(limpios);
+        }
+
+        private static string Actualizar(List<Tok> t, IContextoTraduccion c, out bool filas)
+        {
+            var l = new List<Tok>(t);
+            string? limite = null;
+            if (l[1].Is("TOP")) { int j = l[2].Is("(") ? TSqlLexer.Cierre(l, 2) : 2; limite = Texto(Nivel(l.Skip(2).Take(j - 1).ToList(), c)); l.RemoveRange(1, j); }
+            var ret = SacarOutput(l);
+            filas = ret != null;
+            int set = IndiceNivel0(l, "SET");
+            int from = IndiceNivel0(l, "FROM", set);
+            int where = IndiceNivel0(l, "WHERE", set);
+            var objetivo = l.Skip(1).Take(set - 1).ToList();
+            int finSet = from > 0 ? from : where > 0 ? where : l.Count;
+            var asign = Asignaciones(l.Skip(set + 1).Take(finSet - set - 1).ToList());
+            var cond = where > 0 ? l.Skip(where + 1).ToList() : new List<Tok>();
+            if (from < 0)
+            {
+                var s = "UPDATE " + Texto(objetivo) + " SET " + Texto(Nivel(asign, c));
+                if (limite != null) cond = CondicionLimite(objetivo, cond, limite);
+                if (cond.Count > 0) s += " WHERE " + Texto(Nivel(cond, c));
+                return s + ret;
+            }
+            var desde = l.Skip(from + 1).Take((where > 0 ? where : l.Count) - from - 1).ToList();
+            var (tabla, alias, solo) = BuscarObjetivo(desde, objetivo);
+            if (tabla == null)
+            {
+                var s0 = "UPDATE " + Texto(objetivo) + " SET " + Texto(Nivel(asign, c)) + " FROM " + Texto(Nivel(Aplicar(desde), c));
+                return s0 + (cond.Count > 0 ? " WHERE " + Texto(Nivel(cond, c)) : "") + ret;
+            }
+            if (solo)
+            {
+                var s1 = $"UPDATE {Texto(tabla)} AS {Texto(alias!)} SET {Texto(Nivel(asign, c))}";
+                return s1 + (cond.Count > 0 ? " WHERE " + Texto(Nivel(cond, c)) : "") + ret;
+            }
+            // El destino también está en el FROM: se actualiza la fila cuyo rowid coincide.
+            var cols = c.Columnas(tabla.T);
+            asign = Calificar(asign, alias!, cols, true);
+            desde = Calificar(desde, alias!, cols, false);
+            cond = Calificar(cond, alias!, cols, false);
+            var sql = $"UPDATE {Texto(tabla)} AS __upd SET {Texto(Nivel(asign, c))} FROM {Texto(Nivel(Aplicar(desde), c))} WHERE __upd.rowid = {Texto(alias!)}.rowid";
+            if (cond.Count > 0) sql += " AND (" + Texto(Nivel(cond, c)) + ")";
+            return sql + ret;
+        }
+
+        /// <summary>SET de un UPDATE: quita el calificador de la columna y expande col += x.</summary>
+        private static List<Tok> Asignaciones(List<Tok> s)
+        {
+            var r = new List<Tok>();
+            foreach (var a in TSqlLexer.Comas(s))
+            {
+                if (r.Count > 0) r.Add(new Tok(TK.Op, ","));
+                int eq = a.FindIndex(x => x.IsAny("=", "+=", "-=", "*=", "/=", "%="));
+                if (eq < 0) { r.AddRange(a); continue; }
+                var col = a[eq - 1];
+                r.Add(col);
+                r.Add(new Tok(TK.Op, "="));
+                if (a[eq].T != "=")
+                {
+                    r.Add(col);
+                    r.Add(new Tok(TK.Op, a[eq].T.Substring(0, 1)));
+                    r.Add(new Tok(TK.Op, "("));
+                    r.AddRange(a.Skip(eq + 1));
+                    r.Add(new Tok(TK.Op, ")"));
+                }
+                else r.AddRange(a.Skip(eq + 1));
+            }
+            return r;
+        }
+
+        /// <summary>Busca en el FROM la tabla que nombra el UPDATE/DELETE (por alias o por nombre).</summary>
+        private static (Tok? tabla, Tok? alias, bool solo) BuscarObjetivo(List<Tok> desde, List<Tok> objetivo)
+        {
+            if (objetivo.Count != 1) return (null, null, false);
+            var nombre = objetivo[0].T;
+            int d = 0;
+            bool solo = true;
+            Tok? tabla = null, alias = null;
+            for (int i = 0; i < desde.Count; i++)
+            {
+                var x = desde[i];
+                if (x.Is("(")) d++;
+                else if (x.Is(")")) d--;
+                if (d > 0) continue;
+                if (x.IsAny("JOIN", ",", "APPLY")) solo = false;
+                if (!x.EsNombre || Reservadas.Contains(x.T) && x.K == TK.Word) continue;
+                bool previoEsTabla = i > 0 && (desde[i - 1].IsAny("FROM", "JOIN", ",") ) || i == 0;
+                if (!previoEsTabla || tabla != null) continue;
+                Tok? al = null;
+                int j = i + 1;
+                if (j < desde.Count && desde[j].Is("AS")) j++;
+                if (j < desde.Count && desde[j].EsNombre && !(desde[j].K == TK.Word && Reservadas.Contains(desde[j].T))) al = desde[j];
+                if (string.Equals(x.T, nombre, StringComparison.OrdinalIgnoreCase) || (al != null && string.Equals(al.T, nombre, StringComparison.OrdinalIgnoreCase)))
+                {
+                    tabla = x;
+                    alias = al ?? x;
+                }
+            }
+            return (tabla, alias, solo);
+        }
+
+        /// <summary>Califica con el alias las columnas sin calificar que son del destino (nivel 0).</summary>
+        private static List<Tok> Calificar(List<Tok> t, Tok alias, HashSet<string> cols, bool asignacion)
+        {
+            var r = new List<Tok>();
+            int d = 0;
+            bool izquierda = true;
+            for (int i = 0; i < t.Count; i++)
+            {
+                var x = t[i];
+                if (x.Is("(")) d++;
+                else if (x.Is(")")) d--;
+                if (asignacion && d == 0) { if (x.Is(",")) izquierda = true; else if (x.Is("=")) { izquierda = false; r.Add(x); continue; } }
+                bool libre = d == 0 && x.EsNombre && !(x.K == TK.Word && Reservadas.Contains(x.T)) && cols.Contains(x.T.ToUpperInvariant())
+                             && (i == 0 || !t[i - 1].Is(".")) && (i + 1 >= t.Count || !t[i + 1].IsAny(".", "("))
+                             && !(asignacion && izquierda);
+                if (libre) { r.Add(alias); r.Add(new Tok(TK.Op, ".")); }
+                r.Add(x);
+            }
+            return r;
+        }
+
+        private static List<Tok> CondicionLimite(List<Tok> objetivo, List<Tok> cond, string limite)
+        {
+            var s = "rowid IN (SELECT rowid FROM " + Texto(objetivo) + (cond.Count > 0 ? " WHERE " + Texto(cond) : "") + " LIMIT " + limite + ")";
+            return TSqlLexer.Leer(s);
+        }
+
+        private static string Eliminar(List<Tok> t, IContextoTraduccion c, out bool filas)
+        {
+            var l = new List<Tok>(t);
+            string? limite = null;
+            if (l[1].Is("TOP")) { int j = l[2].Is("(") ? TSqlLexer.Cierre(l, 2) : 2; limite = Texto(l.Skip(2).Take(j - 1)); l.RemoveRange(1, j); }
+            var ret = SacarOutput(l);
+            filas = ret != null;
+            if (l[1].Is("FROM")) l.RemoveAt(1);
+            var objetivo = new List<Tok> { l[1] };
+            int from = IndiceNivel0(l, "FROM", 2);
+            int where = IndiceNivel0(l, "WHERE", 2);
+            var cond = where > 0 ? l.Skip(where + 1).ToList() : new List<Tok>();
+            if (from < 0)
+            {
+                if (limite != null) cond = CondicionLimite(objetivo, cond, limite);
+                return "DELETE FROM " + Texto(objetivo) + (cond.Count > 0 ? " WHERE " + Texto(Nivel(cond, c)) : "") + ret;
+            }
+            var desde = l.Skip(from + 1).Take((where > 0 ? where : l.Count) - from - 1).ToList();
+            var (tabla, alias, _) = BuscarObjetivo(desde, objetivo);
+            var real = tabla ?? objetivo[0];
+            var ali = alias ?? objetivo[0];
+            var sub = $"SELECT {Texto(ali)}.rowid FROM {Texto(Nivel(Aplicar(desde), c))}" + (cond.Count > 0 ? " WHERE " + Texto(Nivel(cond, c)) : "") + (limite != null ? " LIMIT " + limite : "");
+            return $"DELETE FROM {Texto(real)} WHERE rowid IN ({sub})" + ret;
+        }
+
+        /// <summary>
+        /// OUTER/CROSS APPLY (SELECT [TOP 1] ... ) A: cada A.col se vuelve una subconsulta correlacionada
+        /// que devuelve la primera fila (SQLite no tiene LATERAL).
+        /// </summary>
+        private static List<Tok> Aplicar(List<Tok> t)
+        {
+            for (int i = 0; i + 2 < t.Count; i++)
+            {
+                if (!(t[i].IsAny("OUTER", "CROSS") && t[i + 1].Is("APPLY") && t[i + 2].Is("("))) continue;
+                bool cross = t[i].Is("CROSS");
+                int cierre = TSqlLexer.Cierre(t, i + 2);
+                int fin = cierre + 1;
+                if (fin < t.Count && t[fin].Is("AS")) fin++;
+                var alias = t[fin].T;
+                var sub = t.Skip(i + 3).Take(cierre - i - 3).ToList();
+                int from = IndiceNivel0(sub, "FROM");
+                var lista = sub.Skip(1).Take(from - 1).ToList();
+                string top = "";
+                if (lista.Count > 0 && lista[0].Is("TOP"))
+                {
+                    int j = lista[1].Is("(") ? TSqlLexer.Cierre(lista, 1) : 1;
+                    top = "TOP 1 ";
+                    lista.RemoveRange(0, j + 1);
+                }
+                var resto = Texto(sub.Skip(from));
+                var cols = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+                foreach (var it in TSqlLexer.Comas(lista))
+                {
+                    string nombre;
+                    List<Tok> expr;
+                    if (it.Count >= 3 && it[it.Count - 2].Is("AS")) { nombre = it[it.Count - 1].T; expr = it.Take(it.Count - 2).ToList(); }
+                    else if (it.Count >= 2 && it[it.Count - 1].EsNombre && !it[it.Count - 2].Is(".")) { nombre = it[it.Count - 1].T; expr = it.Take(it.Count - 1).ToList(); }
+                    else if (it.Count >= 3 && it[1].Is("=") && it[0].EsNombre) { nombre = it[0].T; expr = it.Skip(2).ToList(); }
+                    else { nombre = it[it.Count - 1].T; expr = it; }
+                    cols[nombre] = $"(SELECT {top}{Texto(expr)} {resto})";
+                }
+                var nuevo = t.Take(i).ToList();
+                var despues = t.Skip(fin + 1).ToList();
+                var combinado = nuevo.Concat(despues).ToList();
+                var r = new List<Tok>();
+                for (int k = 0; k < combinado.Count; k++)
+                {
+                    if (k + 2 < combinado.Count && combinado[k].EsNombre && string.Equals(combinado[k].T, alias, StringComparison.OrdinalIgnoreCase)
+                        && combinado[k + 1].Is(".") && cols.TryGetValue(combinado[k + 2].T, out var sq))
+                    {
+                        r.AddRange(TSqlLexer.Leer(sq));
+                        k += 2;
+                        continue;
+                    }
+                    r.Add(combinado[k]);
+                }
+                if (cross)
+                {
+                    var existe = TSqlLexer.Leer($"EXISTS (SELECT 1 {resto})");
+                    int w = IndiceNivel0(r, "WHERE");
+                    if (w >= 0) { existe.Add(W("AND")); r.InsertRange(w + 1, existe); }
+                    else
+                    {
+                        int pos = new[] { IndiceNivel0(r, "GROUP"), IndiceNivel0(r, "ORDER"), IndiceNivel0(r, "HAVING"), IndiceNivel0(r, "UNION") }.Where(x => x >= 0).DefaultIfEmpty(r.Count).Min();
+                        existe.Insert(0, W("WHERE"));
+                        r.InsertRange(pos, existe);
+                    }
+                }
+                return Aplicar(r);
+            }
+            return t;
+        }
+
+        #endregion
+
+        #region DDL
+
+        /// <summary>
+        /// CREATE TABLE: guarda los tipos declarados de SQL Server (de ellos lee los tipos Mono.Data.Sqlite),
+        /// IDENTITY → INTEGER PRIMARY KEY AUTOINCREMENT (la clave primaria declarada pasa a UNIQUE),
+        /// intercalación TSQL_CI en las columnas de texto, #tabla → tabla TEMP.
+        /// </summary>
+        private static string CrearTabla(List<Tok> t, IContextoTraduccion c)
+        {
+            int p = t.FindIndex(x => x.Is("TABLE"));
+            var nombre = t[p + 1];
+            bool temp = nombre.T.StartsWith("#") || t[1].IsAny("TEMP", "TEMPORARY");
+            int abre = p + 2;
+            if (abre >= t.Count || !t[abre].Is("(")) throw new SqlException($"Incorrect syntax near '{nombre.T}'.", 102, 15);
+            int cierra = TSqlLexer.Cierre(t, abre);
+            var defs = TSqlLexer.Comas(t.Skip(abre + 1).Take(cierra - abre - 1).ToList());
+            var cols = new List<string>();
+            var restr = new List<string>();
+            string? identidad = null;
+            long semilla = 1;
+            List<string>? pkTabla = null;
+            foreach (var d in defs)
+            {
+                if (d.Count == 0) continue;
+                int k = 0;
+                if (d[0].Is("CONSTRAINT")) k = 2;
+                if (d[k].IsAny("PRIMARY", "UNIQUE", "FOREIGN", "CHECK", "INDEX"))
+                {
+                    var r = Restriccion(d.Skip(k).ToList(), c);
+                    if (d[k].Is("PRIMARY")) pkTabla = ColumnasDe(d.Skip(k).ToList());
+                    if (r != null) restr.Add(r);
+                    continue;
+                }
+                var (col, ident, sem) = Columna(d, c);
+                if (ident) { identidad = d[0].T; semilla = sem; }
+                cols.Add(col);
+            }
+            if (identidad != null && pkTabla != null)
+            {
+                // La clave primaria declarada queda como UNIQUE: la identidad ocupa la clave de SQLite.
+                bool mismaPk = pkTabla.Count == 1 && string.Equals(pkTabla[0], identidad, StringComparison.OrdinalIgnoreCase);
+                for (int i = 0; i < restr.Count; i++)
+                    if (restr[i].StartsWith("PRIMARY KEY")) restr[i] = mismaPk ? "" : "UNIQUE" + restr[i].Substring("PRIMARY KEY".Length);
+                restr.RemoveAll(string.IsNullOrEmpty);
+            }
+            var sql = (temp ? "CREATE TEMP TABLE " : "CREATE TABLE ") + Texto(nombre) + " (" + string.Join(", ", cols.Concat(restr)) + ")";
+            if (identidad != null && semilla != 1 && !temp)
+                sql += $"; INSERT INTO sqlite_sequence (name, seq) VALUES ('{nombre.T.Replace("'", "''")}', {semilla - 1})";
+            return sql;
+        }
+
+        private static List<string> ColumnasDe(List<Tok> d)
+        {
+            int a = d.FindIndex(x => x.Is("("));
+            if (a < 0) return new List<string>();
+            int z = TSqlLexer.Cierre(d, a);
+            return TSqlLexer.Comas(d.Skip(a + 1).Take(z - a - 1).ToList()).Where(x => x.Count > 0).Select(x => x[0].T).ToList();
+        }
+
+        /// <summary>Restricción de tabla (PRIMARY KEY, UNIQUE, FOREIGN KEY, CHECK) sin CLUSTERED ni WITH/ON.</summary>
+        private static string? Restriccion(List<Tok> d, IContextoTraduccion c)
+        {
+            var r = new List<Tok>();
+            for (int i = 0; i < d.Count; i++)
+            {
+                var x = d[i];
+                if (x.IsAny("CLUSTERED", "NONCLUSTERED")) continue;
+                if (x.Is("WITH") && i + 1 < d.Count && d[i + 1].Is("(")) { i = TSqlLexer.Cierre(d, i + 1); continue; }
+                if (x.Is("ON") && i + 1 < d.Count && (d[i + 1].Is("PRIMARY") || d[i + 1].K == TK.QIdent) && !d.Take(i).Any(y => y.Is("REFERENCES"))) { i++; continue; }
+                if (x.Is("NOT") && i + 2 < d.Count && d[i + 1].Is("FOR") && d[i + 2].Is("REPLICATION")) { i += 2; continue; }
+                r.Add(x);
+            }
+            if (r.Count > 0 && r[0].Is("INDEX")) return null;
+            if (r.Count > 0 && r[0].Is("CHECK")) return Texto(Nivel(r, c));
+            return Texto(r);
+        }
+
+        /// <summary>Definición de una columna: tipo declarado, IDENTITY, DEFAULT, NULL, PK, COLLATE...</summary>
+        private static (string sql, bool identidad, long semilla) Columna(List<Tok> d, IContextoTraduccion c)
+        {
+            var nombre = Texto(d[0]);
+            int i = 1;
+            // Columna calculada: nombre AS (expr)
+            if (i < d.Count && d[i].Is("AS"))
+            {
+                var expr = d.Skip(i + 1).TakeWhile(x => !x.Is("PERSISTED")).ToList();
+                return ($"{nombre} GENERATED ALWAYS AS ({Expresion(expr, c)}) VIRTUAL", false, 1);
+            }
+            var tipoTxt = i < d.Count ? d[i++].T.ToUpperInvariant() : "";
+            if (i < d.Count && d[i].Is("("))
+            {
+                int z = TSqlLexer.Cierre(d, i);
+                var dentro = d.Skip(i + 1).Take(z - i - 1).ToList();
+                if (!(dentro.Count == 1 && dentro[0].Is("MAX"))) tipoTxt += "(" + string.Join("", dentro.Select(x => x.T)) + ")";
+                i = z + 1;
+            }
+            var clr = TSqlTypes.TipoDeclarado(tipoTxt);
+            bool identidad = false;
+            long semilla = 1;
+            bool pk = false;
+            string collate = clr == typeof(string) || clr == typeof(Guid) ? " COLLATE TSQL_CI" : "";
+            var resto = new List<string>();
+            for (; i < d.Count; i++)
+            {
+                var x = d[i];
+                if (x.Is("IDENTITY"))
+                {
+                    identidad = true;
+                    if (i + 1 < d.Count && d[i + 1].Is("("))
+                    {
+                        int z = TSqlLexer.Cierre(d, i + 1);
+                        var args = TSqlLexer.Comas(d.Skip(i + 2).Take(z - i - 2).ToList());
+                        if (args.Count > 0 && args[0].Count > 0) long.TryParse(Texto(args[0]), NumberStyles.Integer, CultureInfo.InvariantCulture, out semilla);
+                        i = z;
+                    }
+                    continue;
+                }
+                if (x.Is("CONSTRAINT")) { i++; continue; }
+                if (x.Is("PRIMARY")) { pk = true; i++; if (i + 1 < d.Count && d[i + 1].IsAny("CLUSTERED", "NONCLUSTERED")) i++; continue; }
+                if (x.IsAny("CLUSTERED", "NONCLUSTERED", "ROWGUIDCOL", "SPARSE", "FILESTREAM", "PERSISTED")) continue;
+                if (x.Is("COLLATE"))
+                {
+                    var n = d[++i].T;
+                    if (n.IndexOf("_CS_", StringComparison.OrdinalIgnoreCase) >= 0 || n.EndsWith("_BIN2", StringComparison.OrdinalIgnoreCase)) collate = " COLLATE BINARY";
+                    continue;
+                }
+                if (x.Is("NOT") && i + 1 < d.Count && d[i + 1].Is("NULL")) { resto.Add("NOT NULL"); i++; continue; }
+                if (x.Is("NULL")) continue;
+                if (x.Is("DEFAULT"))
+                {
+                    var expr = new List<Tok>();
+                    int j = i + 1;
+                    if (j < d.Count && d[j].Is("(")) { int z = TSqlLexer.Cierre(d, j); expr = d.Skip(j + 1).Take(z - j - 1).ToList(); j = z + 1; }
+                    else
+                    {
+                        while (j < d.Count && !d[j].IsAny("NOT", "NULL", "PRIMARY", "UNIQUE", "CHECK", "REFERENCES", "CONSTRAINT", "IDENTITY", "COLLATE")) expr.Add(d[j++]);
+                    }
+                    resto.Add("DEFAULT (" + Expresion(expr, c) + ")");
+                    i = j - 1;
+                    continue;
+                }
+                if (x.Is("UNIQUE")) { resto.Add("UNIQUE"); if (i + 1 < d.Count && d[i + 1].IsAny("CLUSTERED", "NONCLUSTERED")) i++; continue; }
+                if (x.Is("CHECK"))
+                {
+                    int z = TSqlLexer.Cierre(d, i + 1);
+                    resto.Add("CHECK " + Texto(Nivel(d.Skip(i + 1).Take(z - i).ToList(), c)));
+                    i = z;
+                    continue;
+                }
+                if (x.Is("REFERENCES"))
+                {
+                    var refs = new List<Tok>();
+                    int j = i + 1;
+                    refs.Add(d[j++]);
+                    if (j < d.Count && d[j].Is("(")) { int z = TSqlLexer.Cierre(d, j); refs.AddRange(d.Skip(j).Take(z - j + 1)); j = z + 1; }
+                    while (j < d.Count && d[j].Is("ON")) { refs.AddRange(d.Skip(j).Take(3)); j += 3; }
+                    resto.Add("REFERENCES " + Texto(refs));
+                    i = j - 1;
+                    continue;
+                }
+                resto.Add(Texto(x));
+            }
+            if (identidad)
+                return ($"{nombre} INTEGER PRIMARY KEY AUTOINCREMENT", true, semilla);
+            var sql = $"{nombre} {tipoTxt}{collate}" + (pk ? " PRIMARY KEY" : "") + (resto.Count > 0 ? " " + string.Join(" ", resto) : "");
+            return (sql, false, 1);
+        }
+
+        private static string CrearIndice(List<Tok> t)
+        {
+            bool unico = t.Any(x => x.Is("UNIQUE"));
+            int ix = t.FindIndex(x => x.Is("INDEX"));
+            var nombre = t[ix + 1];
+            int on = t.FindIndex(ix, x => x.Is("ON"));
+            var tabla = t[on + 1];
+            int a = on + 2;
+            int z = TSqlLexer.Cierre(t, a);
+            var cols = t.Skip(a).Take(z - a + 1).ToList();
+            var sql = $"CREATE {(unico ? "UNIQUE " : "")}INDEX IF NOT EXISTS {Texto(nombre)} ON {Texto(tabla)} {Texto(cols)}";
+            int w = t.FindIndex(z, x => x.Is("WHERE"));
+            if (w > 0)
+            {
+                var cond = t.Skip(w + 1).TakeWhile(x => !x.IsAny("WITH", "ON", "INCLUDE")).ToList();
+                sql += " WHERE " + Texto(cond);
+            }
+            return sql;
+        }
+
+        private static string Borrar(List<Tok> t)
+        {
+            var tipo = t[1].U;
+            int i = 2;
+            bool siExiste = false;
+            if (i + 1 < t.Count && t[i].Is("IF") && t[i + 1].Is("EXISTS")) { siExiste = true; i += 2; }
+            if (tipo == "INDEX")
+            {
+                var n = t[i];
+                return $"DROP INDEX {(siExiste ? "IF EXISTS " : "")}{Texto(n)}";
+            }
+            var objetos = TSqlLexer.Comas(t.Skip(i).ToList()).Where(x => x.Count > 0).Select(x => Texto(x[x.Count - 1]));
+            return string.Join("; ", objetos.Select(o => $"DROP {tipo} {(siExiste ? "IF EXISTS " : "")}{o}"));
+        }
+
+        /// <summary>ALTER TABLE: ADD columnas (una a una), DROP COLUMN; las demás formas no cambian nada en SQLite.</summary>
+        private static string AlterarTabla(List<Tok> t, IContextoTraduccion c)
+        {
+            if (!t[1].Is("TABLE")) return "";
+            var tabla = Texto(t[2]);
+            var k = t[3];
+            if (k.Is("ADD") && !(t.Count > 4 && t[4].IsAny("CONSTRAINT", "PRIMARY", "FOREIGN", "UNIQUE", "CHECK", "DEFAULT", "INDEX")))
+            {
+                var partes = TSqlLexer.Comas(t.Skip(4).ToList()).Where(x => x.Count > 0 && !x[0].IsAny("CONSTRAINT", "PRIMARY", "FOREIGN", "UNIQUE", "CHECK"));
+                return string.Join("; ", partes.Select(p => $"ALTER TABLE {tabla} ADD COLUMN " + Columna(p, c).sql.Replace(" PRIMARY KEY AUTOINCREMENT", "")));
+            }
+            if (k.Is("DROP") && t.Count > 4 && t[4].Is("COLUMN"))
+                return string.Join("; ", TSqlLexer.Comas(t.Skip(5).ToList()).Where(x => x.Count > 0).Select(x => $"ALTER TABLE {tabla} DROP COLUMN {Texto(x[x.Count - 1])}"));
+            return "";
+        }
+
+        #endregion
+    }
+}
