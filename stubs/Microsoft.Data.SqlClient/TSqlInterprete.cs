@@ -104,7 +104,8 @@ namespace Microsoft.Data.SqlClient
                     if (u == "END") { if (cases > 0) { cases--; continue; } return x; }
                     if (cases > 0 || !Inicios.Contains(u)) continue;
                     var prev = t[x - 1];
-                    if (prev.IsAny("ON", "TABLE", "VIEW", "PROCEDURE", "PROC", "FUNCTION", "INDEX", "TRIGGER")) continue;
+                    if (u == "IF" && prev.IsAny("TABLE", "VIEW", "PROCEDURE", "PROC", "FUNCTION", "INDEX", "TRIGGER")) continue;
+                    if ((u is "DELETE" or "UPDATE" && prev.Is("ON")) || (u == "SET" && prev.IsAny("DELETE", "UPDATE"))) continue;
                     if (u == "WITH") continue;
                     if (u == "SELECT")
                     {

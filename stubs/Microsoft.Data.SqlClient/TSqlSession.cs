@@ -19,17 +19,20 @@ namespace Microsoft.Data.SqlClient
         /// <summary>Sesión que está ejecutando en este hilo (la usan las funciones registradas en SQLite).</summary>
         [ThreadStatic] internal static TSqlSession? Actual;
 
+        /// <summary>VELREFEN_SQL_TRACE=1 escribe en stderr cada sentencia ya traducida a SQLite.</summary>
+        private static readonly bool Traza = Environment.GetEnvironmentVariable("VELREFEN_SQL_TRACE") == "1";
+
         public int TranCount { get; private set; }
 
         public TSqlSession(string ruta)
         {
             Ruta = ruta;
             TSqlFunctions.Registrar();
-            Db = new SqliteConnection($"Data Source={ruta};Version=3;Default Timeout=10");
+            Db = new SqliteConnection($"Data Source={ruta};Version=3;Default Timeout=10;Journal Mode=WAL");
             try { Db.Open(); }
             catch (SqliteException ex) { throw new SqlException($"Cannot open database \"{NombreBase}\" requested by the login. The login failed. ({ex.Message})", 4060); }
             using var cmd = Db.CreateCommand();
-            cmd.CommandText = "PRAGMA journal_mode=WAL; PRAGMA busy_timeout=10000; PRAGMA foreign_keys=ON; PRAGMA recursive_triggers=ON;";
+            cmd.CommandText = "PRAGMA busy_timeout=10000; PRAGMA foreign_keys=ON; PRAGMA recursive_triggers=ON;";
             cmd.ExecuteNonQuery();
             PrepararCatalogo();
         }
@@ -134,6 +137,7 @@ namespace Microsoft.Data.SqlClient
 
         private (TSqlResultSet? set, int cambios) CorrerSqlite(string sql, IDictionary<string, object?> parametros, bool leer, Type?[]? pistas, bool crudo)
         {
+            if (Traza) Console.Error.WriteLine("[sqlite] " + sql);
             using var cmd = Db.CreateCommand();
             cmd.CommandText = sql;
             var sinTextos = Regex.Replace(sql, @"'(?:[^']|'')*'", "''");
@@ -260,14 +264,22 @@ namespace Microsoft.Data.SqlClient
             if (propia) BeginTran();
             try
             {
-                var ps = new Dictionary<string, object?>();
+                // Un solo comando preparado para todas las filas (el padrón de la DGII tiene cientos de miles).
+                using var cmd = Db.CreateCommand();
+                cmd.CommandText = sql;
+                var ps = columnas.Select((c, i) => { var p = new SqliteParameter("@p" + i); cmd.Parameters.Add(p); return p; }).ToArray();
                 foreach (DataRow fila in datos.Rows)
                 {
                     if (fila.RowState == DataRowState.Deleted) continue;
-                    for (int i = 0; i < columnas.Count; i++) ps["@p" + i] = TSqlTypes.ASqlite(fila[columnas[i].origen]);
-                    Correr(sql, ps, false);
+                    for (int i = 0; i < columnas.Count; i++) ps[i].Value = TSqlTypes.ASqlite(fila[columnas[i].origen]) ?? DBNull.Value;
+                    cmd.ExecuteNonQuery();
                 }
                 if (propia) CommitTran();
+            }
+            catch (SqliteException ex)
+            {
+                if (propia) RollbackAll();
+                throw Traducir(ex, sql);
             }
             catch
             {

@@ -96,7 +96,7 @@ namespace Microsoft.Data.SqlClient
                     }
                     filas = true;
                     pistas = PistasSelect(t, c);
-                    return Consulta(t, c, out _);
+                    return Consulta(k == "SELECT" ? Alias(t) : t, c, out _);
             }
             filas = k == "SELECT" || k == "WITH" || k == "VALUES";
             return Texto(Nivel(t, c));
@@ -210,6 +210,35 @@ namespace Microsoft.Data.SqlClient
                 "ROUTINES" => "SELECT 'dbo' AS ROUTINE_SCHEMA, name AS ROUTINE_NAME, CASE type WHEN 'P' THEN 'PROCEDURE' ELSE 'FUNCTION' END AS ROUTINE_TYPE FROM __tsql_objects",
                 _ => null,
             };
+        }
+
+        /// <summary>
+        /// Nombres de columna como los da SQL Server: una expresión sin alias queda sin nombre (AS "")
+        /// y A.col se llama col aunque A sea un OUTER APPLY.
+        /// </summary>
+        private static List<Tok> Alias(List<Tok> t)
+        {
+            int from = IndiceNivel0(t, "FROM");
+            int fin = from < 0 ? new[] { "WHERE", "GROUP", "ORDER", "UNION", "EXCEPT", "INTERSECT", "HAVING" }.Select(x => IndiceNivel0(t, x)).Where(x => x > 0).DefaultIfEmpty(t.Count).Min() : from;
+            int ini = 1;
+            if (ini < t.Count && t[ini].IsAny("DISTINCT", "ALL")) ini++;
+            if (ini < t.Count && t[ini].Is("TOP")) ini = t[ini + 1].Is("(") ? TSqlLexer.Cierre(t, ini + 1) + 1 : ini + 2;
+            if (ini < t.Count && t[ini].Is("PERCENT")) ini++;
+            if (ini + 1 < t.Count && t[ini].Is("WITH") && t[ini + 1].Is("TIES")) ini += 2;
+            var r = t.Take(ini).ToList();
+            foreach (var it in TSqlLexer.Comas(t.GetRange(ini, fin - ini)))
+            {
+                if (r.Count > ini) r.Add(new Tok(TK.Op, ","));
+                r.AddRange(it);
+                int n = it.Count;
+                bool conAlias = n >= 2 && (it[n - 2].Is("AS") || (it[n - 1].EsNombre && !it[n - 2].IsAny(".", "=") && !(it[n - 1].K == TK.Word && Reservadas.Contains(it[n - 1].T))))
+                                || (n >= 3 && it[0].EsNombre && it[1].Is("=")) || (n == 1 && (it[0].EsNombre || it[0].Is("*")));
+                if (conAlias || (n == 3 && it[1].Is(".") && it[2].Is("*"))) continue;
+                r.Add(W("AS"));
+                r.Add(n == 3 && it[0].EsNombre && it[1].Is(".") && it[2].EsNombre ? new Tok(TK.QIdent, it[2].T) : new Tok(TK.QIdent, ""));
+            }
+            r.AddRange(t.Skip(fin));
+            return r;
         }
 
         /// <summary>Tipos de las columnas de un SELECT que llevan CAST/CONVERT, COUNT o una variable.</summary>
@@ -330,7 +359,11 @@ namespace Microsoft.Data.SqlClient
             asign = Calificar(asign, alias!, cols, true);
             desde = Calificar(desde, alias!, cols, false);
             cond = Calificar(cond, alias!, cols, false);
-            var sql = $"UPDATE {Texto(tabla)} AS __upd SET {Texto(Nivel(asign, c))} FROM {Texto(Nivel(Aplicar(desde), c))} WHERE __upd.rowid = {Texto(alias!)}.rowid";
+            // En UPDATE ... FROM de SQLite el rowid de las tablas del FROM no se ve: se expone como __rid.
+            int pos = desde.IndexOf(tabla);
+            desde[pos] = Raw("(SELECT rowid AS __rid, * FROM " + Texto(tabla) + ")");
+            if (ReferenceEquals(alias, tabla)) desde.Insert(pos + 1, new Tok(TK.QIdent, tabla.T));
+            var sql = $"UPDATE {Texto(tabla)} AS __upd SET {Texto(Nivel(asign, c))} FROM {Texto(Nivel(Aplicar(desde), c))} WHERE __upd.rowid = {Texto(alias!)}.__rid";
             if (cond.Count > 0) sql += " AND (" + Texto(Nivel(cond, c)) + ")";
             return sql + ret;
         }
