@@ -46,9 +46,17 @@ namespace Microsoft.Data.SqlClient
             var sesion = _connection.SesionAbierta();
             if (_connection.CurrentTransaction != null && Transaction == null)
                 throw new InvalidOperationException("ExecuteReader requires the command to have a transaction when the connection assigned to the command is in a pending local transaction.  The Transaction property of the command has not been initialized.");
-            return CommandType == CommandType.StoredProcedure
-                ? sesion.ExecuteProcedure(CommandText, _parameters)
-                : sesion.ExecuteBatch(CommandText, _parameters);
+            try
+            {
+                return CommandType == CommandType.StoredProcedure
+                    ? sesion.ExecuteProcedure(CommandText, _parameters)
+                    : sesion.ExecuteBatch(CommandText, _parameters);
+            }
+            catch (Exception ex) when (ex is ArgumentException or IndexOutOfRangeException or InvalidOperationException or FormatException or InvalidCastException or OverflowException or NullReferenceException)
+            {
+                // Un texto que el traductor no entiende es un error de sintaxis para quien llama.
+                throw new SqlException($"Incorrect syntax near '{CommandText.Trim().Split(' ', '\n').FirstOrDefault()}'. ({ex.Message})", 102, 15, inner: ex);
+            }
         }
 
         public override int ExecuteNonQuery() => Ejecutar().RecordsAffected;

@@ -140,7 +140,8 @@ namespace Microsoft.Data.SqlClient
                 if (tipo == typeof(decimal))
                 {
                     var m = v is double d2 ? (decimal)d2 : Convert.ToDecimal(v, Inv);
-                    return escala >= 0 ? Math.Round(m, escala, MidpointRounding.AwayFromZero) : m;
+                    // DECIMAL(p,s) vuelve con su escala (1000.50, no 1000.5), como en SQL Server.
+                    return escala >= 0 ? Math.Round(m, escala, MidpointRounding.AwayFromZero) + new decimal(0, 0, 0, false, (byte)Math.Min(escala, 28)) : m;
                 }
                 if (tipo == typeof(double)) return Convert.ToDouble(v, Inv);
                 if (tipo == typeof(float)) return Convert.ToSingle(v, Inv);
