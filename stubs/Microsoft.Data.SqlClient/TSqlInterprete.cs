@@ -774,6 +774,7 @@ namespace Microsoft.Data.SqlClient
             if (t.Count == 0) return;
             Comprobar(t, m);
             if (t[0].Is("SELECT") && AsignacionSelect(t, m)) return;
+            if (t[0].Is("UPDATE") && AsignacionUpdate(t, m)) return;
             var sql = Traductor.Sentencia(t, m, out var pistas, out var filas);
             if (sql.Length == 0) return;
             var k = t[0].U;
@@ -797,6 +798,57 @@ namespace Microsoft.Data.SqlClient
                 _columnas.Clear();
                 if (k == "CREATE" && t.Count > 2 && t[1].Is("TABLE") && t[2].T.StartsWith("#") && m.Rutina != null) m.Tablas.Add(t[2].T);
             }
+        }
+
+        /// <summary>
+        /// UPDATE T SET @v = col = expr, ... : la columna se actualiza y la variable recibe el valor nuevo
+        /// (de la última fila), leído con OUTPUT/RETURNING.
+        /// </summary>
+        private bool AsignacionUpdate(List<Tok> t, Marco m)
+        {
+            int set = -1, d = 0, fin = t.Count;
+            for (int j = 1; j < t.Count; j++)
+            {
+                if (t[j].Is("(")) d++;
+                else if (t[j].Is(")")) d--;
+                else if (d == 0 && set < 0 && t[j].Is("SET")) set = j;
+                else if (d == 0 && set > 0 && t[j].IsAny("FROM", "WHERE", "OUTPUT", "OPTION")) { fin = j; break; }
+            }
+            if (set < 0) return false;
+            var items = TSqlLexer.Comas(t.GetRange(set + 1, fin - set - 1));
+            if (!items.Any(it => it.Count > 2 && it[0].K == TK.Var && it[1].Is("="))) return false;
+            var vars = new List<string>();
+            var salida = new List<Tok>();
+            var nuevos = new List<List<Tok>>();
+            foreach (var it in items)
+            {
+                if (!(it.Count > 2 && it[0].K == TK.Var && it[1].Is("="))) { nuevos.Add(it); continue; }
+                vars.Add(it[0].T);
+                var resto = it.Skip(2).ToList();
+                if (salida.Count > 0) salida.Add(new Tok(TK.Op, ","));
+                if (resto.Count > 2 && resto[1].Is("=") && resto[0].EsNombre) { nuevos.Add(resto); salida.Add(resto[0]); }
+                else if (resto.Count > 4 && resto[1].Is(".") && resto[3].Is("=")) { nuevos.Add(resto); salida.Add(resto[2]); }
+                else salida.AddRange(resto.Where((x, k) => !(x.Is(".") || (k + 1 < resto.Count && resto[k + 1].Is(".")))));
+            }
+            var nueva = t.Take(set + 1).ToList();
+            for (int k = 0; k < nuevos.Count; k++)
+            {
+                if (k > 0) nueva.Add(new Tok(TK.Op, ","));
+                nueva.AddRange(nuevos[k]);
+            }
+            nueva.AddRange(t.Skip(fin));
+            nueva.Add(new Tok(TK.Word, "OUTPUT"));
+            nueva.AddRange(salida);
+            var sql = Traductor.Sentencia(nueva, m, out _, out _);
+            var (res, _) = Correr(sql, Valores(m), true, crudo: true, dml: true);
+            _filas = res!.Rows.Count;
+            if (!_noCount) m.Res.SumarFilas(res.Rows.Count);
+            if (res.Rows.Count > 0)
+            {
+                var fila = res.Rows[res.Rows.Count - 1];
+                for (int i = 0; i < vars.Count; i++) Asignar(m, vars[i], Nulo(fila[i]));
+            }
+            return true;
         }
 
         /// <summary>SELECT @a = expr, @b = expr FROM ...: asigna los valores de la última fila.</summary>
