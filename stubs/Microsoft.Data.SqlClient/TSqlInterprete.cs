@@ -102,6 +102,7 @@ namespace Microsoft.Data.SqlClient
                     var u = a.U;
                     if (u == "CASE") { cases++; continue; }
                     if (u == "END") { if (cases > 0) { cases--; continue; } return x; }
+                    if (u == "VALUES" && k == "INSERT") vistoCuerpo = true;
                     if (cases > 0 || !Inicios.Contains(u)) continue;
                     var prev = t[x - 1];
                     if (u == "IF" && prev.IsAny("TABLE", "VIEW", "PROCEDURE", "PROC", "FUNCTION", "INDEX", "TRIGGER")) continue;
