@@ -5,6 +5,9 @@ namespace Microsoft.Data.SqlClient
 {
     internal static partial class Traductor
     {
+        /// <summary>Verdadero mientras se traduce una columna calculada (solo SQL determinista).</summary>
+        [ThreadStatic] internal static bool SoloDeterminista;
+
         private static readonly Regex LiteralFecha = new(
             @"^(\d{4})-?(\d{2})-?(\d{2})(?:[ T](\d{2}):(\d{2})(?::(\d{2})(?:\.(\d{1,7}))?)?)?$", RegexOptions.Compiled);
 
@@ -172,7 +175,17 @@ namespace Microsoft.Data.SqlClient
                 }
                 var acc = Texto(operandos[0]);
                 for (int k = 1; k < operandos.Count; k++)
-                    acc = (signos[k - 1] == "+" ? "TSQL_ADD(" : "TSQL_SUB(") + acc + ", " + Texto(operandos[k]) + ")";
+                {
+                    string b = Texto(operandos[k]);
+                    // Las columnas calculadas de SQLite solo admiten funciones deterministas: ahí el
+                    // '+' se escribe en SQL puro (concatena si algún lado es texto).
+                    if (SoloDeterminista)
+                        acc = signos[k - 1] == "+"
+                            ? $"(CASE WHEN typeof({acc})='text' OR typeof({b})='text' THEN ({acc}) || ({b}) ELSE ({acc}) + ({b}) END)"
+                            : $"(({acc}) - ({b}))";
+                    else
+                        acc = (signos[k - 1] == "+" ? "TSQL_ADD(" : "TSQL_SUB(") + acc + ", " + b + ")";
+                }
                 r.Add(Raw(acc));
             }
             return r;

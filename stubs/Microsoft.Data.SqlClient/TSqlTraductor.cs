@@ -632,7 +632,9 @@ namespace Microsoft.Data.SqlClient
             if (i < d.Count && d[i].Is("AS"))
             {
                 var expr = d.Skip(i + 1).TakeWhile(x => !x.Is("PERSISTED")).ToList();
-                return ($"{nombre} GENERATED ALWAYS AS ({Expresion(expr, c)}) VIRTUAL", false, 1);
+                SoloDeterminista = true;
+                try { return ($"{nombre} GENERATED ALWAYS AS ({Expresion(expr, c)}) VIRTUAL", false, 1); }
+                finally { SoloDeterminista = false; }
             }
             var tipoTxt = i < d.Count ? d[i++].T.ToUpperInvariant() : "";
             if (i < d.Count && d[i].Is("("))
