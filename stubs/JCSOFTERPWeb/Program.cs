@@ -7,16 +7,16 @@
 // e-CF, signs it with its own key, assigns TrackIds and answers status and evidence queries from
 // the documents it stored. It never reaches the DGII.
 //
-//   jcsofterpweb [prefijo] [--datos DIR] [--usuario U] [--clave C] [--empresas F] [--padron F]
+//   jcsofterpweb [prefijo | --url prefijo] [--datos DIR] [--usuario U] [--clave C] [--empresas F] [--padron F]
 //
-// prefijo  default http://127.0.0.1:7246/ (env JCSOFTERPWEB_URL)
+// prefijo  HttpListener prefix, default http://127.0.0.1:7246/ (env JCSOFTERPWEB_URL)
 // --datos  data folder (env JCSOFTERPWEB_DATOS; default ./JCSOFTERPWeb.datos)
 // --usuario / --clave  the API account (env JCSOFTERPWEB_USUARIO / JCSOFTERPWEB_CLAVE;
 //          default ecf@velrefen.local / Cert.2025)
 // --empresas  linked companies, "Empresa_Id|RNC|Nombre|certificado vence yyyy-MM-dd"
 //          (env JCSOFTERPWEB_EMPRESAS; default empresas.txt beside the exe)
-// --padron  RNC registry text in the DGII layout, zipped per request (env JCSOFTERPWEB_PADRON;
-//          default DGII_RNC.txt beside the exe)
+// --padron  RNC registry text in the DGII layout, served zipped at GET /padron/DGII_RNC.zip
+//          (env JCSOFTERPWEB_PADRON; default DGII_RNC.txt beside the exe)
 using System.Globalization;
 using System.IO.Compression;
 using System.Net;
@@ -132,7 +132,7 @@ namespace JCSOFTERPWeb
                 return;
             }
 
-            if (metodo == "GET" && ruta.Equals("/DGII_RNC.zip", StringComparison.OrdinalIgnoreCase))
+            if (metodo == "GET" && ruta.Equals("/padron/DGII_RNC.zip", StringComparison.OrdinalIgnoreCase))
             {
                 DescargarPadron(ctx);
                 return;
