@@ -19,7 +19,7 @@ namespace DralaZo.Forms
         private Label lblTitle;
         private Label lblMessage;
         private Button btnClose;
-        private Timer animationTimer;
+        private System.Windows.Forms.Timer animationTimer;
 
         private int durationCounter = 0;
         private const int TotalDuration = 3500;
@@ -202,7 +202,7 @@ namespace DralaZo.Forms
             lblIcon.ForeColor = ThemeManager.EnsureContrast(accentColor, colorFondoToast, 3.0d);
             lblIcon.Text = iconText;
 
-            animationTimer = new Timer { Interval = AnimationSpeed };
+            animationTimer = new System.Windows.Forms.Timer { Interval = AnimationSpeed };
             animationTimer.Tick += AnimationTimer_Tick;
         }
 

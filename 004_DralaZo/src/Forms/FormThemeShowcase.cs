@@ -1,5 +1,6 @@
 using DralaZo.Controles;
 using DralaZo.Temas;
+using static DralaZo.UserControls.VelreFenCardKPI;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -92,7 +93,7 @@ namespace DralaZo.Forms
             // Header positions are computed after the applier, so they use the label sizes as
             // styled. With the title at y 10 and 25 px high, Bottom is 35 and the subtitle goes to
             // y 41. A 17 px subtitle then ends at 58, so the panel needs 70 and keeps its 75.
-            Utilidades.ThemeControlApplier.Apply(this);
+            Utilidades.ModernFormStylizer.ApplyModernStyles(this, true);
 
             // Ajustar manualmente el header del showcase (barra de controles + títulos superiores)
             if (lblTitle != null && lblSubtitle != null && pnlTop != null)

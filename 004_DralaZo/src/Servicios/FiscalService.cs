@@ -4,7 +4,6 @@ using VelreFenDAL;
 using VelreFenDAL.Interfaces;
 using WelneRa.DGII.ConsultaResultado;
 using WelneRa.DGII.Recepcion;
-using WelneRa.Modules.MainWindow;
 using DralaZo.Servicios.Fiscal;
 using System;
 using System.Collections.Generic;
@@ -62,7 +61,7 @@ namespace DralaZo.Servicios
         /// exception on a sales invoice with contingency enabled returns true plus a notice. In
         /// every other case the exception is rethrown, wrapped.
         /// </summary>
-        public async Task<(bool EnvioExitoso, string Mensaje)> EnviarDocumentoDGIIAsync(
+        public async Task<(bool Success, string Mensaje)> EnviarDocumentoDGIIAsync(
             int idRegistrado,
             int tipoNCF,
             string spGraba,

@@ -1,4 +1,3 @@
-using OBVATOR.Design.System.Foundation;
 
 namespace DralaZo.Temas.Estilos
 {
