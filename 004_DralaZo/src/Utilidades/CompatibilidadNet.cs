@@ -1,7 +1,8 @@
 namespace DralaZo
 {
     /// <summary>
-    /// Miembros de .NET 8 que .NET Framework 4.8 no tiene y que usa esta librería.
+    /// Miembros de .NET 8 (y de la WinForms de Windows) que .NET Framework 4.8 bajo Mono no tiene
+    /// y que usa esta librería.
     /// </summary>
     internal static class CompatibilidadNet
     {
@@ -9,6 +10,30 @@ namespace DralaZo
         {
             /// <summary>Milisegundos desde el arranque del sistema, sin desbordarse a los 24,9 días.</summary>
             public static long TickCount64 => System.Diagnostics.Stopwatch.GetTimestamp() * 1000L / System.Diagnostics.Stopwatch.Frequency;
+        }
+
+        extension(Control control)
+        {
+            /// <summary>Puntos por pulgada de la pantalla donde se dibuja el control (96 = 100 %).</summary>
+            public int DeviceDpi
+            {
+                get
+                {
+                    try
+                    {
+                        if (control != null && control.IsHandleCreated)
+                        {
+                            using (Graphics g = control.CreateGraphics()) return (int)Math.Round(g.DpiX);
+                        }
+                        using (var bmp = new Bitmap(1, 1))
+                        using (Graphics g = Graphics.FromImage(bmp)) return (int)Math.Round(g.DpiX);
+                    }
+                    catch (Exception)
+                    {
+                        return 96;
+                    }
+                }
+            }
         }
     }
 }
