@@ -1,6 +1,7 @@
 using System.Data;
 using System.Globalization;
 using System.Reflection;
+using IxteTro.DGII.ValidacionPreventiva;
 using VelreFenDAL;
 using VelreFenDAL.Interfaces;
 using WelneRa;
@@ -55,8 +56,16 @@ namespace IxteTro.DGII
             return resultado.Data;
         }
 
+        /// <summary>
+        /// Valida el e-CF antes de enviarlo (ValidacionPreventivaECFService): con errores
+        /// bloqueantes lanza DgiiValidationException y no llega al bus fiscal.
+        /// </summary>
         private async Task<RespuestaRecepcionDGII> EnviarAsync(Ecf ecf)
         {
+            var validacion = new ValidacionPreventivaECFService(_db).ValidarEcfEntity(ecf, (int)ecf.Encabezado.IdDoc.TipoeCF, EmpresaId);
+            if (!validacion.EsValido)
+                throw new DgiiValidationException(validacion);
+
             ecf.FechaHoraFirma = DateTime.Now.ToString("dd-MM-yyyy HH:mm:ss", CultureInfo.InvariantCulture);
             var servicio = new ServiciosDGII(Data, EmpresaId);
             var resultado = await servicio.Emitir(ecf).ConfigureAwait(false);

@@ -214,7 +214,7 @@ namespace IxteTro.ModelsTest
                 {
                     IdDoc = new IdDoc
                     {
-                        TipoeCF = TipoeCFType.FacturaConsumoElectronica,
+                        TipoeCF = TipoeCFType.GubernamentalElectronico,
                         eNCF = "E450000000010",
                         FechaVencimientoSecuencia = new DateTime(2025, 12, 31).ToUniversalTime().ToString("dd-MM-yyyy"),
                         IndicadorMontoGravado = IndicadorMontoGravadoType.SinITBIS,
@@ -413,7 +413,7 @@ namespace IxteTro.ModelsTest
                 {
                     IdDoc = new IdDoc
                     {
-                        TipoeCF = TipoeCFType.FacturaConsumoElectronica,
+                        TipoeCF = TipoeCFType.GubernamentalElectronico,
                         eNCF = "E450000000011",
                         FechaVencimientoSecuencia = new DateTime(2025, 12, 31).ToUniversalTime().ToString("dd-MM-yyyy"),
                         IndicadorMontoGravado = IndicadorMontoGravadoType.SinITBIS,
