@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using DralaZo.Servicios;
+using DralaZo.Servicios.Fiscal;
 using IxteTro.DGII;
 using IxteTro.DGII.Centro;
 using IxteTro.ModelsTest;
@@ -84,7 +85,7 @@ namespace VelreFenERP.Tests.ECF
                 .Comprobantes.Single(c => c.IdentificadorId == id);
 
         [Fact]
-        public async Task VentaAceptada_GuardaTrackIdCodigoYTimbre_YElMonitorLaConsultaPorTrackId()
+        public async Task VentaAceptada_GuardaTrackIdCodigoYTimbre_YElMonitorLaConsultaYLaImprimeEnPdf()
         {
             int id = GuardarVenta(101, 32);
 
@@ -104,6 +105,9 @@ namespace VelreFenERP.Tests.ECF
             var consulta = await new DgiiBL(id, _db).ConsultaTrackID(fila.TrackId);
             Assert.Equal("Aceptado", consulta.Estado);
             Assert.Equal("E320000000101", consulta.Encf);
+
+            byte[] pdf = await new FacturaPdfExportService(_db).ExportarDocumentoAPdfAsync(1, 1, fila.Origen, id, "FACTURADOR");
+            Assert.Equal("%PDF", System.Text.Encoding.ASCII.GetString(pdf, 0, 4));
         }
 
         [Fact]

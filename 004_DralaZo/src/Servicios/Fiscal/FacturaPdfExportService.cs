@@ -26,19 +26,19 @@ namespace DralaZo.Servicios.Fiscal
             _db = db ?? DataDB.GetInstance("");
         }
 
-        /// <summary>Vista, reporte y título de cada módulo (VENTAS, COMPRAS, DEVOLUCION).</summary>
-        private static (string Vista, string Reporte, string Titulo) Definicion(string modulo)
+        /// <summary>Tabla o vista, su columna id, reporte y título de cada módulo (VENTAS, COMPRAS, DEVOLUCION).</summary>
+        private static (string Vista, string CampoId, string Reporte, string Titulo) Definicion(string modulo)
         {
             string m = (modulo ?? "").Trim().ToUpperInvariant();
-            if (m.StartsWith("COMPRA")) return ("VCOMPRAS", "RptCompraFacturaE", "COMPROBANTE DE COMPRAS ELECTRÓNICO");
-            if (m.StartsWith("DEVOLUCION") || m.StartsWith("NOTA")) return ("VDEVOLUCIONES", "rptDevolucionE", "NOTA DE CRÉDITO ELECTRÓNICA");
-            return ("VVENTAS", "rptFacturaE", "FACTURA ELECTRÓNICA");
+            if (m.StartsWith("COMPRA")) return ("TCXP", "CXP_Id", "RptCompraFacturaE", "COMPROBANTE DE COMPRAS ELECTRÓNICO");
+            if (m.StartsWith("DEVOLUCION") || m.StartsWith("NOTA")) return ("TVENTAS_DEVOLUCIONES", "Identificador_Id", "rptDevolucionE", "NOTA DE CRÉDITO ELECTRÓNICA");
+            return ("VVENTAS", "Identificador_Id", "rptFacturaE", "FACTURA ELECTRÓNICA");
         }
 
-        /// <summary>Filas del documento en la vista de su módulo.</summary>
-        private DataTable LeerDocumento(string vista, int empresaId, long documentoId)
+        /// <summary>Filas del documento en la tabla o vista de su módulo.</summary>
+        private DataTable LeerDocumento(string vista, string campoId, int empresaId, long documentoId)
         {
-            return _db.GetSQL("SELECT * FROM " + vista + " WHERE Identificador_Id = @id AND Empresa_Id = @empresaId",
+            return _db.GetSQL("SELECT * FROM " + vista + " WHERE " + campoId + " = @id AND Empresa_Id = @empresaId",
                 new List<Parametro> { new Parametro("@id", documentoId), new Parametro("@empresaId", empresaId) });
         }
 
@@ -47,7 +47,7 @@ namespace DralaZo.Servicios.Fiscal
             var def = Definicion(modulo);
             string path = _util.GetPathReportRDLC(def.Reporte);
             if (string.IsNullOrWhiteSpace(path)) throw new InvalidOperationException("No se encontró el reporte " + def.Reporte + ".rdlc.");
-            DataTable datos = LeerDocumento(def.Vista, empresaId, documentoId);
+            DataTable datos = LeerDocumento(def.Vista, def.CampoId, empresaId, documentoId);
             if (datos.Rows.Count == 0) throw new InvalidOperationException("No se encontró el documento " + documentoId + " en " + def.Vista + ".");
             return (path, datos, def.Titulo);
         }
