@@ -15,7 +15,6 @@ Parámetros de salida:
 
 /* Importación de librerias y clases necesarias */
 using System.Data;
-using DralaZo.Enumerados;
 using DralaZo.Forms;
 using DralaZo.Utilidades;
 

@@ -4,7 +4,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using IxteTro;
-using DralaZo.Mensajeria;
 using DralaZo.Utilidades;
 using WelneRa;
 

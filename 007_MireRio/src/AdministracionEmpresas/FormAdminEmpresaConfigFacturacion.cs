@@ -7,25 +7,17 @@ using System.Linq;
 
 using VelreFenDAL.Interfaces;
 using VelreFenDAL.Logging;
-using VelreFenDAL.DataBase;
 using IxteTro.AdministracionEmpresas;
 using DralaZo;
 
-using DralaZo.Models;
 using DralaZo.Enums;
-using DralaZo.Methods;
 using DralaZo.Forms;
-using DralaZo.Constantes;
 using DralaZo.Controles;
 using DralaZo.Temas;
-using DralaZo.JCSSummary;
-using DralaZo.ControlStyles;
 
 using DataTable = System.Data.DataTable;
 using Environment = System.Environment;
-using VelreFenDAL.Seguridad;
 
-using WelneRa.Maestros;
 
 namespace MireRio.AdministracionEmpresas
 {

@@ -3,25 +3,9 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using IxteTro;
-using IxteTro.Caja.ControlCaja;
-using IxteTro.Facturacion.ECF;
-using IxteTro.Facturacion.ECF.Motor;
-using IxteTro.Facturacion.ECF.Modelos;
-using IxteTro.Facturacion.ECF.Proveedor;
-using DralaZo.Constante;
 using DralaZo.Controles;
 using DralaZo.Enums;
-using DralaZo.Formato;
 using DralaZo.Forms;
-using DralaZo.Mensajes;
-using VelreFenERPControlUsuarios.Seguridad;
-using WelneRa.Facturacion.ECF;
-using WelneRa.Operacion;
-using Com = UtilityTools.Codigos.Comun;
-using ECFModelos = WelneRa.Facturacion.ECF;
-using WelneRa.Operacion.NCF;
-using Mnt = WelneRa.Mantenimiento;
-using VelreFenSeguridad.Licencias;
 
 namespace MireRio.FacturacionElectronica
 {

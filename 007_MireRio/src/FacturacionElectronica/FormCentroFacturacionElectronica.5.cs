@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using IxteTro.DGII.Centro;
-using IxteTro.DGII.CertificadoDigital;
 using DralaZo;
 using DralaZo.Controles;
 using DralaZo.Enums;
@@ -361,7 +360,7 @@ namespace MireRio.FacturacionElectronica
             };
             _btnVerificarTodo = CrearBoton("Verificar configuración", VelreFenButtonStyle.Primary, TbTipoBoton.Procesar, 210);
             _btnVerificarTodo.Name = "btnVerificarConfiguracion";
-            _btnVerificarTodo.Click += (_, _) => VerificarConfiguracionCompleta(informarErrores: true);
+            _btnVerificarTodo.Click += (_, _) => VerificarConfiguracionCompleta(registrarSnapshot: true);
             pnlDer.Controls.Add(_btnVerificarTodo);
 
             tlp.Controls.Add(pnlIzq, 0, 0);

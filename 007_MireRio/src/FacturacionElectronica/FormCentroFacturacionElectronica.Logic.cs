@@ -229,8 +229,8 @@ namespace MireRio.FacturacionElectronica
 
         private void PoblarTabCertificacion()
         {
-            int validadas = _etapasActuales.Count(e => e.Estado == EstadoEtapaCertificacion.ValidadoDGII);
-            int internas = _etapasActuales.Count(e => e.Estado == EstadoEtapaCertificacion.CompletadoInterno);
+            int validadas = _etapasActuales.Count(e => e.Estado == EstadoEtapaCertificacion.ValidadoPorDGII);
+            int internas = _etapasActuales.Count(e => e.Estado == EstadoEtapaCertificacion.CompletadoInternamente);
 
             // The total of 15 stages is fixed in the text. For example, 3 stages in ValidadoDGII
             // and 5 in CompletadoInterno show "3/15" and "5/15". A stage counts in one bucket
@@ -264,7 +264,7 @@ namespace MireRio.FacturacionElectronica
             _txtEtapaObs.Text = current.Observaciones ?? string.Empty;
             // The confirmation box mirrors the stage's ValidadoDGII state; it is not read from any
             // separate field.
-            _chkConfirmarValidadoDGII.Checked = current.Estado == EstadoEtapaCertificacion.ValidadoDGII;
+            _chkConfirmarValidadoDGII.Checked = current.Estado == EstadoEtapaCertificacion.ValidadoPorDGII;
         }
 
         private void GuardarConfiguracionGeneral()

@@ -66,9 +66,6 @@ namespace MireRio.FacturacionElectronica
         private TabPage _tabPaso4;
         private TabPage _tabComprobantes;
         private TabPage _tabAuditoria;
-        private VelreFenPanel _pnlFooter;
-        private VelreFenLabel _lblEstadoOperacion;
-        private VelreFenButton _btnCerrar;
 
         // === Resumen ===
         private VelreFenPanel _cardPrepTecnica;
@@ -134,74 +131,14 @@ namespace MireRio.FacturacionElectronica
         private VelreFenButton _btnAbrirBackOfficeCert;
 
         // === Conexión ===
-        private GroupBox _grpConexionCreds;
-        private GroupBox _grpConexionDiag;
-        private GroupBox _grpEndpoints;
-        private VelreFenTextBox _txtApiUrl;
-        private VelreFenTextBox _txtBackOfficeUrl;
-        private VelreFenTextBox _txtApiUser;
-        private VelreFenCheckBox _chkCambiarPassword;
-        private VelreFenTextBox _txtApiPassword;
-        private VelreFenLabel _lblEstadoPassword;
-        private VelreFenNumericUpDown _numConnTimeoutMs;
-        private VelreFenButton _btnGuardarConexion;
-        private VelreFenButton _btnProbarConexion;
-        private VelreFenButton _btnAbrirVinculacionWeb;
-        private VelreFenLabel _lblDiagConfig;
-        private VelreFenLabel _lblDiagRed;
-        private VelreFenLabel _lblDiagHttp;
-        private VelreFenLabel _lblDiagJwt;
-        private VelreFenLabel _lblDiagBus;
-        private VelreFenLabel _lblDiagLatenciaRnc;
-        private VelreFenLabel _lblDiagDetalle;
-        private VelreFenLabel _lblDiagAlcance;
-        private DataGridView _dgvEndpoints;
 
         // === Certificación ===
-        private VelreFenLabel _lblCertResumenEtapas;
-        private DataGridView _dgvEtapas;
-        private GroupBox _grpEtapaEdicion;
-        private VelreFenLabel _lblEtapaSeleccionada;
-        private VelreFenCombobox _cboEtapaEstado;
-        private VelreFenDatePicker _dtpEtapaFecha;
-        private VelreFenTextBox _txtEtapaEvidencia;
-        private VelreFenTextBox _txtEtapaResultado;
-        private VelreFenTextBox _txtEtapaObs;
-        private VelreFenCheckBox _chkConfirmarValidadoDGII;
-        private VelreFenButton _btnEtapaGuardar;
-        private VelreFenButton _btnEtapaIrDestino;
 
         // === Sets de pruebas y Paso 4 ===
-        private Panel _pnlHostSetPruebas;
-        private VelreFenLabel _lblFallbackSetPruebas;
-        private Panel _pnlHostPaso4;
-        private VelreFenLabel _lblFallbackPaso4;
 
         // === Comprobantes ===
-        private VelreFenDatePicker _dtpCompDesde;
-        private VelreFenDatePicker _dtpCompHasta;
-        private VelreFenCombobox _cboCompOrigen;
-        private VelreFenCombobox _cboCompTipo;
-        private VelreFenCombobox _cboCompEstado;
-        private VelreFenTextBox _txtCompBuscar;
-        private VelreFenButton _btnCompBuscar;
-        private VelreFenLabel _lblCompKpis;
-        private VelreFenButton _btnCompTrackId;
-        private VelreFenButton _btnCompReintentar;
-        private VelreFenButton _btnCompPdf;
-        private VelreFenButton _btnCompQrDetalle;
-        private VelreFenButton _btnCompExcel;
-        private DataGridView _dgvComprobantes;
 
         // === Auditoría ===
-        private VelreFenDatePicker _dtpAudDesde;
-        private VelreFenDatePicker _dtpAudHasta;
-        private VelreFenCombobox _cboAudTipo;
-        private VelreFenTextBox _txtAudBuscar;
-        private VelreFenButton _btnAudBuscar;
-        private VelreFenButton _btnAudExcel;
-        private DataGridView _dgvAuditoria;
-        private DataGridView _dgvHistorialVerif;
 
         /// <summary>
         /// Zero means no company requested. The actual company is resolved when the form loads.
@@ -530,7 +467,7 @@ namespace MireRio.FacturacionElectronica
                     FechaUltimaValidacion = DateTime.Now,
                     EstadoInternoFacturacionElectronica = _configActual.FacturacionElectronicaHabilitada ? "HABILITADA (SIN VER CHECKLIST)" : "DESHABILITADA",
                     EstadoPreparacionTecnicaLocal = "Sin permiso ECF_CHECKLIST_VER",
-                    EstadoProcesoCertificacion = $"{_etapasActuales.Count(x => x.Estado == EstadoEtapaCertificacion.ValidadoDGII)}/15 etapas",
+                    EstadoProcesoCertificacion = $"{_etapasActuales.Count(x => x.Estado == EstadoEtapaCertificacion.ValidadoPorDGII)}/15 etapas",
                     AutorizacionOficialEstado = "No consultada",
                     DisponibilidadOperativaAmbiente = $"Ambiente {_configActual.Ambiente}"
                 };

@@ -11,7 +11,8 @@ public enum EstadoChecklistECF
     Advertencia,
     Error,
     NoVerificado,
-    NoAplica
+    NoAplica,
+    PendienteMigracion
 }
 
 public enum CategoriaEstadoComprobanteECF
