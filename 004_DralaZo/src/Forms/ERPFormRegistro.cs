@@ -442,9 +442,10 @@ namespace DralaZo.Forms
             DataTable dt = enc.Table;
             bool insertar = esNuevo || enc.RowState == DataRowState.Added;
             bool porEmpresa = dt.Columns.Contains("Empresa_Id") && EmpresaId > 0;
+            bool claveIdentidad = string.Equals(NombreCampoID, "Unico", StringComparison.OrdinalIgnoreCase);
             if (insertar)
             {
-                if (dt.Columns.Contains(NombreCampoID) && (enc[NombreCampoID] == DBNull.Value || Convert.ToString(enc[NombreCampoID]) == "0"))
+                if (!claveIdentidad && dt.Columns.Contains(NombreCampoID) && (enc[NombreCampoID] == DBNull.Value || Convert.ToString(enc[NombreCampoID]) == "0"))
                 {
                     var pEmp = new List<Parametro> { new Parametro("@empresaId", EmpresaId) };
                     DataTable max = db.GetSQL("SELECT ISNULL(MAX(" + NombreCampoID + "), 0) + 1 FROM " + TablaEncabezado + (porEmpresa ? " WHERE Empresa_Id = @empresaId" : ""), pEmp);
@@ -455,6 +456,12 @@ namespace DralaZo.Forms
                 AsignarSiExiste(enc, "Adicionado_Por", NombreUsuario);
                 AsignarSiExiste(enc, "Fecha_Adicionado", DateTime.Now);
                 Insertar(db, TablaEncabezado, enc);
+                if (claveIdentidad)
+                {
+                    // Unico es la identidad de la tabla: el valor lo asignó el INSERT.
+                    DataTable ultimo = db.GetSQL("SELECT MAX(Unico) FROM " + TablaEncabezado);
+                    enc[NombreCampoID] = EnlaceDatosConvertir(ultimo.Rows[0][0], dt.Columns[NombreCampoID].DataType);
+                }
             }
             else
             {
