@@ -1,6 +1,5 @@
 -- Facturación electrónica (e-CF): permisos del Centro por rol, auditoría, etapas de certificación,
--- metadatos del certificado, checklist, historial de verificaciones, representante del emisor y la
--- vista de ventas que leen FiscalService, el monitor de comprobantes y la representación impresa.
+-- metadatos del certificado, checklist, historial de verificaciones y la vista de ventas que leen FiscalService, el monitor de comprobantes y la representación impresa.
 -- Se ejecuta con sqlcmd sobre una base de datos nueva (ver README).
 
 CREATE TABLE dbo.TACCESOS_ECF_PERMISOS
@@ -106,35 +105,6 @@ CREATE TABLE dbo.TECF_VERIFICACION_HISTORIAL
     Detalle_Json NVARCHAR(MAX) NULL,
     Usuario NVARCHAR(50) NULL,
     Fecha_Verificacion DATETIME NOT NULL DEFAULT (GETDATE())
-);
-GO
-CREATE TABLE dbo.TEMPRESAS_REPRESENTANTES
-(
-    Unico INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    Empresa_Id INT NOT NULL DEFAULT (0),
-    Cedularnc NVARCHAR(100) NULL,
-    Nombres NVARCHAR(100) NULL,
-    Apellidos NVARCHAR(100) NULL,
-    Sexo NVARCHAR(10) NULL,
-    Direccion NVARCHAR(500) NULL,
-    Telefono1 NVARCHAR(100) NULL,
-    Telefono2 NVARCHAR(100) NULL,
-    Estado_Civil NVARCHAR(50) NULL,
-    Oficina_Id INT NOT NULL DEFAULT (0),
-    Esabogado BIT NOT NULL DEFAULT (0),
-    Esnotario BIT NOT NULL DEFAULT (0),
-    Esalguacil BIT NOT NULL DEFAULT (0),
-    Nooficio NVARCHAR(100) NULL,
-    Esgerente BIT NOT NULL DEFAULT (0),
-    Estestigo BIT NOT NULL DEFAULT (0),
-    Esactivo BIT NOT NULL DEFAULT (1),
-    Adicionado_Por NVARCHAR(100) NULL,
-    Fecha_Adicionado DATETIME NOT NULL DEFAULT (GETDATE()),
-    Modificado_Por NVARCHAR(100) NULL,
-    Fecha_Modificado DATETIME NULL,
-    Fecha_Deleted DATETIME NULL,
-    Titulo NVARCHAR(100) NULL,
-    Municipio_Id INT NULL
 );
 GO
 
