@@ -1,5 +1,6 @@
 -- Facturación electrónica (e-CF): permisos del Centro por rol, auditoría, etapas de certificación,
--- metadatos del certificado, checklist, historial de verificaciones y la vista de ventas que leen FiscalService, el monitor de comprobantes y la representación impresa.
+-- metadatos del certificado, checklist, historial de verificaciones y la vista de ventas que leen
+-- FiscalService, el monitor de comprobantes y la representación impresa.
 -- Se ejecuta con sqlcmd sobre una base de datos nueva (ver README).
 
 CREATE TABLE dbo.TACCESOS_ECF_PERMISOS
