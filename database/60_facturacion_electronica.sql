@@ -145,7 +145,7 @@ WHERE NOT EXISTS (SELECT 1 FROM dbo.TACCESOS_OPCIONES_MENU WHERE Codigo = 'MOD_F
 GO
 INSERT INTO dbo.TACCESOS_OPCIONES_MENU (Menu_Id, Nombre, Codigo, Titulo, Formulario_Aejecutar, Menu_Madre_Id, Modulo_Id, Ordenno, Esmodal, Esactivo, Adicionado_Por)
 SELECT (SELECT ISNULL(MAX(Menu_Id), 0) + 1 FROM dbo.TACCESOS_OPCIONES_MENU), 'Centro de Facturación Electrónica', 'ECF_CENTRO', 'Centro de Facturación Electrónica',
-    'MireRio.FormCentroFacturacionElectronica', (SELECT Menu_Id FROM dbo.TACCESOS_OPCIONES_MENU WHERE Codigo = 'MOD_FACTURACION_ELECTRONICA'), 7, 1, 0, 1, 'SISTEMA'
+    'MireRio.FacturacionElectronica.FormCentroFacturacionElectronica', (SELECT Menu_Id FROM dbo.TACCESOS_OPCIONES_MENU WHERE Codigo = 'MOD_FACTURACION_ELECTRONICA'), 7, 1, 0, 1, 'SISTEMA'
 WHERE NOT EXISTS (SELECT 1 FROM dbo.TACCESOS_OPCIONES_MENU WHERE Codigo = 'ECF_CENTRO');
 GO
 INSERT INTO dbo.TACCESOS_OPCIONES_X_ROLES (Rol_Id, Menu_Id, Esactivo, Esconsulta, Esinsertar, Esmodificar, Esanular, Escambiar_Fecha,
