@@ -7,6 +7,9 @@ using IxteTro.DGII;
 using IxteTro.DGII.Centro;
 using IxteTro.ModelsTest;
 using VelreFenDAL;
+using System.Windows.Forms;
+using MireRio.FacturacionElectronica;
+using VelreFenERP.Tests.DralaZo;
 using VelreFenERP.Tests.Infra;
 using Xunit;
 
@@ -140,7 +143,7 @@ namespace VelreFenERP.Tests.ECF
         }
 
         [Fact]
-        public async Task SinBusFiscal_LaVentaQuedaEnContingencia_YElReintentoDelMonitorLaEnvia()
+        public async Task SinBusFiscal_LaVentaQuedaEnContingencia_YElCentroLaReintentaDesdeElMonitor()
         {
             int id = GuardarVenta(104, 32);
             _pasarela.Detener();
@@ -154,16 +157,39 @@ namespace VelreFenERP.Tests.ECF
                 DataRow cola = _db.GetSQL("SELECT * FROM TSISTEMA_DGII_COLA WHERE Venta_Id = @Id", new List<Parametro> { new Parametro("@Id", id) }).Rows[0];
                 Assert.Equal("PENDIENTE", cola["Estado"]);
                 Assert.Equal("E320000000104", cola["NCF"]);
-                Assert.True(Monitor(id).EsRecuperableParaReintento);
             }
             finally
             {
                 _pasarela.Iniciar();
             }
 
-            var (reenviado, _) = await new FiscalService(_db).EnviarDocumentoDGIIAsync(id, 32, SpVenta, 1);
-            Assert.True(reenviado);
-            Assert.Equal(CategoriaEstadoComprobanteECF.Aceptado, Monitor(id).CategoriaEstado);
+            // Sin ECF_CENTRO_VER el Centro no abre.
+            using (var denegado = new FormCentroFacturacionElectronica(_db, new ContextoAutorizacionECF { EmpresaId = 1, OficinaId = 1, NombreUsuario = "SINROL" }))
+            {
+                denegado.Show();
+                Application.DoEvents();
+                Assert.True(denegado.IsDisposed);
+            }
+
+            using var centro = new FormCentroFacturacionElectronica(_db, Ctx);
+            centro.Show();
+            Application.DoEvents();
+            centro.SeleccionarPestana("tabComprobantes");
+            Ventanas.Control<Button>(centro, "btnCompBuscar").PerformClick();
+            var grilla = Ventanas.Control<DataGridView>(centro, "dgvComprobantes");
+            DataGridViewRow fila = grilla.Rows.Cast<DataGridViewRow>().Single(r => ((ComprobanteMonitorECFDto)r.DataBoundItem).IdentificadorId == id);
+            grilla.CurrentCell = fila.Cells[0];
+            Assert.Equal("Pendiente por contingencia", fila.Cells["CategoriaEstadoTexto"].Value);
+            var reintentar = Ventanas.Control<Button>(centro, "btnCompReintentar");
+            Assert.True(reintentar.Enabled);
+
+            reintentar.PerformClick();
+            for (var limite = DateTime.Now.AddSeconds(30); !Equals(Venta(id)["DGII_Estado"], "Aceptado") && DateTime.Now < limite;)
+                Application.DoEvents();
+
+            Assert.Equal("Aceptado", Venta(id)["DGII_Estado"]);
+            Assert.Contains(FacturacionElectronicaAuditoriaService.ConsultarAuditoria(_db, 1, null, null, "REINTENTO_ECF", null, null, out _),
+                a => a.CampoClave == "E320000000104" && a.Resultado == "EXITO");
         }
 
         [Fact]
