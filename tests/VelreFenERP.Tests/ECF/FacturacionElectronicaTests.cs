@@ -63,7 +63,7 @@ namespace VelreFenERP.Tests.ECF
         }
 
         /// <summary>Venta exenta de una línea guardada en TVENTAS / TVENTAS_DETALLES, como la deja SP_VENTAS_GRABA_FACTURA.</summary>
-        private int GuardarVenta(int id, int tipo, int? entidadId = null, decimal descuentoProrrateado = 0m)
+        private int GuardarVenta(int id, int tipo, int? entidadId = null, decimal descuentoProrrateado = 0m, string? ncf = null)
         {
             _db.EjecutarSQL(@"
                 INSERT INTO TVENTAS (Identificador_Id, Empresa_Id, Oficina_Id, Numero, Fecha, Entidad_Id, Nombre, Tipo_Ncf, Ncf, Ncf_Valido_Hasta,
@@ -75,7 +75,7 @@ namespace VelreFenERP.Tests.ECF
                 new List<Parametro>
                 {
                     new Parametro("@Id", id), new Parametro("@Fecha", DateTime.Today), new Parametro("@Entidad", (object?)entidadId ?? DBNull.Value),
-                    new Parametro("@Tipo", tipo), new Parametro("@Ncf", $"E{tipo}{id:D10}"), new Parametro("@Vence", new DateTime(2099, 12, 31)),
+                    new Parametro("@Tipo", tipo), new Parametro("@Ncf", ncf ?? $"E{tipo}{id:D10}"), new Parametro("@Vence", new DateTime(2099, 12, 31)),
                     new Parametro("@Prorrateo", descuentoProrrateado)
                 });
             return id;
@@ -127,6 +127,21 @@ namespace VelreFenERP.Tests.ECF
             Assert.Contains("163 - La suma de MontoItem (1500.00)", mensaje);
             Assert.Equal("Rechazado", Venta(id)["DGII_Estado"]);
             Assert.Equal(CategoriaEstadoComprobanteECF.Rechazado, Monitor(id).CategoriaEstado);
+        }
+
+        [Fact]
+        public async Task ENcfYaUtilizado_SeRechazaYAvanzaLaSecuencia()
+        {
+            Assert.True((await new FiscalService(_db).EnviarDocumentoDGIIAsync(GuardarVenta(105, 32), 32, SpVenta, 1)).Success);
+            int id = GuardarVenta(106, 32, ncf: "E320000000105");
+
+            var (ok, mensaje) = await new FiscalService(_db).EnviarDocumentoDGIIAsync(id, 32, SpVenta, 1);
+
+            Assert.False(ok);
+            Assert.Contains("116 - El e-NCF E320000000105 ya fue utilizado", mensaje);
+            Assert.Contains("SECUENCIA FISCAL ACTUALIZADA", mensaje);
+            Assert.Equal("E320000000106", Venta(id)["Ncf"]);
+            Assert.Equal(106, _db.GetSQL("SELECT Numeroncf FROM TEMPRESAS_NCF_X_OFICINAS WHERE Tipo_Ncf = 32 AND Oficina_Id = 1", new List<Parametro>()).Rows[0][0]);
         }
 
         [Fact]
