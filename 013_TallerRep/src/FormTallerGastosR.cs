@@ -5,7 +5,6 @@ using DralaZo.Enums;
 using DralaZo.Forms;
 using DralaZo.Temas;
 using DralaZo.Utilidades;
-using VelreFenDAL.Clases;
 
 namespace TallerRep
 {
@@ -323,7 +322,7 @@ namespace TallerRep
                     string msgValida = null;
                     // When the check fails, the BLL fills msgValida with the message shown to the
                     // user.
-                    if (!_tallerBLL.ValidarPermiteModificarGastos(this.EmpresaId, idRecep, ref msgValida))
+                    if (!_tallerBLL.ValidarPermiteModificarGastos(this.EmpresaId, idRecep, out msgValida))
                     {
                         this.objUtil.MostrarMensajeAdvertencia(msgValida);
                         // -1 reports a refused or failed save, both here and in the catch.
