@@ -1,7 +1,7 @@
 /* ============================================================================================
    73_taller.sql — Taller de reparación: recepción de equipos, bitácora, gastos y catálogos.
    Tablas: TTALLER_CATEGORIAS, TTALLER_ESTATUS, TTALLER_RECEPCION, TTALLER_DETALLES,
-   TTALLER_GASTOS. Semilla: estatus del taller.
+   TTALLER_GASTOS, TCLASIFICADOR_TIPOS_EQUIPOS, TCLASIFICADOR_MARCAS. Semilla: estatus del taller.
    ============================================================================================ */
 
 CREATE TABLE dbo.TTALLER_CATEGORIAS (
@@ -22,6 +22,30 @@ CREATE TABLE dbo.TTALLER_ESTATUS (
     Nombre              NVARCHAR(100) NOT NULL,
     EsActivo            BIT NULL DEFAULT 1,
     Empresa_Id          INT NOT NULL DEFAULT 1,
+    Adicionado_Por      NVARCHAR(50) NULL,
+    Fecha_Adicionado    DATETIME NOT NULL DEFAULT GETDATE(),
+    Modificado_Por      NVARCHAR(50) NULL,
+    Fecha_Modificado    DATETIME NULL
+)
+GO
+
+CREATE TABLE dbo.TCLASIFICADOR_TIPOS_EQUIPOS (
+    Unico               INT IDENTITY(1,1) PRIMARY KEY,
+    Tipo_Id             INT NOT NULL,
+    Nombre              NVARCHAR(100) NULL,
+    EsActivo            BIT NOT NULL DEFAULT 1,
+    Adicionado_Por      NVARCHAR(50) NULL,
+    Fecha_Adicionado    DATETIME NOT NULL DEFAULT GETDATE(),
+    Modificado_Por      NVARCHAR(50) NULL,
+    Fecha_Modificado    DATETIME NULL
+)
+GO
+
+CREATE TABLE dbo.TCLASIFICADOR_MARCAS (
+    Unico               INT IDENTITY(1,1) PRIMARY KEY,
+    Marca_Id            INT NOT NULL,
+    Nombre              NVARCHAR(100) NOT NULL,
+    EsActivo            BIT NOT NULL DEFAULT 1,
     Adicionado_Por      NVARCHAR(50) NULL,
     Fecha_Adicionado    DATETIME NOT NULL DEFAULT GETDATE(),
     Modificado_Por      NVARCHAR(50) NULL,
