@@ -104,7 +104,7 @@ CREATE TABLE dbo.TTALLER_DETALLES (
 )
 GO
 
-/* Gastos (piezas y servicios) cargados a una orden. */
+/* Gastos (piezas y servicios) cargados a una orden; SubTotal = Cantidad x Costo_Unitario. */
 CREATE TABLE dbo.TTALLER_GASTOS (
     Unico                   INT IDENTITY(1,1) PRIMARY KEY,
     Gasto_Id                INT NOT NULL,
@@ -116,7 +116,7 @@ CREATE TABLE dbo.TTALLER_GASTOS (
     Referencia_Doc          NVARCHAR(50) NULL,
     Cantidad                DECIMAL(18,2) NOT NULL DEFAULT 1,
     Costo_Unitario          DECIMAL(18,2) NOT NULL DEFAULT 0,
-    SubTotal                DECIMAL(18,2) NOT NULL DEFAULT 0,
+    SubTotal                AS (Cantidad * Costo_Unitario),
     EsNulo                  BIT NOT NULL DEFAULT 0,
     Adicionado_Por          NVARCHAR(50) NULL,
     Fecha_Adicionado        DATETIME NOT NULL DEFAULT GETDATE(),
