@@ -1,4 +1,3 @@
-using DralaZo;
 using DralaZo.Controles;
 using DralaZo.Enums;
 using DralaZo.Forms;

@@ -6,7 +6,6 @@ using System.Text;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using DralaZo.Forms;
-using DralaZo.Enums;
 using DralaZo.Controles;
 using IxteTro;
 

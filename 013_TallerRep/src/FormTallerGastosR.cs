@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using DralaZo.Enums;
 using DralaZo.Forms;
 using DralaZo.Temas;
-using DralaZo.Utilidades;
 
 namespace TallerRep
 {

@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Forms;
 using System.Data;
-using DralaZo.Controles;
 using DralaZo.Utilidades;
 using DralaZo.Forms;
-using DralaZo.Enums;
 using DralaZo.Temas;
 using IxteTro;
 
