@@ -86,7 +86,7 @@ public class AlquileresCajaFacturaService
             if (monto <= 0) { error = "El monto a devolver debe ser mayor que cero."; return false; }
             if (aperturaCajaNo <= 0) { error = "No hay un turno de caja abierto para registrar el egreso."; return false; }
 
-            reciboEgresoNo = RegistrarRecibo(empresaId, oficinaId, cajaId, aperturaCajaNo, "E", monto, 0, 0, 0,
+            reciboEgresoNo = RegistrarRecibo(empresaId, oficinaId, cajaId, aperturaCajaNo, "E", monto, 0, 0, 0, 0,
                 $"DEVOLUCIÓN DE DEPÓSITO ALQUILER {numeroAlquiler}", alquilerId, 0, cliente, usuario);
             RegistrarMovimientoDeposito(empresaId, oficinaId, alquilerId, "Devolucion", monto, cajaId, reciboEgresoNo, usuario, "Devolución de depósito en garantía");
             if (esDesembolsoPendiente)
@@ -111,11 +111,11 @@ public class AlquileresCajaFacturaService
     /// Devuelve el número de recibo.
     /// </summary>
     internal int RegistrarRecibo(int empresaId, int oficinaId, int cajaId, int aperturaCajaNo, string tipo, decimal efectivo, decimal cheques,
-        decimal tarjetas, decimal otros, string concepto, int alquilerId, int entidadId, string nombre, string usuario,
+        decimal tarjetas, decimal transferencia, decimal otros, string concepto, int alquilerId, int entidadId, string nombre, string usuario,
         IList<(int Factura, decimal Monto)>? aplicaciones = null)
     {
         int reciboId = Convert.ToInt32(_db.GetSQL("SELECT ISNULL(MAX(Recibo_Id), 0) + 1 FROM TCAJAS_RECIBOS", new List<Parametro>()).Rows[0][0]);
-        decimal monto = efectivo + cheques + tarjetas + otros;
+        decimal monto = efectivo + cheques + tarjetas + transferencia + otros;
         var p = new List<Parametro>
         {
             new Parametro("@ReciboId", reciboId), new Parametro("@EmpresaId", empresaId), new Parametro("@OficinaId", oficinaId),
@@ -123,14 +123,14 @@ public class AlquileresCajaFacturaService
             new Parametro("@Tipo", tipo), new Parametro("@Fecha", DateTime.Now), new Parametro("@Concepto", concepto),
             new Parametro("@AlquilerId", alquilerId), new Parametro("@EntidadId", entidadId > 0 ? entidadId : DBNull.Value),
             new Parametro("@Nombre", nombre ?? ""), new Parametro("@Monto", monto), new Parametro("@Efectivo", efectivo),
-            new Parametro("@Cheques", cheques), new Parametro("@Tarjetas", tarjetas), new Parametro("@Otros", otros),
+            new Parametro("@Cheques", cheques), new Parametro("@Tarjetas", tarjetas), new Parametro("@Transferencia", transferencia), new Parametro("@Otros", otros),
             new Parametro("@Usuario", usuario)
         };
         _db.EjecutarSQL(@"
             INSERT INTO TCAJAS_RECIBOS (Recibo_Id, Empresa_Id, Oficina_Id, Caja_Id, Apertura_Caja_No, Tipo_Trans, Tipo, Fecha, Concepto, Origen, Documento_Id,
-                Entidad_Id, Nombre, Monto, Capital, Interes, Demora, Otros, En_Efectivo, En_Cheques, En_Tarjetas, En_Otros, EsNulo, Adicionado_Por, Fecha_Adicionado)
+                Entidad_Id, Nombre, Monto, Capital, Interes, Demora, Otros, En_Efectivo, En_Cheques, En_Tarjetas, En_Transferencia, En_Otros, EsNulo, Adicionado_Por, Fecha_Adicionado)
             VALUES (@ReciboId, @EmpresaId, @OficinaId, @CajaId, @AperturaNo, 1, @Tipo, @Fecha, @Concepto, 'ALQ', @AlquilerId,
-                @EntidadId, @Nombre, @Monto, @Monto, 0, 0, 0, @Efectivo, @Cheques, @Tarjetas, @Otros, 0, @Usuario, @Fecha)", p);
+                @EntidadId, @Nombre, @Monto, @Monto, 0, 0, 0, @Efectivo, @Cheques, @Tarjetas, @Transferencia, @Otros, 0, @Usuario, @Fecha)", p);
 
         foreach (var (factura, montoFactura) in aplicaciones ?? Array.Empty<(int, decimal)>())
         {
@@ -150,14 +150,14 @@ public class AlquileresCajaFacturaService
     /// Depósito en garantía recibido del cliente: ingreso en el turno abierto del usuario (si lo
     /// hay) y movimiento "Recibido" en TALQUILERES_DEPOSITOS.
     /// </summary>
-    internal void RegistrarIngresoDeposito(Talquileres alquiler, int oficinaId, decimal efectivo, decimal cheques, decimal tarjetas, decimal otros, string usuario)
+    internal void RegistrarIngresoDeposito(Talquileres alquiler, int oficinaId, decimal efectivo, decimal cheques, decimal tarjetas, decimal transferencia, string usuario)
     {
         var caja = ObtenerCajaAbiertaUsuario(alquiler.Empresa_Id, usuario);
         int? recibo = caja.TieneCajaAbierta
-            ? RegistrarRecibo(alquiler.Empresa_Id, oficinaId, caja.CajaId, caja.AperturaCajaNo, "I", efectivo, cheques, tarjetas, otros,
+            ? RegistrarRecibo(alquiler.Empresa_Id, oficinaId, caja.CajaId, caja.AperturaCajaNo, "I", efectivo, cheques, tarjetas, transferencia, 0,
                 $"DEPÓSITO EN GARANTÍA ALQUILER {alquiler.Numero}", alquiler.Alquiler_Id, alquiler.Entidad_Id, alquiler.Nombre_Cliente, usuario)
             : null;
-        RegistrarMovimientoDeposito(alquiler.Empresa_Id, oficinaId, alquiler.Alquiler_Id, "Recibido", efectivo + cheques + tarjetas + otros,
+        RegistrarMovimientoDeposito(alquiler.Empresa_Id, oficinaId, alquiler.Alquiler_Id, "Recibido", efectivo + cheques + tarjetas + transferencia,
             caja.TieneCajaAbierta ? caja.CajaId : null, recibo, usuario, "Depósito en garantía recibido");
     }
 

@@ -116,7 +116,7 @@ public class AlquileresLiquidacionService
                     aplicaciones.Add((Convert.ToInt32(f["Numero"]), aplicar));
                     resto -= aplicar;
                 }
-                int recibo = _caja.RegistrarRecibo(empresaId, alq.Oficina_Id, caja, 0, "A", 0, 0, 0, montoAplicadoAFactura,
+                int recibo = _caja.RegistrarRecibo(empresaId, alq.Oficina_Id, caja, 0, "A", 0, 0, 0, 0, montoAplicadoAFactura,
                     $"APLICACIÓN DE DEPÓSITO ALQUILER {alq.Numero}", alquilerId, alq.Entidad_Id, alq.Nombre_Cliente, usuario, aplicaciones);
                 _caja.RegistrarMovimientoDeposito(empresaId, alq.Oficina_Id, alquilerId, "Aplicado_Factura", montoAplicadoAFactura, caja, recibo, usuario, "Depósito aplicado al saldo de factura");
             }
