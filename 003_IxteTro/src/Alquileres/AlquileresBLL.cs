@@ -410,7 +410,7 @@ public class AlquileresBLL
             _db.EjecutarSQL(esEntrega
                 ? "UPDATE TALQUILERES SET Usuario_Entrega = @Usuario, Fecha_Entrega = @Ahora WHERE Empresa_Id = @EmpresaId AND Alquiler_Id = @AlquilerId"
                 : "UPDATE TALQUILERES SET Usuario_Recibe = @Usuario, Fecha_Recepcion = @Ahora, Fecha_Devolucion_Real = @Ahora WHERE Empresa_Id = @EmpresaId AND Alquiler_Id = @AlquilerId", p);
-            _db.EjecutarSQL("UPDATE TALQUILERES_DETALLES SET Estado_Linea = @EstadoLinea WHERE Empresa_Id = @EmpresaId AND Alquiler_Id = @AlquilerId", p);
+            _db.EjecutarSQL("UPDATE TALQUILERES_DETALLES SET Estado_Linea = @EstadoLinea WHERE Empresa_Id = @EmpresaId AND Alquiler_Id = @AlquilerId AND Estado_Linea <> 'Extension'", p);
             _db.EjecutarSQL(@"UPDATE TALQUILERES_UNIDADES SET Estado_Disponibilidad = @Disponibilidad,
                     Estado_Fisico = CASE WHEN Unidad_Id = @UnidadId THEN @EstadoFisico ELSE Estado_Fisico END,
                     Kilometraje_Actual = CASE WHEN Unidad_Id = @UnidadId THEN ISNULL(@Km, Kilometraje_Actual) ELSE Kilometraje_Actual END,

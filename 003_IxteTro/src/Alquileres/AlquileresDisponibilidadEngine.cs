@@ -71,8 +71,8 @@ public class AlquileresDisponibilidadEngine
     }
 
     /// <summary>
-    /// Reservas y alquileres que se solapan con el rango, una fila por línea de detalle, para el
-    /// calendario de ocupación.
+    /// Reservas y alquileres que se solapan con el rango, una fila por artículo (las líneas de
+    /// extensión no ocupan un artículo aparte), para el calendario de ocupación.
     /// </summary>
     public DataTable ObtenerEventosCalendario(int empresaId, DateTime desde, DateTime hasta)
     {
@@ -82,7 +82,7 @@ public class AlquileresDisponibilidadEngine
             FROM TALQUILERES A
             INNER JOIN TALQUILERES_DETALLES D ON D.Empresa_Id = A.Empresa_Id AND D.Alquiler_Id = A.Alquiler_Id
             LEFT JOIN TALQUILERES_UNIDADES U ON U.Empresa_Id = D.Empresa_Id AND U.Unidad_Id = D.Unidad_Id
-            WHERE A.Empresa_Id = @EmpresaId AND A.Estado_Id NOT IN ('Cancelado', 'Anulado') AND ISNULL(A.EsNulo, 0) = 0
+            WHERE A.Empresa_Id = @EmpresaId AND A.Estado_Id NOT IN ('Cancelado', 'Anulado') AND ISNULL(A.EsNulo, 0) = 0 AND D.Estado_Linea <> 'Extension'
               AND A.Fecha_Inicio <= @Hasta AND A.Fecha_Fin >= @Desde
             ORDER BY A.Fecha_Inicio, A.Alquiler_Id, D.Detalle_Id",
             new List<Parametro>
