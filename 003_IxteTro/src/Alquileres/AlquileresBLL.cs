@@ -19,6 +19,14 @@ public class AlquileresBLL
     private static readonly string[] EstadosEnCliente = { "En_Alquiler", "Entregado", "Extendido" };
     private const string SqlEnCliente = "('En_Alquiler', 'Entregado', 'Extendido')";
 
+    /// <summary>Columnas del encabezado que la ficha modifica al guardar un alquiler existente.</summary>
+    private static readonly string[] CamposEditables =
+    {
+        "Entidad_Id", "Nombre_Cliente", "CedulaRNC", "Telefonos", "Direccion", "Email", "Fecha_Inicio", "Fecha_Fin", "Duracion_Dias", "Duracion_Horas",
+        "Tipo_NCF", "Subtotal", "Total_Itbis", "Total_Descuento", "Total", "Total_Deposito_Requerido", "Saldo_Pendiente", "Contrato_Template_Id",
+        "Contrato_Aceptado", "Caja_Id", "Observaciones", "Modificado_Por", "Fecha_Modificado"
+    };
+
     private readonly IDataBD _db;
 
     #region Motores
@@ -232,7 +240,11 @@ public class AlquileresBLL
             {
                 alquiler.Modificado_Por = usuario;
                 alquiler.Fecha_Modificado = ahora;
-                AlquileresDatos.Actualizar(_db, "TALQUILERES", alquiler, "Empresa_Id", "Alquiler_Id");
+                // Solo los datos que la ficha edita; estados, entregas y depósitos los llevan sus procesos.
+                var p = AlquileresDatos.ParametrosAlquiler(alquiler.Empresa_Id, alquiler.Alquiler_Id);
+                foreach (var campo in CamposEditables)
+                    p.Add(new Parametro("@" + campo, typeof(Talquileres).GetProperty(campo).GetValue(alquiler) ?? DBNull.Value));
+                _db.EjecutarSQL($"UPDATE TALQUILERES SET {string.Join(", ", CamposEditables.Select(c => $"{c} = @{c}"))} WHERE Empresa_Id = @EmpresaId AND Alquiler_Id = @AlquilerId", p);
                 _db.EjecutarSQL("DELETE FROM TALQUILERES_DETALLES WHERE Empresa_Id = @EmpresaId AND Alquiler_Id = @AlquilerId",
                     AlquileresDatos.ParametrosAlquiler(alquiler.Empresa_Id, alquiler.Alquiler_Id));
             }

@@ -40,18 +40,6 @@ internal static class AlquileresDatos
     }
 
     /// <summary>
-    /// Actualiza todas las columnas de la entidad (salvo Unico y las claves) en la fila que
-    /// identifican sus <paramref name="claves"/>.
-    /// </summary>
-    internal static int Actualizar(IDataBD db, string tabla, object entidad, params string[] claves)
-    {
-        var props = entidad.GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.Name != "Unico").ToList();
-        string sql = $"UPDATE {tabla} SET {string.Join(", ", props.Where(p => !claves.Contains(p.Name)).Select(p => $"{p.Name} = @{p.Name}"))} " +
-                     $"WHERE {string.Join(" AND ", claves.Select(c => $"{c} = @{c}"))}";
-        return db.EjecutarSQL(sql, props.Select(p => new Parametro("@" + p.Name, p.GetValue(entidad) ?? DBNull.Value)).ToList());
-    }
-
-    /// <summary>
     /// Convierte las filas en entidades copiando cada columna a la propiedad del mismo nombre;
     /// las columnas sin propiedad y los DBNull se ignoran.
     /// </summary>
