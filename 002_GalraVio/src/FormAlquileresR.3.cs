@@ -3,9 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using IxteTro.Alquileres;
 using DralaZo.Forms;
-using DralaZo.Componentes;
 using DralaZo.Controles;
-using DralaZo.Interfaces;
 using WelneRa;
 
 namespace GalraVio

@@ -5,16 +5,11 @@ using System.Data;
 using System.Windows.Forms;
 using DralaZo.Controles;
 using DralaZo.Forms;
-using DralaZo.Helpers;
-using DralaZo.Herramientas;
-using DralaZo.Reportes;
 using DralaZo.Servicios;
 using DralaZo.Utilidades;
 using VelreFenDAL;
-using VelreFenERPFacturas;
 using WelneRa;
 using IxteTro.Alquileres;
-using IxteTro.Servicios.Interfaces;
 
 namespace GalraVio
 {

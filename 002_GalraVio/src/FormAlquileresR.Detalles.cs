@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DralaZo.Controles;
 using DralaZo.Forms;
 using DralaZo.Temas;
+using DralaZo.Utilidades;
 using WelneRa;
 
 namespace GalraVio

@@ -1,6 +1,5 @@
 using System;
 using DralaZo.Forms;
-using DralaZo.Resources;
 using DralaZo.Utilidades;
 using VelreFenDAL;
 using System.ComponentModel;
