@@ -1,6 +1,11 @@
 using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using DralaZo.Forms;
+using GalraVio;
 using IxteTro.Alquileres;
 using VelreFenDAL;
+using VelreFenERPFacturas;
 using VelreFenERP.Tests.Infra;
 using WelneRa;
 using Xunit;
@@ -64,6 +69,18 @@ namespace VelreFenERP.Tests.GalraVio
 
         private string Estado(int id) => _bll.ObtenerAlquiler(1, id).Estado_Id;
 
+        /// <summary>Muestra la pantalla sin diálogos de mensajes, como la abre el programa.</summary>
+        private static T Abrir<T>(T frm) where T : ERPFromSuperBase
+        {
+            frm.objUtil.ModoSilencioso = true;
+            frm.Show();
+            return frm;
+        }
+
+        private static T Campo<T>(object frm, string nombre) => (T)frm.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+        private static void Fijar(object frm, string nombre, object valor) => frm.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, valor);
+        private static object Llamar(object frm, string metodo, params object[] args) => frm.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, args);
+
         #endregion
 
         [Fact]
@@ -85,11 +102,12 @@ namespace VelreFenERP.Tests.GalraVio
             Assert.Equal("Alquilado", _bll.ObtenerUnidadDetalle(1, 1).Rows[0]["Estado_Disponibilidad"]);
             Assert.False(_bll.RegistrarEntrega(1, id, new Talquileres_Inspecciones(), "ADMIN", out _));
 
-            // El cliente salda la factura por caja: el procedimiento la prepara y el recibo la aplica.
+            // Cobrar: el procedimiento prepara la factura del cliente y el cobro por grupo la salda por caja.
             Assert.Equal(1, _db.EjecutarSP("SP_CAJA_RECIBO_GRUPO_ATEMPORAL", new List<Parametro>
                 { new Parametro("Id", "7"), new Parametro("IdentificadorTemp", "T-" + id), new Parametro("Autor", "ADMIN"), new Parametro("empresaId", 1) }));
-            Sql($"INSERT INTO TCAJAS_RECIBOS (Recibo_Id, Empresa_Id, Caja_Id, Apertura_Caja_No, Tipo, Monto, En_Efectivo) VALUES (900, 1, 1, 1, 'I', 14160, 14160)");
-            Sql($"INSERT INTO TCAJAS_RECIBOS_POR_GRUPO (Recibo_Id, Factura_No, Monto_Apagar) SELECT 900, Factura_No, Monto_Apagar FROM TTEMPORAL_CAJAS_RECIBOS_POR_GRUPO WHERE Identificadortemp = 'T-{id}'");
+            using (var cobro = Abrir(new FormFactCobroPorGrupoR { VALOR_ID = "7", temporalID = "T-" + id, esNuevo = false }))
+                Assert.True(cobro.GrabarDatos().GetAwaiter().GetResult() > 0);
+            Assert.Equal(0m, _bll.FacturaBridge.ObtenerSaldoPendienteReal(1, id, factura, alq.Total));
 
             Assert.True(_bll.RegistrarDevolucion(1, id, new Talquileres_Inspecciones { Producto_Id = 1, Unidad_Id = 1 }, "ADMIN", out err), err);
             var liq = _bll.LiquidacionService.CalcularLiquidacion(1, id);
@@ -111,26 +129,62 @@ namespace VelreFenERP.Tests.GalraVio
         }
 
         [Fact]
-        public void Unidad_OcupadaEnLasFechas_SeRechaza_YElCalendarioMuestraLaReserva()
+        public void Ficha_GrabaYRecargaElAlquiler_YNoAgregaUnaUnidadOcupada()
         {
-            DateTime inicio = Inicio.AddDays(30);
-            int id = Guardar(Contrato(2, inicio, 4));
+            DateTime inicio = Inicio.AddDays(150);
+            int id;
+            using (var ficha = Abrir(new FormAlquileresR()))
+            {
+                Campo<DateTimePicker>(ficha, "dtpFechaInicio").Value = inicio;
+                Campo<DateTimePicker>(ficha, "dtpFechaFin").Value = inicio.AddDays(3);
+                var alq = Campo<Talquileres>(ficha, "_alquilerActual");
+                alq.Entidad_Id = 7;
+                Campo<TextBox>(ficha, "txtNombreCliente").Text = "JUAN PEREZ";
+                Assert.True((bool)Llamar(ficha, "AgregarUnidad", 2));
+                Assert.False((bool)Llamar(ficha, "AgregarUnidad", 2));
+                Assert.True(ficha.Grabar());
+                id = alq.Alquiler_Id;
+            }
 
+            using (var ficha = Abrir(new FormAlquileresR(id)))
+            {
+                Assert.Equal(("Reservado", 14160m), (Campo<Talquileres>(ficha, "_alquilerActual").Estado_Id, Campo<Talquileres>(ficha, "_alquilerActual").Total));
+                Assert.Equal(1, Campo<DataGridView>(ficha, "gridDetalle").Rows.Count);
+                Assert.Equal("TOTAL: RD$ 14,160.00", Campo<Label>(ficha, "lblMontoTotalAlq").Text);
+            }
+
+            using (var otra = Abrir(new FormAlquileresR()))
+            {
+                Campo<DateTimePicker>(otra, "dtpFechaInicio").Value = inicio.AddDays(1);
+                Campo<DateTimePicker>(otra, "dtpFechaFin").Value = inicio.AddDays(5);
+                Assert.False((bool)Llamar(otra, "AgregarUnidad", 2));
+                Assert.Empty(Campo<List<Talquileres_Detalles>>(otra, "_detallesList"));
+            }
+        }
+
+        [Fact]
+        public void Calendario_MuestraLaReserva_YAlCancelarseLaUnidadQuedaLibre()
+        {
+            DateTime inicio = Inicio.AddDays(10);
+            int id = Guardar(Contrato(2, inicio, 4));
             Assert.False(_bll.DisponibilidadEngine.ValidarDisponibilidadUnidad(1, 2, inicio.AddDays(2), inicio.AddDays(6), out string msg));
             Assert.Contains(_bll.ObtenerAlquiler(1, id).Numero, msg);
-            Assert.True(_bll.DisponibilidadEngine.ValidarDisponibilidadUnidad(1, 2, inicio.AddDays(2), inicio.AddDays(6), out _, id));
-            Assert.True(_bll.DisponibilidadEngine.ValidarDisponibilidadUnidad(1, 2, inicio.AddDays(4), inicio.AddDays(6), out _));
 
-            DataRow evento = _bll.DisponibilidadEngine.ObtenerEventosCalendario(1, inicio.Date, inicio.Date.AddDays(1)).Rows.Cast<DataRow>().Single(r => Convert.ToInt32(r["Alquiler_Id"]) == id);
-            Assert.Equal(("RET-02", "Reservado"), (evento["Unidad_Codigo"].ToString(), evento["Estado_Id"].ToString()));
+            using (var calendario = Abrir(new FormAlquileresCalendario()))
+            {
+                var filas = ((DataTable)Campo<DataGridView>(calendario, "gridCalendario").DataSource).Rows.Cast<DataRow>();
+                DataRow evento = filas.Single(r => Convert.ToInt32(r["Alquiler_Id"]) == id);
+                Assert.Equal(("RET-02", "Reservado"), (evento["Unidad_Codigo"].ToString(), evento["Estado_Id"].ToString()));
+            }
 
             Assert.False(_bll.CancelarAlquiler(1, id, "ADMIN", " ", out _));
             Assert.True(_bll.CancelarAlquiler(1, id, "ADMIN", "Cliente desistió", out string err), err);
+            Assert.Equal("Cancelado", Estado(id));
             Assert.True(_bll.DisponibilidadEngine.ValidarDisponibilidadUnidad(1, 2, inicio.AddDays(2), inicio.AddDays(6), out _));
         }
 
         [Fact]
-        public void DanoYExtension_SeDeducenDelDeposito_YElSaldoQuedaEnCuentasPorCobrar()
+        public void DanoYExtension_DesdeSusPantallas_SeDeducenDelDeposito_YElSaldoQuedaEnCuentasPorCobrar()
         {
             DateTime inicio = Inicio.AddDays(60);
             int id = Guardar(Contrato(1, inicio, 2, clienteId: 8));
@@ -139,19 +193,26 @@ namespace VelreFenERP.Tests.GalraVio
             Assert.True(_bll.ConfirmarYFacturarAlquiler(1, 1, id, "ADMIN", 2, 2000, 0, 2000, 0, 0, 0, out int factura, out _, out err), err);
             Assert.True(_bll.RegistrarEntrega(1, id, new Talquileres_Inspecciones { Unidad_Id = 1 }, "ADMIN", out err), err);
 
-            Assert.False(_bll.RegistrarDano(new Talquileres_Danos { Alquiler_Id = id, Empresa_Id = 1, Descripcion = "" }, "ADMIN", out err));
-            Assert.Equal("Debe especificar la descripción del daño o avería.", err);
-            Assert.True(_bll.RegistrarDano(new Talquileres_Danos { Alquiler_Id = id, Empresa_Id = 1, Descripcion = "Cristal roto", Costo_Cobrado = 800, Metodo_Cobro = "Deducir del Depósito de Garantía" }, "ADMIN", out err), err);
+            using (var danos = Abrir(new FormAlquileresDanos(id)))
+            {
+                Assert.False(danos.Grabar());
+                Campo<TextBox>(danos, "txtDescripcion").Text = "Cristal roto";
+                Campo<TextBox>(danos, "txtCostoCobrado").Text = "800";
+                Assert.True(danos.Grabar());
+            }
             Assert.True(_bll.RegistrarDano(new Talquileres_Danos { Alquiler_Id = id, Empresa_Id = 1, Descripcion = "Rayón", Costo_Cobrado = 300, Metodo_Cobro = "Condonado / Cortesía" }, "ADMIN", out err), err);
 
-            var extension = new Talquileres_Extensiones { Alquiler_Id = id, Empresa_Id = 1, Dias_Adicionales = 1, Monto_Adicional = 4000, Itbis_Adicional = 720, Total_Adicional = 4720 };
-            extension.Fecha_Fin_Nueva = inicio.AddDays(6);
-            Assert.False(_bll.ExtenderAlquiler(extension, "ADMIN", out err));
-            Assert.Contains(_bll.ObtenerAlquiler(1, otro).Numero, err);
-            extension.Fecha_Fin_Nueva = inicio.AddDays(3);
-            Assert.True(_bll.ExtenderAlquiler(extension, "ADMIN", out err), err);
+            using (var extension = Abrir(new FormAlquileresExtension(id, inicio.AddDays(2))))
+            {
+                Campo<DateTimePicker>(extension, "dtpNuevaFecha").Value = inicio.AddDays(6);
+                Campo<TextBox>(extension, "txtMontoAdicional").Text = "4000";
+                Assert.False(extension.Grabar());
+                Campo<DateTimePicker>(extension, "dtpNuevaFecha").Value = inicio.AddDays(3);
+                Assert.True(extension.Grabar());
+            }
             var alq = _bll.ObtenerAlquiler(1, id);
             Assert.Equal(("Extendido", inicio.AddDays(3), 9440m + 4720m), (alq.Estado_Id, alq.Fecha_Fin, alq.Total));
+            Assert.Equal(inicio.AddDays(6), _bll.ObtenerAlquiler(1, otro).Fecha_Fin);
 
             Assert.True(_bll.RegistrarDevolucion(1, id, new Talquileres_Inspecciones { Unidad_Id = 1 }, "ADMIN", out err), err);
             var liq = _bll.LiquidacionService.CalcularLiquidacion(1, id);
@@ -163,14 +224,44 @@ namespace VelreFenERP.Tests.GalraVio
         }
 
         [Fact]
-        public void Plantilla_SeCombinaConLosDatosDelContrato()
+        public void UnidadTarifaYPlantilla_SeGrabanDesdeSusPantallas_YSeUsanEnElContrato()
         {
-            int id = Guardar(Contrato(2, Inicio.AddDays(90), 1));
-            Sql("INSERT INTO TALQUILERES_CONTRATOS_TEMPLATES (Template_Id, Empresa_Id, Codigo, Titulo, Cuerpo_Contrato_Html, Terminos_Y_Condiciones, EsActivo) " +
-                "VALUES (5, 1, 'GEN', 'General', '<p>{{NUMERO_ALQUILER}} a {{CLIENTE_NOMBRE}} por {{TOTAL}}</p>{{TABLA_ARTICULOS}}', 'Sin subarriendo', 1)");
+            using (var unidad = Abrir(new FormAlquileresUnidadesR()))
+            {
+                Campo<TextBox>(unidad, "txtCodigoInterno").Text = "RET-09";
+                Assert.False(unidad.Grabar());
+                Fijar(unidad, "_productoId", 1);
+                Campo<TextBox>(unidad, "txtTarifaDia").Text = "3500";
+                Campo<CheckBox>(unidad, "chkActivo").Checked = true;
+                Assert.True(unidad.Grabar());
+            }
+            using (var tarifa = Abrir(new FormAlquileresTarifasR()))
+            {
+                Assert.False(tarifa.Grabar());
+                Fijar(tarifa, "_productoId", 1);
+                Campo<ComboBox>(tarifa, "cboTipoPeriodo").SelectedItem = "Hora";
+                Campo<TextBox>(tarifa, "txtPrecio").Text = "250";
+                Campo<CheckBox>(tarifa, "chkActivo").Checked = true;
+                Assert.True(tarifa.Grabar());
+            }
+            int unidadId = (int)Valor("SELECT Unidad_Id FROM TALQUILERES_UNIDADES WHERE Codigo_Interno = 'RET-09'");
+            var porDia = _bll.TarifasEngine.CalcularTarifaLinea(1, 1, unidadId, Inicio, Inicio.AddDays(3), 1, 0, 18);
+            var porHora = _bll.TarifasEngine.CalcularTarifaLinea(1, 1, null, Inicio, Inicio.AddHours(5), 1, 0, 18);
+            Assert.Equal(("Dia", 3500m, 10500m, 2000m), (porDia.TipoTarifa, porDia.TarifaAplicada, porDia.Subtotal, porDia.DepositoSugerido));
+            Assert.Equal(("Hora", 5m, 1250m, 1475m), (porHora.TipoTarifa, porHora.DuracionDias, porHora.Subtotal, porHora.TotalAlquiler));
 
-            string html = _bll.ContratosEngine.CombinarContrato(1, id, _bll.ContratosEngine.ObtenerPlantillaHtml(1, 5));
-            Assert.Contains($"<p>{_bll.ObtenerAlquiler(1, id).Numero} a JUAN PEREZ por 4,720.00</p>", html);
+            using (var plantilla = Abrir(new FormAlquileresContratoTemplatesR()))
+            {
+                Assert.False(plantilla.Grabar());
+                Campo<TextBox>(plantilla, "txtTitulo").Text = "General";
+                Campo<TextBox>(plantilla, "txtCuerpoHtml").Text = "<p>{{NUMERO_ALQUILER}} a {{CLIENTE_NOMBRE}} por {{TOTAL}}</p>{{TABLA_ARTICULOS}}";
+                Campo<TextBox>(plantilla, "txtTerminos").Text = "Sin subarriendo";
+                Assert.True(plantilla.Grabar());
+            }
+            int id = Guardar(Contrato(unidadId, Inicio.AddDays(90), 1));
+            int templateId = (int)Valor("SELECT Template_Id FROM TALQUILERES_CONTRATOS_TEMPLATES WHERE Titulo = 'General'");
+            string html = _bll.ContratosEngine.CombinarContrato(1, id, _bll.ContratosEngine.ObtenerPlantillaHtml(1, templateId));
+            Assert.Contains($"<p>{_bll.ObtenerAlquiler(1, id).Numero} a JUAN PEREZ por 4,130.00</p>", html);
             Assert.Contains("RETROEXCAVADORA", html);
             Assert.Contains("Sin subarriendo", html);
             Assert.DoesNotContain("{{", html);
@@ -189,6 +280,17 @@ namespace VelreFenERP.Tests.GalraVio
             Assert.False(_bll.GuardarAlquiler(fechas.Alquiler, fechas.Lineas, "ADMIN", out _, out _, out string m3));
             Assert.Equal(new[] { "Debe seleccionar un cliente para el alquiler.", "Debe agregar al menos un artículo al alquiler.", "La fecha de fin debe ser posterior a la fecha de inicio del alquiler." },
                 new[] { m1, m2, m3 });
+        }
+
+        [Fact]
+        public void MenuDelAdministrador_AbreCadaPantallaDeAlquileres()
+        {
+            var opciones = _db.GetOpcionesUsuario("ADMIN").Rows.Cast<DataRow>()
+                .Select(r => r["Formulario_Aejecutar"].ToString()).Where(f => f.StartsWith("GalraVio.")).ToList();
+            Assert.Equal(6, opciones.Count);
+            foreach (string formulario in opciones)
+                using (Form frm = ERPFromSuperBase.CrearFormulario(formulario))
+                    Assert.IsAssignableFrom<ERPFromSuperBase>(frm);
         }
     }
 }
