@@ -35,6 +35,7 @@ namespace VelreFenERPFacturas
         public FormFactCobroPorGrupoR()
         {
             InitializeComponent();
+            UseLegacyStylizer = false;
         }
 
         #region Carga
