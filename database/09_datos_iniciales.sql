@@ -90,21 +90,21 @@ GO
 -- Secuencias de comprobantes de la oficina 1.
 INSERT INTO TEMPRESAS_NCF_X_OFICINAS (Empresa_Id, Oficina_Id, Tipo_Ncf, Prefijo, Numeroncf, Numero_Maximo, Punto_Reorden, Valido_Hasta, Adicionado_Por, Fecha_Adicionado)
 VALUES
-    (1, 1, 1, 'B01', 0, 99999999, 100, '20991231', 'SISTEMA', dbo.GetFechaHora()),
-    (1, 1, 2, 'B02', 0, 99999999, 100, '20991231', 'SISTEMA', dbo.GetFechaHora()),
-    (1, 1, 4, 'B04', 0, 99999999, 100, '20991231', 'SISTEMA', dbo.GetFechaHora()),
-    (1, 1, 14, 'B14', 0, 99999999, 100, '20991231', 'SISTEMA', dbo.GetFechaHora()),
-    (1, 1, 15, 'B15', 0, 99999999, 100, '20991231', 'SISTEMA', dbo.GetFechaHora()),
-    (1, 1, 31, 'E31', 0, 99999999, 100, '20991231', 'SISTEMA', dbo.GetFechaHora()),
-    (1, 1, 32, 'E32', 0, 99999999, 100, '20991231', 'SISTEMA', dbo.GetFechaHora()),
-    (1, 1, 33, 'E33', 0, 99999999, 100, '20991231', 'SISTEMA', dbo.GetFechaHora()),
-    (1, 1, 34, 'E34', 0, 99999999, 100, '20991231', 'SISTEMA', dbo.GetFechaHora()),
-    (1, 1, 41, 'E41', 0, 99999999, 100, '20991231', 'SISTEMA', dbo.GetFechaHora()),
-    (1, 1, 43, 'E43', 0, 99999999, 100, '20991231', 'SISTEMA', dbo.GetFechaHora()),
-    (1, 1, 44, 'E44', 0, 99999999, 100, '20991231', 'SISTEMA', dbo.GetFechaHora()),
-    (1, 1, 45, 'E45', 0, 99999999, 100, '20991231', 'SISTEMA', dbo.GetFechaHora()),
-    (1, 1, 46, 'E46', 0, 99999999, 100, '20991231', 'SISTEMA', dbo.GetFechaHora()),
-    (1, 1, 47, 'E47', 0, 99999999, 100, '20991231', 'SISTEMA', dbo.GetFechaHora());
+    (1, 1, 1, 'B01', 0, 99999999, 100, '2099-12-31', 'SISTEMA', dbo.GetFechaHora()),
+    (1, 1, 2, 'B02', 0, 99999999, 100, '2099-12-31', 'SISTEMA', dbo.GetFechaHora()),
+    (1, 1, 4, 'B04', 0, 99999999, 100, '2099-12-31', 'SISTEMA', dbo.GetFechaHora()),
+    (1, 1, 14, 'B14', 0, 99999999, 100, '2099-12-31', 'SISTEMA', dbo.GetFechaHora()),
+    (1, 1, 15, 'B15', 0, 99999999, 100, '2099-12-31', 'SISTEMA', dbo.GetFechaHora()),
+    (1, 1, 31, 'E31', 0, 99999999, 100, '2099-12-31', 'SISTEMA', dbo.GetFechaHora()),
+    (1, 1, 32, 'E32', 0, 99999999, 100, '2099-12-31', 'SISTEMA', dbo.GetFechaHora()),
+    (1, 1, 33, 'E33', 0, 99999999, 100, '2099-12-31', 'SISTEMA', dbo.GetFechaHora()),
+    (1, 1, 34, 'E34', 0, 99999999, 100, '2099-12-31', 'SISTEMA', dbo.GetFechaHora()),
+    (1, 1, 41, 'E41', 0, 99999999, 100, '2099-12-31', 'SISTEMA', dbo.GetFechaHora()),
+    (1, 1, 43, 'E43', 0, 99999999, 100, '2099-12-31', 'SISTEMA', dbo.GetFechaHora()),
+    (1, 1, 44, 'E44', 0, 99999999, 100, '2099-12-31', 'SISTEMA', dbo.GetFechaHora()),
+    (1, 1, 45, 'E45', 0, 99999999, 100, '2099-12-31', 'SISTEMA', dbo.GetFechaHora()),
+    (1, 1, 46, 'E46', 0, 99999999, 100, '2099-12-31', 'SISTEMA', dbo.GetFechaHora()),
+    (1, 1, 47, 'E47', 0, 99999999, 100, '2099-12-31', 'SISTEMA', dbo.GetFechaHora());
 GO
 
 -- Monedas: Unico 1 = pesos, 2 = dólares.
