@@ -217,10 +217,10 @@ namespace WelviLia
                 var (resumen, dtDetalle, dtTop) = FacturaDescuentoAuditoriaBLL.ConsultarIndicadores(
                     db: objDB,
                     empresaId: empresaId,
-                    desde: _dtpDesde.Value,
-                    hasta: _dtpHasta.Value,
-                    usuarioAutoriza: usuarioFiltro,
-                    soloExcedidoMinimo: _chkSoloMinimo.Checked);
+                    fechaDesde: _dtpDesde.Value,
+                    fechaHasta: _dtpHasta.Value,
+                    usuario: usuarioFiltro,
+                    soloVentasAlMinimo: _chkSoloMinimo.Checked);
 
                 // Assigning DataSource replaces the previous result on each query.
                 _dgvDetalle.DataSource = dtDetalle;
@@ -241,9 +241,9 @@ namespace WelviLia
                 var dtAudit = FacturaDescuentoAuditoriaBLL.ConsultarAuditoria(
                     db: objDB,
                     empresaId: empresaId,
-                    desde: _dtpDesde.Value,
-                    hasta: _dtpHasta.Value,
-                    usuarioIntenta: usuarioFiltro);
+                    fechaDesde: _dtpDesde.Value,
+                    fechaHasta: _dtpHasta.Value,
+                    usuario: usuarioFiltro);
 
                 _dgvAuditoria.DataSource = dtAudit;
             }
