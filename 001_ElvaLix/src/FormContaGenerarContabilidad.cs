@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using DralaZo.Controles;
 using DralaZo.Enums;
 using DralaZo.Forms;

@@ -4,8 +4,6 @@ using DralaZo.Enums;
 using DralaZo.Forms;
 using DralaZo.Temas;
 using DralaZo.Utilidades;
-using VelreFenDAL;
-using VelreFenDAL.Interfaces;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
