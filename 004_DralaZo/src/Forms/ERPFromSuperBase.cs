@@ -114,7 +114,8 @@ namespace DralaZo.Forms
                 if (string.IsNullOrEmpty(NombreUsuario)) NombreUsuario = objDB.NOMBRE_USUARIO ?? "";
             }
 
-            ApplyThemeStyles();
+            // Aquí los controles de la forma derivada aún no existen; OnLoad vuelve a aplicar el tema.
+            try { ApplyThemeStyles(); } catch (NullReferenceException) { }
             ThemeManager.ThemeChanged += ThemeManager_ThemeChanged;
             Disposed += (s, e) => ThemeManager.ThemeChanged -= ThemeManager_ThemeChanged;
         }
