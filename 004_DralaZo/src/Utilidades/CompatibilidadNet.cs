@@ -12,6 +12,12 @@ namespace DralaZo
             public static long TickCount64 => System.Diagnostics.Stopwatch.GetTimestamp() * 1000L / System.Diagnostics.Stopwatch.Frequency;
         }
 
+        extension(Convert)
+        {
+            /// <summary>Base64 de los bytes de un intervalo de memoria.</summary>
+            public static string ToBase64String(ReadOnlySpan<byte> bytes, Base64FormattingOptions options) => Convert.ToBase64String(bytes.ToArray(), options);
+        }
+
         extension(Control control)
         {
             /// <summary>Puntos por pulgada de la pantalla donde se dibuja el control (96 = 100 %).</summary>
