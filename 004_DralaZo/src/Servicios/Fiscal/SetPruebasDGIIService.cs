@@ -234,22 +234,22 @@ namespace DralaZo.Servicios.Fiscal
             // Obligatorio para todos los tipos si exista la columna TipoIngresos en Excel
             var strTipoIngresos = GetVal(dr, "TipoIngresos");
             // A non-blank TipoIngresos column always wins. Only when it is blank do types 31, 32,
-            // 44, 45 and 46 default to IngresoORecuperoCosto; other types keep null.
+            // 44, 45 and 46 default to IngresosPorOperacionesNoFinancieros; other types keep null.
             if (!string.IsNullOrEmpty(strTipoIngresos))
             {
                 tipoIngresos = ObtenerTipoIngreso(strTipoIngresos);
             }
             else if (tipoInt == 31 || tipoInt == 32 || tipoInt == 44 || tipoInt == 45 || tipoInt == 46)
             {
-                tipoIngresos = TipoIngresosValidationType.IngresoORecuperoCosto;
+                tipoIngresos = TipoIngresosValidationType.IngresosPorOperacionesNoFinancieros;
             }
 
             TipoPagoType? tipoPago = null;
             var strTipoPago = GetVal(dr, "TipoPago");
             if (!string.IsNullOrEmpty(strTipoPago) && int.TryParse(strTipoPago, out int tpInt))
             {
-                // Any integer other than 2 becomes Pagado. Non-numeric text leaves TipoPago null.
-                tipoPago = tpInt == 2 ? TipoPagoType.Credito : TipoPagoType.Pagado;
+                // Any integer other than 2 becomes Contado. Non-numeric text leaves TipoPago null.
+                tipoPago = tpInt == 2 ? TipoPagoType.Credito : TipoPagoType.Contado;
             }
 
             var idDoc = new IdDoc
@@ -280,11 +280,11 @@ namespace DralaZo.Servicios.Fiscal
                 {
                     idDoc.IndicadorNotaCredito = Enum.IsDefined(typeof(IndicadorNotaCreditoType), indNCInt)
                         ? (IndicadorNotaCreditoType)indNCInt
-                        : IndicadorNotaCreditoType.ComprobanteEmitidoEnFechaAnteriorNCFModificado;
+                        : IndicadorNotaCreditoType.Menor30Dias;
                 }
                 else
                 {
-                    idDoc.IndicadorNotaCredito = IndicadorNotaCreditoType.ComprobanteEmitidoEnFechaAnteriorNCFModificado;
+                    idDoc.IndicadorNotaCredito = IndicadorNotaCreditoType.Menor30Dias;
                 }
             }
 
@@ -321,11 +321,11 @@ namespace DralaZo.Servicios.Fiscal
                     // Only CT, AH and OT, in any case, set the account type. Any other code leaves
                     // it unset.
                     if (tipoCtaPago.Equals("CT", StringComparison.OrdinalIgnoreCase))
-                        idDoc.TipoCuentaPago = TipoCuentaPagoType.Corriente;
+                        idDoc.TipoCuentaPago = TipoCuentaPagoType.CuentaCorriente;
                     else if (tipoCtaPago.Equals("AH", StringComparison.OrdinalIgnoreCase))
                         idDoc.TipoCuentaPago = TipoCuentaPagoType.Ahorro;
                     else if (tipoCtaPago.Equals("OT", StringComparison.OrdinalIgnoreCase))
-                        idDoc.TipoCuentaPago = TipoCuentaPagoType.Otro;
+                        idDoc.TipoCuentaPago = TipoCuentaPagoType.Otra;
                 }
 
                 var numCtaPago = GetVal(dr, "NumeroCuentaPago");
@@ -773,7 +773,7 @@ namespace DralaZo.Servicios.Fiscal
                     {
                         // Only the literal "%" means percentage. Every other value, including an
                         // empty one when an amount is present, is treated as a fixed amount.
-                        TipoDescuentoRecargoType tipoDe = tDescRaw == "%" ? TipoDescuentoRecargoType.Porcentual : TipoDescuentoRecargoType.Monto;
+                        TipoDescuentoRecargoType tipoDe = tDescRaw == "%" ? TipoDescuentoRecargoType.Porcentaje : TipoDescuentoRecargoType.MontoFijo;
                         subDescList.Add(new SubDescuento
                         {
                             TipoSubDescuento = tipoDe,
@@ -795,7 +795,7 @@ namespace DralaZo.Servicios.Fiscal
 
                     if (!string.IsNullOrEmpty(tRecRaw) || mRecRaw.HasValue || pRecRaw.HasValue)
                     {
-                        TipoDescuentoRecargoType tipoRe = tRecRaw == "%" ? TipoDescuentoRecargoType.Porcentual : TipoDescuentoRecargoType.Monto;
+                        TipoDescuentoRecargoType tipoRe = tRecRaw == "%" ? TipoDescuentoRecargoType.Porcentaje : TipoDescuentoRecargoType.MontoFijo;
                         subRecList.Add(new SubRecargo
                         {
                             TipoSubRecargo = tipoRe,
@@ -881,11 +881,11 @@ namespace DralaZo.Servicios.Fiscal
                 itemsList.Add(new Item
                 {
                     NumeroLinea = 1,
-                    IndicadorFacturacion = IndicadorFacturacionType.Gravado18,
+                    IndicadorFacturacion = IndicadorFacturacionType.ITBIS1,
                     NombreItem = "ARTICULO GENERAL PRUEBA",
                     IndicadorBienoServicio = IndicadorBienoServicioType.Bien,
                     CantidadItem = 1,
-                    UnidadMedida = UnidadMedidaType.Unidad,
+                    UnidadMedida = UnidadMedidaType.UND,
                     PrecioUnitarioItem = item.MontoTotal,
                     MontoItem = item.MontoTotal
                 });
@@ -908,7 +908,7 @@ namespace DralaZo.Servicios.Fiscal
                     var tValStr = GetVal(dr, $"TipoValor[{k}]");
                     // TipoValor stays null when blank. Otherwise "%" means percentage and any
                     // other text means fixed amount.
-                    TipoDescuentoRecargoType? tValType = string.IsNullOrEmpty(tValStr) ? (TipoDescuentoRecargoType?)null : (TipoDescuentoRecargoType?)(tValStr == "%" ? TipoDescuentoRecargoType.Porcentual : TipoDescuentoRecargoType.Monto);
+                    TipoDescuentoRecargoType? tValType = string.IsNullOrEmpty(tValStr) ? (TipoDescuentoRecargoType?)null : (TipoDescuentoRecargoType?)(tValStr == "%" ? TipoDescuentoRecargoType.Porcentaje : TipoDescuentoRecargoType.MontoFijo);
 
                     descuentosRecargosGlobales.Add(new DescuentoORecargo
                     {
@@ -932,8 +932,8 @@ namespace DralaZo.Servicios.Fiscal
             // undefined CodigoModificacion falls back to text correction.
             if (!string.IsNullOrEmpty(ncfMod))
             {
-                int codModInt = GetInt(dr, "CodigoModificacion", (int)CodigoModificacionType.CorreccionTextoInformacionNCFModificado);
-                if (!Enum.IsDefined(typeof(CodigoModificacionType), codModInt)) codModInt = (int)CodigoModificacionType.CorreccionTextoInformacionNCFModificado;
+                int codModInt = GetInt(dr, "CodigoModificacion", (int)CodigoModificacionType.CorrigeTexto);
+                if (!Enum.IsDefined(typeof(CodigoModificacionType), codModInt)) codModInt = (int)CodigoModificacionType.CorrigeTexto;
 
                 refInfo = new InformacionReferencia
                 {
@@ -1307,16 +1307,16 @@ namespace DralaZo.Servicios.Fiscal
         private static TipoIngresosValidationType ObtenerTipoIngreso(string cod)
         {
             // Codes must be the two-digit text "01" to "06". "1" or any other value maps to
-            // IngresoORecuperoCosto.
+            // IngresosPorOperacionesNoFinancieros.
             switch (cod)
             {
-                case "01": return TipoIngresosValidationType.IngresoORecuperoCosto;
-                case "02": return TipoIngresosValidationType.IngresoPorPromocionesOAnticipos;
-                case "03": return TipoIngresosValidationType.IngresoPorVentasDelActivoDepreciableOMejorasCapitalizables;
-                case "04": return TipoIngresosValidationType.IngresoFinancieroArrendamientoRentaDepositosAIntereses;
-                case "05": return TipoIngresosValidationType.IngresoPorVentaDeActivosBiologicos;
+                case "01": return TipoIngresosValidationType.IngresosPorOperacionesNoFinancieros;
+                case "02": return TipoIngresosValidationType.IngresosFinancieros;
+                case "03": return TipoIngresosValidationType.IngresosExtraordinarios;
+                case "04": return TipoIngresosValidationType.IngresosPorArrendamientos;
+                case "05": return TipoIngresosValidationType.IngresosPorVentaDeActivoDepreciable;
                 case "06": return TipoIngresosValidationType.OtrosIngresos;
-                default: return TipoIngresosValidationType.IngresoORecuperoCosto;
+                default: return TipoIngresosValidationType.IngresosPorOperacionesNoFinancieros;
             }
         }
 
