@@ -9,8 +9,9 @@ using Xunit;
 namespace VelreFenERP.Tests.DralaZo
 {
     /// <summary>
-    /// El registro base graba en TablaEncabezado lo que muestran sus controles enlazados y el
-    /// índice base lo lista y lo encuentra (TSISTEMA_MONEDAS, clave Unico, como FormMonedas).
+    /// El registro base graba en TablaEncabezado lo que muestran sus controles enlazados; el índice
+    /// base lo lista, lo encuentra y lo abre en FormularioRegistro por su nombre (TSISTEMA_MONEDAS,
+    /// clave Unico, como FormMonedas).
     /// </summary>
     [Collection(DatabaseFixture.Coleccion)]
     public class RegistroIndiceTests : IClassFixture<DatabaseFixture>
@@ -61,21 +62,29 @@ namespace VelreFenERP.Tests.DralaZo
                 Assert.Equal(id, await edicion.GrabarDatos());
             }
 
-            using var indice = new FormPlantillaIndex { TablaOVista = "TSISTEMA_MONEDAS", NombreCampoID = "Unico", EmpresaId = 1 };
-            var grilla = new DataGridView { AutoGenerateColumns = false };
+            using var indice = new FormPlantillaIndex { TablaOVista = "TSISTEMA_MONEDAS", NombreCampoID = "Unico", EmpresaId = 1, FormularioRegistro = typeof(FormMonedaR).FullName };
+            var grilla = new DataGridView { Dock = DockStyle.Fill, AutoGenerateColumns = false };
             grilla.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "Codigo" });
             grilla.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "Nombre" });
             indice.Controls.Add(grilla);
             indice.DataGridConsulta = grilla;
             indice.objUtil.ModoSilencioso = true;
+            indice.Show();
+            Application.DoEvents();
 
-            indice.GetData(1);
             DataRow fila = Assert.Single(indice.MyData.Select("Unico = " + id));
             Assert.Equal(("EUR", "EURO EUROPEO", 1), (fila["Codigo"], fila["Nombre"], Convert.ToInt32(fila["Empresa_Id"])));
 
             indice.textoABuscar = "europeo";
             indice.GetData(1);
             Assert.Equal(new[] { id }, indice.MyData.Rows.Cast<DataRow>().Select(r => Convert.ToInt32(r["Unico"])));
+
+            string? nombreAbierto = null;
+            using (Ventanas.AlAbrir<FormMonedaR>(f => { nombreAbierto = f.txtNombre.Text; f.Close(); }))
+            {
+                indice.Modificar();
+            }
+            Assert.Equal("EURO EUROPEO", nombreAbierto);
         }
     }
 }
