@@ -273,14 +273,8 @@ namespace DralaZo.Forms
         {
             if (fila.Table.Columns.Contains(campo) && fila[campo] == DBNull.Value && valor != null)
             {
-                fila[campo] = EnlaceDatosConvertir(valor, fila.Table.Columns[campo].DataType);
+                fila[campo] = EnlaceDatos.Convertir(valor, fila.Table.Columns[campo].DataType);
             }
-        }
-
-        private static object EnlaceDatosConvertir(object valor, Type tipo)
-        {
-            try { return Convert.ChangeType(valor, tipo, CultureInfo.InvariantCulture); }
-            catch (Exception) { return DBNull.Value; }
         }
 
         /// <summary>Cambia un campo de la fila del encabezado.</summary>
@@ -289,13 +283,7 @@ namespace DralaZo.Forms
             if (DSDatos.Tables.Count == 0 || DSDatos.Tables[0].Rows.Count == 0) return;
             DataTable dt = DSDatos.Tables[0];
             if (!dt.Columns.Contains(campo)) return;
-            dt.Rows[0][campo] = valor == null ? DBNull.Value : EnlaceDatosConvertirTexto(valor, dt.Columns[campo].DataType);
-        }
-
-        private static object EnlaceDatosConvertirTexto(object valor, Type tipo)
-        {
-            if (valor is string s && s.Trim().Length == 0 && tipo != typeof(string)) return DBNull.Value;
-            return tipo.IsInstanceOfType(valor) ? valor : Convert.ChangeType(valor, tipo, CultureInfo.CurrentCulture);
+            dt.Rows[0][campo] = EnlaceDatos.Convertir(valor, dt.Columns[campo].DataType);
         }
 
         /// <summary>
@@ -449,7 +437,7 @@ namespace DralaZo.Forms
                 {
                     var pEmp = new List<Parametro> { new Parametro("@empresaId", EmpresaId) };
                     DataTable max = db.GetSQL("SELECT ISNULL(MAX(" + NombreCampoID + "), 0) + 1 FROM " + TablaEncabezado + (porEmpresa ? " WHERE Empresa_Id = @empresaId" : ""), pEmp);
-                    enc[NombreCampoID] = EnlaceDatosConvertir(max.Rows[0][0], dt.Columns[NombreCampoID].DataType);
+                    enc[NombreCampoID] = EnlaceDatos.Convertir(max.Rows[0][0], dt.Columns[NombreCampoID].DataType);
                 }
                 AsignarSiExiste(enc, "Empresa_Id", EmpresaId);
                 AsignarSiExiste(enc, "Oficina_Id", OficinaId);
@@ -460,7 +448,7 @@ namespace DralaZo.Forms
                 {
                     // Unico es la identidad de la tabla: el valor lo asignó el INSERT.
                     DataTable ultimo = db.GetSQL("SELECT MAX(Unico) FROM " + TablaEncabezado);
-                    enc[NombreCampoID] = EnlaceDatosConvertir(ultimo.Rows[0][0], dt.Columns[NombreCampoID].DataType);
+                    enc[NombreCampoID] = EnlaceDatos.Convertir(ultimo.Rows[0][0], dt.Columns[NombreCampoID].DataType);
                 }
             }
             else
