@@ -220,7 +220,7 @@ namespace DralaZo.Forms
                     DataRow nueva = encabezado.NewRow();
                     AsignarSiExiste(nueva, "Empresa_Id", EmpresaId);
                     AsignarSiExiste(nueva, "Oficina_Id", OficinaId);
-                    AsignarSiExiste(nueva, "IdentificadorTemp", temporalID);
+                    if (EsConTemporal) AsignarSiExiste(nueva, "IdentificadorTemp", temporalID);
                     encabezado.Rows.Add(nueva);
                 }
 
