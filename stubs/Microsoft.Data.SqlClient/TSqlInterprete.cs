@@ -569,7 +569,10 @@ namespace Microsoft.Data.SqlClient
             return t switch
             {
                 SqlDbType.Int => "INT", SqlDbType.BigInt => "BIGINT", SqlDbType.SmallInt => "SMALLINT", SqlDbType.TinyInt => "TINYINT",
-                SqlDbType.Bit => "BIT", SqlDbType.Decimal or SqlDbType.Money or SqlDbType.SmallMoney => "DECIMAL", SqlDbType.Float => "FLOAT",
+                // Sin escala declarada, SqlClient toma la del valor (61.25 no se trunca a 61).
+                SqlDbType.Decimal when p.Scale > 0 => $"DECIMAL(38,{p.Scale})",
+                SqlDbType.Decimal => p.Value is decimal d ? $"DECIMAL(38,{(decimal.GetBits(d)[3] >> 16) & 0xFF})" : "DECIMAL(38,10)",
+                SqlDbType.Bit => "BIT", SqlDbType.Money or SqlDbType.SmallMoney => "DECIMAL(19,4)", SqlDbType.Float => "FLOAT",
                 SqlDbType.Real => "REAL", SqlDbType.Date => "DATE", SqlDbType.DateTime or SqlDbType.DateTime2 or SqlDbType.SmallDateTime => "DATETIME",
                 SqlDbType.UniqueIdentifier => "UNIQUEIDENTIFIER", SqlDbType.VarBinary or SqlDbType.Binary or SqlDbType.Image => "VARBINARY",
                 _ => "NVARCHAR",
