@@ -424,6 +424,7 @@ namespace Microsoft.Data.SqlClient
             public string? TablaDeVariable(string variable) => Vars.TryGetValue(variable, out var v) ? v.Tabla : null;
             public string? TipoDeVariable(string variable) => Vars.TryGetValue(variable, out var v) ? v.Tipo : null;
             public HashSet<string> Columnas(string tabla) => S.ColumnasDe(tabla);
+            public string? TipoDeColumna(string tabla, string columna) => S.TipoDeColumna(tabla, columna);
         }
 
         private enum Flujo { Normal, Break, Continue, Return }
@@ -799,7 +800,7 @@ namespace Microsoft.Data.SqlClient
                 _identidad = Convert.ToInt64(Correr("SELECT last_insert_rowid()", new Dictionary<string, object?>(), true, crudo: true).set!.Rows[0][0], CultureInfo.InvariantCulture);
             if (k is "CREATE" or "DROP" or "ALTER")
             {
-                _columnas.Clear();
+                _columnas.Clear(); _tiposColumnas.Clear();
                 if (k == "CREATE" && t.Count > 2 && t[1].Is("TABLE") && t[2].T.StartsWith("#") && m.Rutina != null) m.Tablas.Add(t[2].T);
             }
         }
@@ -956,6 +957,20 @@ namespace Microsoft.Data.SqlClient
             c = new HashSet<string>(set!.Rows.Select(r => ((string)r[0]).ToUpperInvariant()));
             _columnas[tabla] = c;
             return c;
+        }
+
+        private readonly Dictionary<string, Dictionary<string, string>> _tiposColumnas = new(StringComparer.OrdinalIgnoreCase);
+
+        /// <summary>Tipo declarado de una columna (pragma table_info; en una vista, el de la columna de origen).</summary>
+        internal string? TipoDeColumna(string tabla, string columna)
+        {
+            if (!_tiposColumnas.TryGetValue(tabla, out var d))
+            {
+                var (set, _) = Correr($"SELECT name, type FROM pragma_table_info('{tabla.Replace("'", "''")}')", new Dictionary<string, object?>(), true, crudo: true);
+                d = set!.Rows.ToDictionary(r => (string)r[0], r => r[1] as string ?? "", StringComparer.OrdinalIgnoreCase);
+                _tiposColumnas[tabla] = d;
+            }
+            return d.TryGetValue(columna, out var tipo) && tipo.Length > 0 ? tipo : null;
         }
 
         private string? Definicion(string nombre, string tipo)

@@ -15,6 +15,8 @@ namespace Microsoft.Data.SqlClient
         string? TipoDeVariable(string variable);
         /// <summary>Columnas de una tabla (en mayúsculas).</summary>
         HashSet<string> Columnas(string tabla);
+        /// <summary>Tipo declarado de una columna de una tabla o vista, o null.</summary>
+        string? TipoDeColumna(string tabla, string columna);
     }
 
     /// <summary>
@@ -270,6 +272,10 @@ namespace Microsoft.Data.SqlClient
                     else if (f is "CONVERT" or "TRY_CONVERT")
                         r[i] = TSqlTypes.TipoDeclarado(Texto(TSqlLexer.Comas(args)[0]));
                     else if (f == "COUNT") r[i] = typeof(int);
+                    // ISNULL/COALESCE toman el tipo de su primer argumento cuando es una columna (un BIT sigue siendo bool).
+                    else if (f is "ISNULL" or "COALESCE" && TSqlLexer.Comas(args)[0] is { } col && col.Count is 1 or 3
+                             && col[col.Count - 1].EsNombre && (col.Count == 1 || col[1].Is(".")))
+                        r[i] = TipoDeColumnaEnFrom(t, from, col.Count == 3 ? col[0].T : null, col[col.Count - 1].T, c);
                     else if (f == "COUNT_BIG") r[i] = typeof(long);
                 }
                 else if (it.Count == 1 && it[0].K == TK.Var && c.TipoDeVariable(it[0].T) is string tv)
@@ -277,6 +283,25 @@ namespace Microsoft.Data.SqlClient
                 alguna |= r[i] != null;
             }
             return alguna ? r : null;
+        }
+
+        /// <summary>Tipo de una columna (alias.col o col) buscada en las tablas del FROM/JOIN de la consulta.</summary>
+        private static Type? TipoDeColumnaEnFrom(List<Tok> t, int from, string? alias, string columna, IContextoTraduccion c)
+        {
+            if (from < 0) return null;
+            for (int i = from; i + 1 < t.Count; i++)
+            {
+                if (!t[i].IsAny("FROM", "JOIN") || !t[i + 1].EsNombre) continue;
+                string tabla = t[i + 1].T.Trim('[', ']', '"');
+                int j = i + 2;
+                if (j < t.Count && t[j].Is("AS")) j++;
+                string? nombre = j < t.Count && t[j].EsNombre && !t[j].IsAny("WITH", "WHERE", "JOIN", "INNER", "LEFT", "RIGHT", "FULL", "CROSS", "OUTER", "ON", "GROUP", "ORDER")
+                    ? t[j].T : null;
+                if (alias != null && !string.Equals(alias, nombre ?? tabla, StringComparison.OrdinalIgnoreCase)) continue;
+                var tipo = c.TipoDeColumna(tabla, columna);
+                if (tipo != null) return TSqlTypes.TipoDeclarado(tipo);
+            }
+            return null;
         }
 
         #endregion

@@ -163,7 +163,7 @@ namespace DralaZo.Controles
 
         public void GetValorFromDS(bool esNuevo, int posicion = 0)
         {
-            if (UsaDataGlobal && DSDataGlobal != null && DataSource == null && DSDataGlobal.Tables.Contains(TablaOVistaConsulta))
+            if (DataSource == null && (UsaDataGlobal && DSDataGlobal != null && DSDataGlobal.Tables.Contains(TablaOVistaConsulta) || !UsaDataGlobal && (TablaOVistaConsulta != "" || SSQL != "")))
             {
                 LlenarCombo();
             }

@@ -121,7 +121,7 @@ namespace DralaZo.Controles
         {
             if (esNuevo || !EnlaceDatos.Leer(DSData, NombreTabla, CampoData, posicion, out object? valor))
             {
-                if (esNuevo || DSData == null) Text = ValorPorDefecto ?? "";
+                if ((esNuevo || DSData == null) && !string.IsNullOrEmpty(ValorPorDefecto)) Text = ValorPorDefecto;
                 return;
             }
             Text = FormatearValor(valor);
