@@ -49,6 +49,14 @@ namespace Microsoft.Data.SqlClient
                     i = j;
                     continue;
                 }
+                // SQLite divide enteros como enteros; un DECIMAL guardado sin decimales (18.00 → 18) daría
+                // 18 / 100 = 0. Se divide en decimal salvo entre dos literales enteros.
+                if (x.K == TK.Op && x.T == "/" && !(a.Count > 0 && a[a.Count - 1].K == TK.Num && !a[a.Count - 1].T.Contains(".")
+                        && i + 1 < t.Count && t[i + 1].K == TK.Num && !t[i + 1].T.Contains(".")))
+                {
+                    a.Add(new Tok(TK.Op, "*")); a.Add(new Tok(TK.Num, "1.0")); a.Add(x);
+                    continue;
+                }
                 if (x.K == TK.Word && x.IsAny("CURRENT_TIMESTAMP")) { a.Add(Raw("GETDATE()")); continue; }
                 if (x.K == TK.Word && x.IsAny("SYSTEM_USER", "CURRENT_USER", "SESSION_USER")) { a.Add(Raw("SUSER_SNAME()")); continue; }
                 if (x.K == TK.Var && x.T.StartsWith("@@")) { a.Add(new Tok(TK.Var, "@__" + x.T.Substring(2))); continue; }
