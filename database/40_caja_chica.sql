@@ -153,7 +153,7 @@ GO
 -- Cajas con el nombre de su responsable (el empleado de TRRHH_EMPLEADOS).
 CREATE VIEW VCAJA_CHICA AS
 SELECT C.Unico, C.Caja_Chica_Id, C.Empresa_Id, C.Oficina_Id, C.Nombre, C.Responsable_Id,
-       ISNULL(E.Nombres + ' ' + E.Apellidos, C.ResponsableNombre) AS ResponsableNombre,
+       ISNULL(LTRIM(RTRIM(E.Nombres + ' ' + E.Apellidos)), C.ResponsableNombre) AS ResponsableNombre,
        C.Monto_Autorizado, C.Balance, C.Cuenta_Contable, C.Observaciones, C.Estatus,
        C.Fecha_Apertura, C.Fecha_Cierre, C.Adicionado_Por, C.Fecha_Adicionado, C.EsNulo, C.EsActivo
 FROM TCAJA_CHICA C
@@ -169,7 +169,7 @@ GO
 
 CREATE VIEW VCAJA_CHICA_ARQUEOS AS
 SELECT A.Unico, A.Arqueo_Id, A.Empresa_Id, A.Oficina_Id, A.Caja_Chica_Id, C.Nombre AS Caja_Chica_Nombre, A.Fecha,
-       A.Auditor_Id, ISNULL(E.Nombres + ' ' + E.Apellidos, '') AS Auditor_Nombre,
+       A.Auditor_Id, ISNULL(LTRIM(RTRIM(E.Nombres + ' ' + E.Apellidos)), '') AS Auditor_Nombre,
        A.Saldo_Esperado, A.Saldo_Fisico, A.Diferencia,
        CASE WHEN A.EsFaltante = 1 THEN 'FALTANTE' WHEN A.EsSobrante = 1 THEN 'SOBRANTE' ELSE 'CUADRADO' END AS Estatus,
        A.Observaciones, A.Adicionado_Por, A.EsNulo
@@ -188,9 +188,24 @@ GO
 
 CREATE VIEW VCAJA_CHICA_REPOSICIONES AS
 SELECT P.Unico, P.Reposicion_Id, P.Empresa_Id, P.Oficina_Id, P.Caja_Chica_Id, C.Nombre AS Caja_Chica_Nombre, P.Fecha,
-       C.Monto_Autorizado, C.Balance, P.Monto_Reposicion, P.Cuenta_Banco_Id, B.Nombre AS Cuenta_Banco, B.Numero AS Cuenta_Numero,
-       P.Numero_Transferencia, P.Observaciones, P.Adicionado_Por, P.EsNulo
+       C.Monto_Autorizado, C.Balance, P.Monto_Reposicion, P.Cuenta_Banco_Id, P.Numero_Transferencia, P.Observaciones,
+       P.Adicionado_Por, P.EsNulo
 FROM TCAJA_CHICA_REPOSICIONES P
 INNER JOIN TCAJA_CHICA C ON C.Caja_Chica_Id = P.Caja_Chica_Id AND C.Empresa_Id = P.Empresa_Id
-LEFT JOIN TBANCOS_CUENTAS_BANCARIAS B ON B.Cuenta_Id = P.Cuenta_Banco_Id AND B.Empresa_Id = P.Empresa_Id
+GO
+
+-- Opciones de menú de Caja Chica (módulo 10) con todos los derechos para el rol administrador.
+INSERT INTO TACCESOS_OPCIONES_MENU (Menu_Id, Nombre, Codigo, Formulario_Aejecutar, Titulo, Esmodal, Esreporte, Esactivo, Modulo_Id, Ordenno, Adicionado_Por, Fecha_Adicionado) VALUES
+    (1001, 'Cajas Chicas', 'CAJA_CHICA_FONDOS', 'BelbeLio.FormCajaChicas', 'CAJAS CHICAS', 0, 0, 1, 10, 1, 'SISTEMA', GETDATE()),
+    (1002, 'Conceptos de Caja Chica', 'CAJA_CHICA_CONCEPTOS', 'BelbeLio.FormCajaChicaConceptos', 'CONCEPTOS DE CAJA CHICA', 0, 0, 1, 10, 2, 'SISTEMA', GETDATE()),
+    (1003, 'Apertura de Caja Chica', 'CAJA_CHICA_APERTURA', 'BelbeLio.FormCajaChicaApertura', 'APERTURA DE CAJA CHICA', 1, 0, 1, 10, 3, 'SISTEMA', GETDATE()),
+    (1004, 'Gastos y Movimientos', 'CAJA_CHICA_MOVIMIENTOS', 'BelbeLio.FormCajaChicaConsultas', 'MOVIMIENTOS DE CAJA CHICA', 0, 0, 1, 10, 4, 'SISTEMA', GETDATE()),
+    (1005, 'Arqueos de Caja Chica', 'CAJA_CHICA_ARQUEOS', 'BelbeLio.FormCajaChicaArqueoConsultas', 'ARQUEOS DE CAJA CHICA', 0, 0, 1, 10, 5, 'SISTEMA', GETDATE()),
+    (1006, 'Cierres de Caja Chica', 'CAJA_CHICA_CIERRES', 'BelbeLio.FormCajaChicaCierreConsultas', 'CIERRES DE CAJA CHICA', 0, 0, 1, 10, 6, 'SISTEMA', GETDATE()),
+    (1007, 'Reposición de Caja Chica', 'CAJA_CHICA_REPOSICION', 'BelbeLio.FormCajaChicaReposicionR', 'REPOSICION DE CAJA CHICA', 1, 0, 1, 10, 7, 'SISTEMA', GETDATE()),
+    (1008, 'Dashboard de Caja Chica', 'CAJA_CHICA_DASHBOARD', 'BelbeLio.FormCajaChicaDashboard', 'DASHBOARD DE CAJA CHICA', 0, 0, 1, 10, 8, 'SISTEMA', GETDATE())
+GO
+
+INSERT INTO TACCESOS_OPCIONES_X_ROLES (Rol_Id, Menu_Id, Esactivo, Esconsulta, Esinsertar, Esmodificar, Esanular, Escambiar_Fecha, Esaprobar, Esrechazar, Esgenerar, Adicionado_Por, Fecha_Adicionado, Empresa_Id)
+SELECT 1, Menu_Id, 1, 1, 1, 1, 1, 1, 1, 1, 1, 'SISTEMA', GETDATE(), 1 FROM TACCESOS_OPCIONES_MENU WHERE Modulo_Id = 10
 GO

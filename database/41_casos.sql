@@ -352,3 +352,16 @@ INSERT INTO TSLA_CONFIG (Prioridad_Id, Empresa_Id, Prioridad, Horas_Respuesta, H
     (3, 1, 'Media', 4, 24, 1, 'SYSTEM', GETDATE()),
     (4, 1, 'Baja', 8, 48, 1, 'SYSTEM', GETDATE())
 GO
+
+-- Opciones de menú de Casos de Soporte (módulo 11) con todos los derechos para el rol administrador.
+INSERT INTO TACCESOS_OPCIONES_MENU (Menu_Id, Nombre, Codigo, Formulario_Aejecutar, Titulo, Esmodal, Esreporte, Esactivo, Modulo_Id, Ordenno, Adicionado_Por, Fecha_Adicionado) VALUES
+    (1101, 'Tickets de Soporte', 'CASOS_TICKETS', 'DorsaNex.FormGestionCasosList', 'GESTION DE TICKETS DE SOPORTE', 0, 0, 1, 11, 1, 'SISTEMA', GETDATE()),
+    (1102, 'Dashboard de Tickets', 'CASOS_DASHBOARD', 'DorsaNex.FormCasoDashboard', 'DASHBOARD DE TICKETS', 0, 0, 1, 11, 2, 'SISTEMA', GETDATE()),
+    (1103, 'Estados de Ticket', 'CASOS_ESTADOS', 'DorsaNex.FormMantenimientoEstadosCaso', 'ESTADOS DE TICKET', 1, 0, 1, 11, 3, 'SISTEMA', GETDATE()),
+    (1104, 'Prioridades de Ticket', 'CASOS_PRIORIDADES', 'DorsaNex.FormMantenimientoPrioridadesCaso', 'PRIORIDADES DE TICKET', 1, 0, 1, 11, 4, 'SISTEMA', GETDATE()),
+    (1105, 'SLA de Tickets', 'CASOS_SLA', 'DorsaNex.FormMantenimientoSLA', 'CONFIGURACION DE SLA', 1, 0, 1, 11, 5, 'SISTEMA', GETDATE())
+GO
+
+INSERT INTO TACCESOS_OPCIONES_X_ROLES (Rol_Id, Menu_Id, Esactivo, Esconsulta, Esinsertar, Esmodificar, Esanular, Escambiar_Fecha, Esaprobar, Esrechazar, Esgenerar, Adicionado_Por, Fecha_Adicionado, Empresa_Id)
+SELECT 1, Menu_Id, 1, 1, 1, 1, 1, 1, 1, 1, 1, 'SISTEMA', GETDATE(), 1 FROM TACCESOS_OPCIONES_MENU WHERE Modulo_Id = 11
+GO
