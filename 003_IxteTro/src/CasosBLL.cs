@@ -77,7 +77,7 @@ namespace IxteTro
             if (caso.Estado_Id == estadoId)
                 throw new InvalidOperationException("El expediente ya se encuentra en el estado seleccionado.");
             if (string.IsNullOrWhiteSpace(comentario))
-                throw new ArgumentException("Debe indicar un comentario para el cambio de estado.", nameof(comentario));
+                throw new InvalidOperationException("Debe indicar un comentario para el cambio de estado.");
 
             _db.EjecutarSP("SP_CASOS_CAMBIAR_ESTADO", Parametros(("@CasoId", casoId), ("@EmpresaId", empresaId), ("@EstadoId", estadoId),
                 ("@Usuario", usuario), ("@Comentario", comentario.Trim())));
@@ -90,7 +90,7 @@ namespace IxteTro
         public void AgregarComentario(long casoId, int empresaId, string usuario, string texto)
         {
             if (string.IsNullOrWhiteSpace(texto))
-                throw new ArgumentException("Escriba un comentario antes de guardar.", nameof(texto));
+                throw new InvalidOperationException("Escriba un comentario antes de guardar.");
 
             Ejecutar(@"INSERT INTO TCASO_COMENTARIOS (Caso_Id, Empresa_Id, Usuario, Fecha_Hora, Comentario)
                        VALUES (@CasoId, @EmpresaId, @Usuario, GETDATE(), @Texto);
@@ -265,7 +265,7 @@ namespace IxteTro
         public void GuardarSLAConfig(Tsla_Config sla)
         {
             if (string.IsNullOrWhiteSpace(sla.Prioridad))
-                throw new ArgumentException("Debe indicar la prioridad del SLA.", nameof(sla));
+                throw new InvalidOperationException("Debe indicar la prioridad del SLA.");
             Ejecutar(@"UPDATE TSLA_CONFIG SET Horas_Respuesta = @HorasRespuesta, Horas_Resolucion = @HorasResolucion, EsActivo = @EsActivo
                        WHERE Empresa_Id = @EmpresaId AND Prioridad = @Prioridad;
                        INSERT INTO TSLA_CONFIG (Prioridad_Id, Empresa_Id, Prioridad, Horas_Respuesta, Horas_Resolucion, EsActivo, Adicionado_Por, Fecha_Adicionado)
