@@ -195,17 +195,27 @@ INNER JOIN TCAJA_CHICA C ON C.Caja_Chica_Id = P.Caja_Chica_Id AND C.Empresa_Id =
 GO
 
 -- Opciones de menú de Caja Chica (módulo 10) con todos los derechos para el rol administrador.
-INSERT INTO TACCESOS_OPCIONES_MENU (Menu_Id, Nombre, Codigo, Formulario_Aejecutar, Titulo, Esmodal, Esreporte, Esactivo, Modulo_Id, Ordenno, Adicionado_Por, Fecha_Adicionado) VALUES
-    (1001, 'Cajas Chicas', 'CAJA_CHICA_FONDOS', 'BelbeLio.FormCajaChicas', 'CAJAS CHICAS', 0, 0, 1, 10, 1, 'SISTEMA', GETDATE()),
-    (1002, 'Conceptos de Caja Chica', 'CAJA_CHICA_CONCEPTOS', 'BelbeLio.FormCajaChicaConceptos', 'CONCEPTOS DE CAJA CHICA', 0, 0, 1, 10, 2, 'SISTEMA', GETDATE()),
-    (1003, 'Apertura de Caja Chica', 'CAJA_CHICA_APERTURA', 'BelbeLio.FormCajaChicaApertura', 'APERTURA DE CAJA CHICA', 1, 0, 1, 10, 3, 'SISTEMA', GETDATE()),
-    (1004, 'Gastos y Movimientos', 'CAJA_CHICA_MOVIMIENTOS', 'BelbeLio.FormCajaChicaConsultas', 'MOVIMIENTOS DE CAJA CHICA', 0, 0, 1, 10, 4, 'SISTEMA', GETDATE()),
-    (1005, 'Arqueos de Caja Chica', 'CAJA_CHICA_ARQUEOS', 'BelbeLio.FormCajaChicaArqueoConsultas', 'ARQUEOS DE CAJA CHICA', 0, 0, 1, 10, 5, 'SISTEMA', GETDATE()),
-    (1006, 'Cierres de Caja Chica', 'CAJA_CHICA_CIERRES', 'BelbeLio.FormCajaChicaCierreConsultas', 'CIERRES DE CAJA CHICA', 0, 0, 1, 10, 6, 'SISTEMA', GETDATE()),
-    (1007, 'Reposición de Caja Chica', 'CAJA_CHICA_REPOSICION', 'BelbeLio.FormCajaChicaReposicionR', 'REPOSICION DE CAJA CHICA', 1, 0, 1, 10, 7, 'SISTEMA', GETDATE()),
-    (1008, 'Dashboard de Caja Chica', 'CAJA_CHICA_DASHBOARD', 'BelbeLio.FormCajaChicaDashboard', 'DASHBOARD DE CAJA CHICA', 0, 0, 1, 10, 8, 'SISTEMA', GETDATE())
+INSERT INTO TACCESOS_OPCIONES_MENU (Menu_Id, Nombre, Codigo, Titulo, Formulario_Aejecutar, Menu_Madre_Id, Modulo_Id, Ordenno, Esmodal, Esactivo, Adicionado_Por)
+SELECT (SELECT ISNULL(MAX(Menu_Id), 0) + 1 FROM TACCESOS_OPCIONES_MENU), 'Caja Chica', 'MOD_CAJA_CHICA', 'Caja Chica', NULL, NULL, 10, 0, 0, 1, 'SISTEMA';
+INSERT INTO TACCESOS_OPCIONES_MENU (Menu_Id, Nombre, Codigo, Titulo, Formulario_Aejecutar, Menu_Madre_Id, Modulo_Id, Ordenno, Esmodal, Esactivo, Adicionado_Por)
+SELECT (SELECT ISNULL(MAX(Menu_Id), 0) + 1 FROM TACCESOS_OPCIONES_MENU), 'Cajas Chicas', 'CAJA_CHICA_FONDOS', 'Mantenimiento de Cajas Chicas', 'BelbeLio.FormCajaChicas', (SELECT Menu_Id FROM TACCESOS_OPCIONES_MENU WHERE Codigo = 'MOD_CAJA_CHICA'), 10, 1, 0, 1, 'SISTEMA';
+INSERT INTO TACCESOS_OPCIONES_MENU (Menu_Id, Nombre, Codigo, Titulo, Formulario_Aejecutar, Menu_Madre_Id, Modulo_Id, Ordenno, Esmodal, Esactivo, Adicionado_Por)
+SELECT (SELECT ISNULL(MAX(Menu_Id), 0) + 1 FROM TACCESOS_OPCIONES_MENU), 'Conceptos de Caja Chica', 'CAJA_CHICA_CONCEPTOS', 'Conceptos de gasto de Caja Chica', 'BelbeLio.FormCajaChicaConceptos', (SELECT Menu_Id FROM TACCESOS_OPCIONES_MENU WHERE Codigo = 'MOD_CAJA_CHICA'), 10, 2, 0, 1, 'SISTEMA';
+INSERT INTO TACCESOS_OPCIONES_MENU (Menu_Id, Nombre, Codigo, Titulo, Formulario_Aejecutar, Menu_Madre_Id, Modulo_Id, Ordenno, Esmodal, Esactivo, Adicionado_Por)
+SELECT (SELECT ISNULL(MAX(Menu_Id), 0) + 1 FROM TACCESOS_OPCIONES_MENU), 'Apertura de Caja Chica', 'CAJA_CHICA_APERTURA', 'Apertura de Caja Chica', 'BelbeLio.FormCajaChicaApertura', (SELECT Menu_Id FROM TACCESOS_OPCIONES_MENU WHERE Codigo = 'MOD_CAJA_CHICA'), 10, 3, 1, 1, 'SISTEMA';
+INSERT INTO TACCESOS_OPCIONES_MENU (Menu_Id, Nombre, Codigo, Titulo, Formulario_Aejecutar, Menu_Madre_Id, Modulo_Id, Ordenno, Esmodal, Esactivo, Adicionado_Por)
+SELECT (SELECT ISNULL(MAX(Menu_Id), 0) + 1 FROM TACCESOS_OPCIONES_MENU), 'Gastos y Movimientos', 'CAJA_CHICA_MOVIMIENTOS', 'Gastos y movimientos de Caja Chica', 'BelbeLio.FormCajaChicaConsultas', (SELECT Menu_Id FROM TACCESOS_OPCIONES_MENU WHERE Codigo = 'MOD_CAJA_CHICA'), 10, 4, 0, 1, 'SISTEMA';
+INSERT INTO TACCESOS_OPCIONES_MENU (Menu_Id, Nombre, Codigo, Titulo, Formulario_Aejecutar, Menu_Madre_Id, Modulo_Id, Ordenno, Esmodal, Esactivo, Adicionado_Por)
+SELECT (SELECT ISNULL(MAX(Menu_Id), 0) + 1 FROM TACCESOS_OPCIONES_MENU), 'Arqueos de Caja Chica', 'CAJA_CHICA_ARQUEOS', 'Arqueos de Caja Chica', 'BelbeLio.FormCajaChicaArqueoConsultas', (SELECT Menu_Id FROM TACCESOS_OPCIONES_MENU WHERE Codigo = 'MOD_CAJA_CHICA'), 10, 5, 0, 1, 'SISTEMA';
+INSERT INTO TACCESOS_OPCIONES_MENU (Menu_Id, Nombre, Codigo, Titulo, Formulario_Aejecutar, Menu_Madre_Id, Modulo_Id, Ordenno, Esmodal, Esactivo, Adicionado_Por)
+SELECT (SELECT ISNULL(MAX(Menu_Id), 0) + 1 FROM TACCESOS_OPCIONES_MENU), 'Cierres de Caja Chica', 'CAJA_CHICA_CIERRES', 'Cierres de Caja Chica', 'BelbeLio.FormCajaChicaCierreConsultas', (SELECT Menu_Id FROM TACCESOS_OPCIONES_MENU WHERE Codigo = 'MOD_CAJA_CHICA'), 10, 6, 0, 1, 'SISTEMA';
+INSERT INTO TACCESOS_OPCIONES_MENU (Menu_Id, Nombre, Codigo, Titulo, Formulario_Aejecutar, Menu_Madre_Id, Modulo_Id, Ordenno, Esmodal, Esactivo, Adicionado_Por)
+SELECT (SELECT ISNULL(MAX(Menu_Id), 0) + 1 FROM TACCESOS_OPCIONES_MENU), 'Reposición de Caja Chica', 'CAJA_CHICA_REPOSICION', 'Solicitud de reposición de Caja Chica', 'BelbeLio.FormCajaChicaReposicionR', (SELECT Menu_Id FROM TACCESOS_OPCIONES_MENU WHERE Codigo = 'MOD_CAJA_CHICA'), 10, 7, 1, 1, 'SISTEMA';
+INSERT INTO TACCESOS_OPCIONES_MENU (Menu_Id, Nombre, Codigo, Titulo, Formulario_Aejecutar, Menu_Madre_Id, Modulo_Id, Ordenno, Esmodal, Esactivo, Adicionado_Por)
+SELECT (SELECT ISNULL(MAX(Menu_Id), 0) + 1 FROM TACCESOS_OPCIONES_MENU), 'Dashboard de Caja Chica', 'CAJA_CHICA_DASHBOARD', 'Dashboard resumen de Caja Chica', 'BelbeLio.FormCajaChicaDashboard', (SELECT Menu_Id FROM TACCESOS_OPCIONES_MENU WHERE Codigo = 'MOD_CAJA_CHICA'), 10, 8, 0, 1, 'SISTEMA';
 GO
 
-INSERT INTO TACCESOS_OPCIONES_X_ROLES (Rol_Id, Menu_Id, Esactivo, Esconsulta, Esinsertar, Esmodificar, Esanular, Escambiar_Fecha, Esaprobar, Esrechazar, Esgenerar, Adicionado_Por, Fecha_Adicionado, Empresa_Id)
-SELECT 1, Menu_Id, 1, 1, 1, 1, 1, 1, 1, 1, 1, 'SISTEMA', GETDATE(), 1 FROM TACCESOS_OPCIONES_MENU WHERE Modulo_Id = 10
+INSERT INTO TACCESOS_OPCIONES_X_ROLES (Rol_Id, Menu_Id, Esactivo, Esconsulta, Esinsertar, Esmodificar, Esanular, Escambiar_Fecha,
+    Esaprobar, Esrechazar, Esgenerar, Adicionado_Por, Empresa_Id)
+SELECT 1, Menu_Id, 1, 1, 1, 1, 1, 1, 1, 1, 1, 'SISTEMA', 1 FROM TACCESOS_OPCIONES_MENU WHERE Modulo_Id = 10;
 GO

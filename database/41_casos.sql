@@ -354,14 +354,21 @@ INSERT INTO TSLA_CONFIG (Prioridad_Id, Empresa_Id, Prioridad, Horas_Respuesta, H
 GO
 
 -- Opciones de menú de Casos de Soporte (módulo 11) con todos los derechos para el rol administrador.
-INSERT INTO TACCESOS_OPCIONES_MENU (Menu_Id, Nombre, Codigo, Formulario_Aejecutar, Titulo, Esmodal, Esreporte, Esactivo, Modulo_Id, Ordenno, Adicionado_Por, Fecha_Adicionado) VALUES
-    (1101, 'Tickets de Soporte', 'CASOS_TICKETS', 'DorsaNex.FormGestionCasosList', 'GESTION DE TICKETS DE SOPORTE', 0, 0, 1, 11, 1, 'SISTEMA', GETDATE()),
-    (1102, 'Dashboard de Tickets', 'CASOS_DASHBOARD', 'DorsaNex.FormCasoDashboard', 'DASHBOARD DE TICKETS', 0, 0, 1, 11, 2, 'SISTEMA', GETDATE()),
-    (1103, 'Estados de Ticket', 'CASOS_ESTADOS', 'DorsaNex.FormMantenimientoEstadosCaso', 'ESTADOS DE TICKET', 1, 0, 1, 11, 3, 'SISTEMA', GETDATE()),
-    (1104, 'Prioridades de Ticket', 'CASOS_PRIORIDADES', 'DorsaNex.FormMantenimientoPrioridadesCaso', 'PRIORIDADES DE TICKET', 1, 0, 1, 11, 4, 'SISTEMA', GETDATE()),
-    (1105, 'SLA de Tickets', 'CASOS_SLA', 'DorsaNex.FormMantenimientoSLA', 'CONFIGURACION DE SLA', 1, 0, 1, 11, 5, 'SISTEMA', GETDATE())
+INSERT INTO TACCESOS_OPCIONES_MENU (Menu_Id, Nombre, Codigo, Titulo, Formulario_Aejecutar, Menu_Madre_Id, Modulo_Id, Ordenno, Esmodal, Esactivo, Adicionado_Por)
+SELECT (SELECT ISNULL(MAX(Menu_Id), 0) + 1 FROM TACCESOS_OPCIONES_MENU), 'Casos de Soporte', 'MOD_CASOS', 'Casos de Soporte', NULL, NULL, 11, 0, 0, 1, 'SISTEMA';
+INSERT INTO TACCESOS_OPCIONES_MENU (Menu_Id, Nombre, Codigo, Titulo, Formulario_Aejecutar, Menu_Madre_Id, Modulo_Id, Ordenno, Esmodal, Esactivo, Adicionado_Por)
+SELECT (SELECT ISNULL(MAX(Menu_Id), 0) + 1 FROM TACCESOS_OPCIONES_MENU), 'Tickets de Soporte', 'CASOS_TICKETS', 'Gestión y seguimiento de tickets de soporte', 'DorsaNex.FormGestionCasosList', (SELECT Menu_Id FROM TACCESOS_OPCIONES_MENU WHERE Codigo = 'MOD_CASOS'), 11, 1, 0, 1, 'SISTEMA';
+INSERT INTO TACCESOS_OPCIONES_MENU (Menu_Id, Nombre, Codigo, Titulo, Formulario_Aejecutar, Menu_Madre_Id, Modulo_Id, Ordenno, Esmodal, Esactivo, Adicionado_Por)
+SELECT (SELECT ISNULL(MAX(Menu_Id), 0) + 1 FROM TACCESOS_OPCIONES_MENU), 'Dashboard de Tickets', 'CASOS_DASHBOARD', 'Dashboard de tickets de soporte', 'DorsaNex.FormCasoDashboard', (SELECT Menu_Id FROM TACCESOS_OPCIONES_MENU WHERE Codigo = 'MOD_CASOS'), 11, 2, 0, 1, 'SISTEMA';
+INSERT INTO TACCESOS_OPCIONES_MENU (Menu_Id, Nombre, Codigo, Titulo, Formulario_Aejecutar, Menu_Madre_Id, Modulo_Id, Ordenno, Esmodal, Esactivo, Adicionado_Por)
+SELECT (SELECT ISNULL(MAX(Menu_Id), 0) + 1 FROM TACCESOS_OPCIONES_MENU), 'Estados de Ticket', 'CASOS_ESTADOS', 'Mantenimiento de estados de ticket', 'DorsaNex.FormMantenimientoEstadosCaso', (SELECT Menu_Id FROM TACCESOS_OPCIONES_MENU WHERE Codigo = 'MOD_CASOS'), 11, 3, 1, 1, 'SISTEMA';
+INSERT INTO TACCESOS_OPCIONES_MENU (Menu_Id, Nombre, Codigo, Titulo, Formulario_Aejecutar, Menu_Madre_Id, Modulo_Id, Ordenno, Esmodal, Esactivo, Adicionado_Por)
+SELECT (SELECT ISNULL(MAX(Menu_Id), 0) + 1 FROM TACCESOS_OPCIONES_MENU), 'Prioridades de Ticket', 'CASOS_PRIORIDADES', 'Mantenimiento de prioridades de ticket', 'DorsaNex.FormMantenimientoPrioridadesCaso', (SELECT Menu_Id FROM TACCESOS_OPCIONES_MENU WHERE Codigo = 'MOD_CASOS'), 11, 4, 1, 1, 'SISTEMA';
+INSERT INTO TACCESOS_OPCIONES_MENU (Menu_Id, Nombre, Codigo, Titulo, Formulario_Aejecutar, Menu_Madre_Id, Modulo_Id, Ordenno, Esmodal, Esactivo, Adicionado_Por)
+SELECT (SELECT ISNULL(MAX(Menu_Id), 0) + 1 FROM TACCESOS_OPCIONES_MENU), 'SLA de Tickets', 'CASOS_SLA', 'Configuración de SLA de tickets', 'DorsaNex.FormMantenimientoSLA', (SELECT Menu_Id FROM TACCESOS_OPCIONES_MENU WHERE Codigo = 'MOD_CASOS'), 11, 5, 1, 1, 'SISTEMA';
 GO
 
-INSERT INTO TACCESOS_OPCIONES_X_ROLES (Rol_Id, Menu_Id, Esactivo, Esconsulta, Esinsertar, Esmodificar, Esanular, Escambiar_Fecha, Esaprobar, Esrechazar, Esgenerar, Adicionado_Por, Fecha_Adicionado, Empresa_Id)
-SELECT 1, Menu_Id, 1, 1, 1, 1, 1, 1, 1, 1, 1, 'SISTEMA', GETDATE(), 1 FROM TACCESOS_OPCIONES_MENU WHERE Modulo_Id = 11
+INSERT INTO TACCESOS_OPCIONES_X_ROLES (Rol_Id, Menu_Id, Esactivo, Esconsulta, Esinsertar, Esmodificar, Esanular, Escambiar_Fecha,
+    Esaprobar, Esrechazar, Esgenerar, Adicionado_Por, Empresa_Id)
+SELECT 1, Menu_Id, 1, 1, 1, 1, 1, 1, 1, 1, 1, 'SISTEMA', 1 FROM TACCESOS_OPCIONES_MENU WHERE Modulo_Id = 11;
 GO
