@@ -223,31 +223,24 @@ BEGIN
 END
 GO
 
--- Copia un caso (y sus facturas) a las tablas temporales del expediente; con @Id 0 deja una fila
--- nueva en estado 1 (Recibido).
+-- Copia un caso y sus facturas a las tablas temporales del expediente (IdentificadorTemp).
 CREATE PROCEDURE SP_CASOS_CARGAR_A_TEMPORAL
-    @Id BIGINT,
     @IdentificadorTemp NVARCHAR(50),
-    @Autor NVARCHAR(50),
-    @empresaId INT
+    @Id BIGINT,
+    @empresaId INT,
+    @Autor NVARCHAR(50)
 AS
 BEGIN
     DELETE FROM TTEMPORAL_CASO_VENTAS WHERE IdentificadorTemp = @IdentificadorTemp
     DELETE FROM TTEMPORAL_CASOS WHERE IdentificadorTemp = @IdentificadorTemp
-    IF ISNULL(@Id, 0) > 0
-    BEGIN
-        INSERT INTO TTEMPORAL_CASOS (IdentificadorTemp, Caso_Id, Numero_Caso, Titulo_Caso, Empresa_Id, Oficina_Id, Entidad_Id, Estado_Id,
-               Responsable_Id, Responsable_Nombre, Prioridad, Observaciones, Adicionado_Por, Modificado_Por)
-        SELECT @IdentificadorTemp, Caso_Id, Numero_Caso, Titulo_Caso, Empresa_Id, Oficina_Id, Entidad_Id, Estado_Id,
-               Responsable_Id, Responsable_Nombre, Prioridad, Observaciones, Adicionado_Por, @Autor
-        FROM TCASOS WHERE Caso_Id = @Id AND Empresa_Id = @empresaId
-        INSERT INTO TTEMPORAL_CASO_VENTAS (IdentificadorTemp, Caso_Id, Identificador_Id, Empresa_Id, Adicionado_Por, Fecha_Vincular)
-        SELECT @IdentificadorTemp, Caso_Id, Identificador_Id, Empresa_Id, Adicionado_Por, Fecha_Vincular
-        FROM TCASO_VENTAS WHERE Caso_Id = @Id AND Empresa_Id = @empresaId
-    END
-    ELSE
-        INSERT INTO TTEMPORAL_CASOS (IdentificadorTemp, Caso_Id, Empresa_Id, Estado_Id, Adicionado_Por)
-        VALUES (@IdentificadorTemp, 0, @empresaId, 1, @Autor)
+    INSERT INTO TTEMPORAL_CASOS (IdentificadorTemp, Caso_Id, Numero_Caso, Titulo_Caso, Empresa_Id, Oficina_Id, Entidad_Id, Estado_Id,
+           Responsable_Id, Responsable_Nombre, Prioridad, Observaciones, Adicionado_Por, Modificado_Por)
+    SELECT @IdentificadorTemp, Caso_Id, Numero_Caso, Titulo_Caso, Empresa_Id, Oficina_Id, Entidad_Id, Estado_Id,
+           Responsable_Id, Responsable_Nombre, Prioridad, Observaciones, Adicionado_Por, @Autor
+    FROM TCASOS WHERE Caso_Id = @Id AND Empresa_Id = @empresaId
+    INSERT INTO TTEMPORAL_CASO_VENTAS (IdentificadorTemp, Caso_Id, Identificador_Id, Empresa_Id, Adicionado_Por, Fecha_Vincular)
+    SELECT @IdentificadorTemp, Caso_Id, Identificador_Id, Empresa_Id, Adicionado_Por, Fecha_Vincular
+    FROM TCASO_VENTAS WHERE Caso_Id = @Id AND Empresa_Id = @empresaId
     RETURN 1
 END
 GO
@@ -257,7 +250,8 @@ GO
 -- el cambio de estado pasa por SP_CASOS_CAMBIAR_ESTADO.
 CREATE PROCEDURE SP_CASOS_GRABAR
     @IdentificadorTemp NVARCHAR(50),
-    @empresaId INT
+    @empresaId INT,
+    @Autor NVARCHAR(50)
 AS
 BEGIN
     DECLARE @CasoId BIGINT
@@ -269,7 +263,7 @@ BEGIN
     DECLARE @Responsable NVARCHAR(150)
     DECLARE @Prioridad NVARCHAR(50)
     DECLARE @Observaciones NVARCHAR(2000)
-    DECLARE @Autor NVARCHAR(50)
+    DECLARE @Creador NVARCHAR(50)
     DECLARE @Modificador NVARCHAR(50)
     DECLARE @EstadoActual INT
     DECLARE @PrioridadId INT
@@ -278,7 +272,7 @@ BEGIN
 
     SELECT @CasoId = Caso_Id, @Titulo = Titulo_Caso, @OficinaId = Oficina_Id, @EntidadId = Entidad_Id, @EstadoId = Estado_Id,
            @ResponsableId = Responsable_Id, @Responsable = Responsable_Nombre, @Prioridad = Prioridad, @Observaciones = Observaciones,
-           @Autor = ISNULL(Adicionado_Por, 'SYSTEM'), @Modificador = ISNULL(Modificado_Por, ISNULL(Adicionado_Por, 'SYSTEM'))
+           @Creador = ISNULL(Adicionado_Por, @Autor), @Modificador = ISNULL(Modificado_Por, @Autor)
     FROM TTEMPORAL_CASOS WHERE IdentificadorTemp = @IdentificadorTemp
     IF @CasoId IS NULL
         THROW 50020, 'No se encontró el expediente temporal del caso.', 1
@@ -294,10 +288,10 @@ BEGIN
         INSERT INTO TCASOS (Caso_Id, Numero_Caso, Titulo_Caso, Empresa_Id, Oficina_Id, Entidad_Id, Estado_Id, Responsable_Id, Responsable_Nombre,
                Prioridad, Prioridad_Id, Observaciones, Adicionado_Por, Fecha_Adicionado, Fecha_Limite_Respuesta, Fecha_Limite_Resolucion, Estado_SLA)
         VALUES (@CasoId, 'TK-' + RIGHT('000000' + CAST(@CasoId AS NVARCHAR(20)), 6), @Titulo, @empresaId, ISNULL(@OficinaId, 0), @EntidadId,
-               ISNULL(@EstadoId, 1), @ResponsableId, @Responsable, @Prioridad, @PrioridadId, @Observaciones, @Autor, GETDATE(),
+               ISNULL(@EstadoId, 1), @ResponsableId, @Responsable, @Prioridad, @PrioridadId, @Observaciones, @Creador, GETDATE(),
                DATEADD(HOUR, @HorasRespuesta, GETDATE()), DATEADD(HOUR, @HorasResolucion, GETDATE()), 'EN_TIEMPO')
         INSERT INTO TCASO_HISTORIAL (Caso_Id, Empresa_Id, Usuario, Fecha_Hora, Accion, Estado_Nuevo_Id, Comentario)
-        VALUES (@CasoId, @empresaId, @Autor, GETDATE(), 'CREACION', ISNULL(@EstadoId, 1), 'Caso registrado')
+        VALUES (@CasoId, @empresaId, @Creador, GETDATE(), 'CREACION', ISNULL(@EstadoId, 1), 'Caso registrado')
     END
     ELSE
     BEGIN

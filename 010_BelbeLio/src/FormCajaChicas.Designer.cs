@@ -1,6 +1,5 @@
 using System.Drawing;
 using System.Windows.Forms;
-using DralaZo.Procesos;
 using ERPUtils = DralaZo.Utilidades.ERPUtils;
 
 namespace BelbeLio

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using DralaZo.Forms;
-using DralaZo.Procesos;
 using DralaZo.Temas;
 using DralaZo.Utilidades;
 using ERPUtils = DralaZo.Utilidades.ERPUtils;
