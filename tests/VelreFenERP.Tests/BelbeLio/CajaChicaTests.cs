@@ -1,0 +1,197 @@
+using BelbeLio;
+using DralaZo.Controles;
+using DralaZo.Forms;
+using IxteTro;
+using System.Data;
+using System.Windows.Forms;
+using VelreFenERP.Tests.DralaZo;
+using VelreFenERP.Tests.Infra;
+using WelneRa;
+using Xunit;
+
+namespace VelreFenERP.Tests.BelbeLio
+{
+    /// <summary>
+    /// Jobs 29–36: las pantallas de Caja Chica como las abre el menú (por el nombre del tipo),
+    /// con los saldos que deja cada paso y el mensaje de cada entrada inválida.
+    /// </summary>
+    [Collection(DatabaseFixture.Coleccion)]
+    public class CajaChicaTests : IClassFixture<DatabaseFixture>
+    {
+        private readonly DatabaseFixture _db;
+        private readonly CajaChicaBLL _bll = new CajaChicaBLL();
+
+        public CajaChicaTests(DatabaseFixture db) => _db = db;
+
+        /// <summary>Una caja de la empresa 1, cerrada o ya abierta con su monto autorizado.</summary>
+        private int CrearCaja(string nombre, decimal autorizado, bool abrir)
+        {
+            string msg = "";
+            int id = _bll.GuardarCajaChica(new Tcajas_Chicas { Empresa_Id = 1, Oficina_Id = 1, Nombre = nombre, Responsable_Id = 1, Monto_Autorizado = autorizado, EsActivo = true }, ref msg);
+            if (abrir) Assert.True(_bll.AperturarCaja(id, autorizado, "", ref msg, 1, 1) > 0, msg);
+            return id;
+        }
+
+        private DataRow Caja(int id) => _bll.GetCajaChicaById(id, 1).Rows[0];
+
+        private static T Abrir<T>(string tipo) where T : Form
+        {
+            var frm = (T)ERPFromSuperBase.CrearFormulario(tipo);
+            frm.Show();
+            Application.DoEvents();
+            return frm;
+        }
+
+        private static TControl C<TControl>(Form frm, string nombre) where TControl : Control => Ventanas.Control<TControl>(frm, nombre);
+
+        [Fact]
+        public async Task Job31_Apertura_AbreUnaCajaCerradaConSuFondo()
+        {
+            int id = CrearCaja("CAJA APERTURA", 5000m, abrir: false);
+            using var dlg = new Dialogos();
+            using var frm = Abrir<FormCajaChicaApertura>("BelbeLio.FormCajaChicaApertura");
+            var combo = C<VelreFenCombobox>(frm, "cboCajaChica");
+            var monto = C<VelreFenNumericUpDown>(frm, "numMontoInicial");
+
+            combo.SelectedIndex = -1;
+            Assert.Equal(-1, await frm.GrabarDatos());
+            Assert.Equal("Debe seleccionar una Caja Chica de la lista.", dlg.Ultimo);
+
+            combo.SelectedValue = id;
+            Assert.Equal(5000m, monto.Value);
+            monto.Value = 0m;
+            Assert.Equal(-1, await frm.GrabarDatos());
+            Assert.Equal("El Monto Inicial de Apertura debe ser mayor a cero.", dlg.Ultimo);
+
+            monto.Value = 3000m;
+            Assert.True(await frm.GrabarDatos() > 0);
+            Assert.Equal(("ABIERTA", 3000m), ((string)Caja(id)["Estatus"], (decimal)Caja(id)["Balance"]));
+        }
+        [Fact]
+        public async Task Job30_Concepto_SeGrabaYSeLista()
+        {
+            using var dlg = new Dialogos();
+            using (var frm = Abrir<FormCajaChicaConceptosR>("BelbeLio.FormCajaChicaConceptosR"))
+            {
+                Assert.Equal(-1, await frm.GrabarDatos());
+                Assert.Equal("Ingrese el nombre del concepto.", dlg.Ultimo);
+                C<VelreFenTextBox>(frm, "txtNombre").Text = "PAPELERIA";
+                C<VelreFenCheckBox>(frm, "chkReqNCF").Checked = true;
+                Assert.True(await frm.GrabarDatos() > 0);
+            }
+            using var lista = Abrir<FormCajaChicaConceptos>("BelbeLio.FormCajaChicaConceptos");
+            DataRow concepto = Assert.Single(lista.MyData.Select("Nombre = 'PAPELERIA'"));
+            Assert.Equal(("GASTO", true), ((string)concepto["Tipo"], (bool)concepto["Requiere_NCF"]));
+        }
+
+        [Fact]
+        public async Task Job32_Gasto_DescuentaElBalanceSeConsultaYSeImprime()
+        {
+            int id = CrearCaja("CAJA GASTOS", 5000m, abrir: true);
+            string msg = "";
+            int concepto = _bll.GuardarConcepto(new Tcajas_Chicas_Conceptos { Empresa_Id = 1, Nombre = "COMBUSTIBLE", Tipo = "GASTO", EsActivo = true }, ref msg);
+            using var dlg = new Dialogos();
+            using (var frm = Abrir<FormCajaChicaGastosR>("BelbeLio.FormCajaChicaGastosR"))
+            {
+                C<VelreFenCombobox>(frm, "cboCajaChica").SelectedValue = id;
+                C<VelreFenCombobox>(frm, "cboConcepto").SelectedValue = concepto;
+                Assert.Equal(-1, await frm.GrabarDatos());
+                Assert.Equal("El monto del gasto debe ser mayor a cero.", dlg.Ultimo);
+                C<VelreFenNumericUpDown>(frm, "numMonto").Value = 1000m;
+                C<VelreFenNumericUpDown>(frm, "numItbis").Value = 180m;
+                Assert.True(await frm.GrabarDatos() > 0);
+            }
+            Assert.Equal(3820m, (decimal)Caja(id)["Balance"]);
+            var comprobante = Assert.Single(dlg.Reportes);
+            Assert.Equal(("COMPROBANTE DE DESEMBOLSO DE CAJA CHICA", "RptCajaChicaGasto.rdlc", 1180m), (comprobante.Titulo, comprobante.Reporte, Convert.ToDecimal(comprobante.Datos.Rows[0]["Total"])));
+
+            // La caja se cierra después de elegirla: el gasto se rechaza con la razón de la regla.
+            using (var frm = Abrir<FormCajaChicaGastosR>("BelbeLio.FormCajaChicaGastosR"))
+            {
+                C<VelreFenCombobox>(frm, "cboCajaChica").SelectedValue = id;
+                C<VelreFenCombobox>(frm, "cboConcepto").SelectedValue = concepto;
+                C<VelreFenNumericUpDown>(frm, "numMonto").Value = 100m;
+                Assert.True(_bll.RegistrarCierreCaja(id, 3820m, 3820m, "", ref msg, 1, 1) > 0);
+                Assert.Equal(-1, await frm.GrabarDatos());
+                Assert.Equal("La Caja Chica 'CAJA GASTOS' no está abierta. Debe aperturarla primero.", dlg.Ultimo);
+            }
+
+            dlg.Reportes.Clear();
+            using var consulta = Abrir<FormCajaChicaConsultas>("BelbeLio.FormCajaChicaConsultas");
+            C<VelreFenCombobox>(consulta, "cboFiltroCaja").SelectedValue = id;
+            Assert.Equal(new[] { "EGRESO", "INGRESO" }, consulta.MyData.Rows.Cast<DataRow>().Select(r => (string)r["Tipo_Movimiento"]));
+            var menu = (ContextMenuStrip)typeof(FormCajaChicaConsultas).GetField("mnuReportes", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)!.GetValue(consulta)!;
+            foreach (ToolStripItem item in menu.Items) item.PerformClick();
+            Assert.Equal(new[] { "RptCajaChicaTransListado.rdlc", "RptCajaChicaGastosPorConcepto.rdlc", "RptCajaChicaGastosPorProveedor.rdlc", "RptCajaChicaLibroCaja.rdlc" }, dlg.Reportes.Select(r => r.Reporte));
+            DataRow gasto = dlg.Reportes[3].Datos.Rows[0];
+            Assert.Equal((0m, 1180m, 1000m), ((decimal)gasto["Debito"], (decimal)gasto["Credito"], (decimal)gasto["Sub_Total"]));
+        }
+
+        [Fact]
+        public async Task Job34_Cierre_UsaElSaldoCargadoYDejaLaCajaCerrada()
+        {
+            int id = CrearCaja("CAJA CIERRE", 2000m, abrir: true);
+            string msg = "";
+            int concepto = _bll.GuardarConcepto(new Tcajas_Chicas_Conceptos { Empresa_Id = 1, Nombre = "REFRIGERIO", Tipo = "GASTO", EsActivo = true }, ref msg);
+            using var dlg = new Dialogos();
+            using (var frm = Abrir<FormCajaChicaCierre>("BelbeLio.FormCajaChicaCierre"))
+            {
+                var combo = C<VelreFenCombobox>(frm, "cboCajaChica");
+                combo.SelectedIndex = -1;
+                Assert.Equal(-1, await frm.GrabarDatos());
+                Assert.Equal("No hay caja disponible para realizar el cierre.", dlg.Ultimo);
+
+                combo.SelectedValue = id;
+                // Otro gasto entra después de elegir la caja: el cierre usa el saldo cargado.
+                Assert.True(_bll.RegistrarGasto(id, concepto, DateTime.Now, 0, "", "", 500m, 0m, "", ref msg, 1, 1) > 0, msg);
+                C<VelreFenNumericUpDown>(frm, "numSaldoFisico").Value = 1990m;
+                Assert.True(await frm.GrabarDatos() > 0);
+            }
+            Assert.Equal(("CERRADA", 0m), ((string)Caja(id)["Estatus"], (decimal)Caja(id)["Balance"]));
+            Assert.Equal("RptCajaChicaCierre.rdlc", Assert.Single(dlg.Reportes).Reporte);
+
+            using var consulta = Abrir<FormCajaChicaCierreConsultas>("BelbeLio.FormCajaChicaCierreConsultas");
+            C<VelreFenCombobox>(consulta, "cboFiltroResultado").SelectedIndex = 2;
+            DataRow cierre = Assert.Single(consulta.MyData.Select("Caja_Chica_Id = " + id));
+            Assert.Equal((2000m, 1990m, -10m, "FALTANTE"), ((decimal)cierre["Monto_Esperado"], (decimal)cierre["Monto_Fisico"], (decimal)cierre["Diferencia"], (string)cierre["Estatus"]));
+        }
+
+        [Fact]
+        public async Task Job35_Reposicion_RestauraElBalance()
+        {
+            int id = CrearCaja("CAJA REPOSICION", 5000m, abrir: true);
+            string msg = "";
+            int concepto = _bll.GuardarConcepto(new Tcajas_Chicas_Conceptos { Empresa_Id = 1, Nombre = "MENSAJERIA", Tipo = "GASTO", EsActivo = true }, ref msg);
+            Assert.True(_bll.RegistrarGasto(id, concepto, DateTime.Now, 0, "", "", 1200m, 0m, "", ref msg, 1, 1) > 0, msg);
+            using var dlg = new Dialogos();
+            using (var frm = new FormCajaChicaReposicionR(id))
+            {
+                frm.Show();
+                var monto = C<VelreFenNumericUpDown>(frm, "numMontoReposicion");
+                Assert.Equal(1200m, monto.Value);
+                monto.Value = 0m;
+                Assert.Equal(-1, await frm.GrabarDatos());
+                Assert.Equal("El monto a reponer debe ser mayor a cero.", dlg.Ultimo);
+                monto.Value = 1200m;
+                Assert.True(await frm.GrabarDatos() > 0);
+            }
+            Assert.Equal(5000m, (decimal)Caja(id)["Balance"]);
+            Assert.Equal("RptCajaChicaReposicion.rdlc", Assert.Single(dlg.Reportes).Reporte);
+        }
+
+        [Fact]
+        public void Job36_Dashboard_MuestraLosTotalesDeLasCajas()
+        {
+            int id = CrearCaja("CAJA DASHBOARD", 1000m, abrir: true);
+            DataTable cajas = _bll.GetCajasChicas(1);
+            decimal autorizado = cajas.Rows.Cast<DataRow>().Sum(r => (decimal)r["Monto_Autorizado"]);
+            decimal balance = cajas.Rows.Cast<DataRow>().Sum(r => (decimal)r["Balance"]);
+            int abiertas = cajas.Select("Estatus = 'ABIERTA'").Length;
+            using var dlg = new Dialogos();
+            using var frm = Abrir<FormCajaChicaDashboard>("BelbeLio.FormCajaChicaDashboard");
+            Assert.Equal((autorizado.ToString("N2"), balance.ToString("N2"), (autorizado - balance).ToString("N2"), abiertas.ToString()),
+                (C<Label>(frm, "lblTotalAutorizadoVal").Text, C<Label>(frm, "lblBalanceDisponibleVal").Text, C<Label>(frm, "lblTotalGastadoVal").Text, C<Label>(frm, "lblCajasAbiertasVal").Text));
+            Assert.Equal("CAJA DASHBOARD", C<DataGridView>(frm, "dgvUltimosMovimientos").Rows[0].Cells["Caja_Chica_Nombre"].Value);
+        }
+    }
+}
