@@ -34,6 +34,9 @@ namespace VelreFenERP.Tests.BelbeLio
 
         private DataRow Caja(int id) => _bll.GetCajaChicaById(id, 1).Rows[0];
 
+        /// <summary>La empleada 7, responsable o auditora.</summary>
+        private void Empleada() => _db.Db.EjecutarSQL("INSERT INTO TRRHH_EMPLEADOS (Empleado_Id, Empresa_Id, Nombres, Apellidos, Cedularnc) SELECT 7, 1, 'ANA', 'GOMEZ', '001-1234567-8' WHERE NOT EXISTS (SELECT 1 FROM TRRHH_EMPLEADOS WHERE Empleado_Id = 7)");
+
         private static T Abrir<T>(string tipo) where T : Form
         {
             var frm = (T)ERPFromSuperBase.CrearFormulario(tipo);
@@ -43,6 +46,73 @@ namespace VelreFenERP.Tests.BelbeLio
         }
 
         private static TControl C<TControl>(Form frm, string nombre) where TControl : Control => Ventanas.Control<TControl>(frm, nombre);
+
+        [Fact]
+        public async Task Job29_Caja_SeCreaCerradaYSeEdita()
+        {
+            Empleada();
+            using var dlg = new Dialogos();
+            using (var frm = Abrir<FormCajaChicasR>("BelbeLio.FormCajaChicasR"))
+            {
+                Assert.Equal(-1, await frm.GrabarDatos());
+                Assert.Equal("Debe indicar el nombre de la Caja Chica.", dlg.Ultimo);
+                C<VelreFenTextBox>(frm, "txtNombre").Text = "CAJA OFICINA";
+                C<VelreFenTextBox>(frm, "txtResponsableId").Text = "7";
+                Assert.Equal(-1, await frm.GrabarDatos());
+                Assert.Equal("El monto autorizado debe ser mayor a cero.", dlg.Ultimo);
+                C<VelreFenNumericUpDown>(frm, "numMontoAutorizado").Value = 10000m;
+                Assert.True(await frm.GrabarDatos() > 0);
+            }
+            using var lista = Abrir<FormCajaChicas>("BelbeLio.FormCajaChicas");
+            DataRow caja = Assert.Single(lista.MyData.Select("Nombre = 'CAJA OFICINA'"));
+            Assert.Equal(("ANA GOMEZ", "CERRADA", 10000m, 0m), ((string)caja["ResponsableNombre"], (string)caja["Estatus"], (decimal)caja["Monto_Autorizado"], (decimal)caja["Balance"]));
+
+            var edicion = (FormCajaChicasR)ERPFromSuperBase.CrearFormulario("BelbeLio.FormCajaChicasR");
+            edicion.VALOR_ID = caja["Caja_Chica_Id"].ToString();
+            using (edicion)
+            {
+                edicion.Show();
+                Assert.Equal("ANA GOMEZ", C<VelreFenTextBox>(edicion, "txtResponsableNombre").Text);
+                C<VelreFenNumericUpDown>(edicion, "numMontoAutorizado").Value = 12000m;
+                Assert.True(await edicion.GrabarDatos() > 0);
+            }
+            Assert.Equal(12000m, (decimal)Caja(Convert.ToInt32(caja["Caja_Chica_Id"]))["Monto_Autorizado"]);
+        }
+
+        [Fact]
+        public async Task Job33_Arqueo_ComparaContadoYEsperadoSinTocarElBalance()
+        {
+            Empleada();
+            int id = CrearCaja("CAJA ARQUEO", 3000m, abrir: true);
+            using var dlg = new Dialogos();
+            using (var frm = Abrir<FormCajaChicaArqueoR>("BelbeLio.FormCajaChicaArqueoR"))
+            {
+                var combo = C<VelreFenCombobox>(frm, "cboCajaChica");
+                combo.SelectedIndex = -1;
+                Assert.Equal(-1, await frm.GrabarDatos());
+                Assert.Equal("Debe aperturar una caja antes de realizar un arqueo.", dlg.Ultimo);
+                combo.SelectedValue = id;
+                Assert.Equal("3,000.00", C<Label>(frm, "lblSaldoEsperadoValue").Text);
+                C<VelreFenTextBox>(frm, "txtAuditorId").Text = "7";
+                C<VelreFenNumericUpDown>(frm, "numSaldoFisico").Value = 2950m;
+                Assert.Equal("FALTANTE", C<Label>(frm, "lblTipoDiferenciaValue").Text);
+                Assert.True(await frm.GrabarDatos() > 0);
+            }
+            Assert.Equal(3000m, (decimal)Caja(id)["Balance"]);
+            var acta = Assert.Single(dlg.Reportes);
+            Assert.Equal(("RptCajaChicaArqueo.rdlc", "ANA GOMEZ", -50m), (acta.Reporte, (string)acta.Datos.Rows[0]["Auditor_Nombre"], (decimal)acta.Datos.Rows[0]["Diferencia"]));
+
+            dlg.Reportes.Clear();
+            using var consulta = Abrir<FormCajaChicaArqueoConsultas>("BelbeLio.FormCajaChicaArqueoConsultas");
+            var resultado = C<VelreFenCombobox>(consulta, "cboFiltroResultado");
+            resultado.SelectedIndex = 1;
+            consulta.Imprimir();
+            Assert.Equal("Seleccione un registro de arqueo para imprimir su acta correspondiente.", dlg.Ultimo);
+            resultado.SelectedIndex = 2;
+            Assert.Equal(-50m, (decimal)Assert.Single(consulta.MyData.Select("Caja_Chica_Id = " + id))["Diferencia"]);
+            consulta.Imprimir();
+            Assert.Equal("ACTA DE ARQUEO DE CAJA CHICA", Assert.Single(dlg.Reportes).Titulo);
+        }
 
         [Fact]
         public async Task Job31_Apertura_AbreUnaCajaCerradaConSuFondo()
