@@ -108,31 +108,20 @@ namespace IxteTro
         {
             try
             {
-                if (caja.Caja_Chica_Id > 0)
-                {
-                    const string upd = @"
-                        UPDATE TCAJA_CHICA SET Nombre = @Nombre, Responsable_Id = @ResponsableId,
-                            Monto_Autorizado = @Monto, Cuenta_Contable = @Cuenta, Observaciones = @Obs,
-                            EsActivo = @EsActivo, Modificado_Por = @Usuario, Fecha_Modificado = GETDATE()
-                        WHERE Caja_Chica_Id = @Id AND Empresa_Id = @EmpresaId";
-                    if (Ejecutar(upd, ("@Nombre", caja.Nombre), ("@ResponsableId", caja.Responsable_Id), ("@Monto", caja.Monto_Autorizado),
-                            ("@Cuenta", caja.Cuenta_Contable), ("@Obs", caja.Observaciones), ("@EsActivo", caja.EsActivo),
-                            ("@Usuario", Usuario), ("@Id", caja.Caja_Chica_Id), ("@EmpresaId", caja.Empresa_Id)) > 0)
-                        return caja.Caja_Chica_Id;
-                    error = "No se encontró la Caja Chica a modificar.";
-                    return 0;
-                }
-
-                int id = SiguienteId("TCAJA_CHICA", "Caja_Chica_Id", caja.Empresa_Id);
-                const string ins = @"
-                    INSERT INTO TCAJA_CHICA (Caja_Chica_Id, Empresa_Id, Oficina_Id, Nombre, Responsable_Id, Monto_Autorizado, Balance,
-                        Cuenta_Contable, Observaciones, Estatus, Adicionado_Por, Fecha_Adicionado, EsNulo, EsActivo)
-                    VALUES (@Id, @EmpresaId, @OficinaId, @Nombre, @ResponsableId, @Monto, 0,
-                        @Cuenta, @Obs, 'CERRADA', @Usuario, GETDATE(), 0, @EsActivo)";
-                Ejecutar(ins, ("@Id", id), ("@EmpresaId", caja.Empresa_Id), ("@OficinaId", caja.Oficina_Id), ("@Nombre", caja.Nombre),
-                    ("@ResponsableId", caja.Responsable_Id), ("@Monto", caja.Monto_Autorizado), ("@Cuenta", caja.Cuenta_Contable),
-                    ("@Obs", caja.Observaciones), ("@Usuario", Usuario), ("@EsActivo", caja.EsActivo));
-                return id;
+                int id = caja.Caja_Chica_Id > 0 ? caja.Caja_Chica_Id : SiguienteId("TCAJA_CHICA", "Caja_Chica_Id", caja.Empresa_Id);
+                string sql = caja.Caja_Chica_Id > 0
+                    ? @"UPDATE TCAJA_CHICA SET Nombre = @Nombre, Responsable_Id = @ResponsableId, Monto_Autorizado = @Monto,
+                            Cuenta_Contable = @Cuenta, Observaciones = @Obs, EsActivo = @EsActivo, Modificado_Por = @Usuario, Fecha_Modificado = GETDATE()
+                        WHERE Caja_Chica_Id = @Id AND Empresa_Id = @EmpresaId"
+                    : @"INSERT INTO TCAJA_CHICA (Caja_Chica_Id, Empresa_Id, Oficina_Id, Nombre, Responsable_Id, Monto_Autorizado, Balance,
+                            Cuenta_Contable, Observaciones, Estatus, Adicionado_Por, Fecha_Adicionado, EsNulo, EsActivo)
+                        VALUES (@Id, @EmpresaId, @OficinaId, @Nombre, @ResponsableId, @Monto, 0, @Cuenta, @Obs, 'CERRADA', @Usuario, GETDATE(), 0, @EsActivo)";
+                if (Ejecutar(sql, ("@Nombre", caja.Nombre), ("@ResponsableId", caja.Responsable_Id), ("@Monto", caja.Monto_Autorizado),
+                        ("@Cuenta", caja.Cuenta_Contable), ("@Obs", caja.Observaciones), ("@EsActivo", caja.EsActivo), ("@Usuario", Usuario),
+                        ("@Id", id), ("@EmpresaId", caja.Empresa_Id), ("@OficinaId", caja.Oficina_Id)) > 0)
+                    return id;
+                error = "No se encontró la Caja Chica a modificar.";
+                return 0;
             }
             catch (Exception ex)
             {

@@ -203,23 +203,35 @@ namespace IxteTro
 
         #region Catálogos
 
+        /// <summary>
+        /// Estados de caso de la empresa por su orden (solo los activos, salvo incluirInactivos).
+        /// </summary>
         public List<Testado_Caso> ObtenerEstadosCaso(int empresaId, bool incluirInactivos)
         {
             return Lista<Testado_Caso>("SELECT * FROM TESTADO_CASO WHERE Empresa_Id = @EmpresaId AND (EsActivo = 1 OR @Todos = 1) ORDER BY Orden, Estado_Id",
                 ("@EmpresaId", empresaId), ("@Todos", incluirInactivos));
         }
 
+        /// <summary>
+        /// Tipos de estado (abierto, en proceso, en pausa, escalado, cerrado), comunes a todas las empresas.
+        /// </summary>
         public List<Ttipo_Estado_Caso> ObtenerTiposEstadoCaso(int empresaId)
         {
             return Lista<Ttipo_Estado_Caso>("SELECT * FROM TTIPO_ESTADO_CASO ORDER BY Tipo_Estado_Id");
         }
 
+        /// <summary>
+        /// Prioridades de caso de la empresa por su orden (solo las activas, salvo incluirInactivos).
+        /// </summary>
         public List<Tcasos_Prioridad> ObtenerPrioridadesCaso(int empresaId, bool incluirInactivos)
         {
             return Lista<Tcasos_Prioridad>("SELECT * FROM TCASOS_PRIORIDAD WHERE Empresa_Id = @EmpresaId AND (EsActivo = 1 OR @Todos = 1) ORDER BY Orden, Prioridad_Id",
                 ("@EmpresaId", empresaId), ("@Todos", incluirInactivos));
         }
 
+        /// <summary>
+        /// SLA de la empresa, en el orden de sus prioridades.
+        /// </summary>
         public List<Tsla_Config> ObtenerSLAConfigs(int empresaId)
         {
             return Lista<Tsla_Config>(@"SELECT S.* FROM TSLA_CONFIG S LEFT JOIN TCASOS_PRIORIDAD P ON P.Prioridad_Id = S.Prioridad_Id AND P.Empresa_Id = S.Empresa_Id
