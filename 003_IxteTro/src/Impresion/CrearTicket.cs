@@ -167,14 +167,21 @@ public class CrearTicket
         return logo;
     }
 
-    /// <summary>Dibuja desde el elemento "desde" hasta llenar la altura; devuelve el índice siguiente y la altura usada.</summary>
+    /// <summary>Puntos tipográficos por milímetro.</summary>
+    private const float Pt = 72f / 25.4f;
+
+    /// <summary>
+    /// Dibuja desde el elemento "desde" hasta llenar la altura; devuelve el índice siguiente y la
+    /// altura usada. Mide en milímetros y dibuja en puntos: con la unidad Millimeter, GDI+ de Mono
+    /// sitúa mal el texto en la página de la impresora (las figuras sí).
+    /// </summary>
     private (int siguiente, float alto) Dibujar(Graphics g, int desde, float altoDisponibleMm, bool conLogo)
     {
-        g.PageUnit = GraphicsUnit.Millimeter;
+        g.PageUnit = GraphicsUnit.Point;
         g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAliasGridFit;
         using var fuente = new Font(FontName, FontSize, FontStyle.Regular, GraphicsUnit.Point);
         using var fuenteNegrita = new Font(FontName, FontSize, FontStyle.Bold, GraphicsUnit.Point);
-        float altoLinea = fuente.GetHeight(g);
+        float altoLinea = fuente.GetHeight(g) / Pt;
         float y = topMargin;
 
         if (conLogo)
@@ -191,7 +198,7 @@ public class CrearTicket
                         _ => leftMargin + (AnchoImprimibleMm - logo.TargetWidthMm) / 2f
                     };
                     g.InterpolationMode = InterpolationMode.HighQualityBicubic;
-                    g.DrawImage(logo.ProcessedImage, new RectangleF(x, y, logo.TargetWidthMm, logo.TargetHeightMm));
+                    g.DrawImage(logo.ProcessedImage, new RectangleF(x * Pt, y * Pt, logo.TargetWidthMm * Pt, logo.TargetHeightMm * Pt));
                     y += logo.TotalHeightConsumedMm;
                 }
                 finally
@@ -212,12 +219,12 @@ public class CrearTicket
                 if (Dgii_imgQR != null)
                 {
                     g.InterpolationMode = InterpolationMode.NearestNeighbor;
-                    g.DrawImage(Dgii_imgQR, new RectangleF(leftMargin + (AnchoImprimibleMm - AnchoQrMm) / 2f, y, AnchoQrMm, AnchoQrMm));
+                    g.DrawImage(Dgii_imgQR, new RectangleF((leftMargin + (AnchoImprimibleMm - AnchoQrMm) / 2f) * Pt, y * Pt, AnchoQrMm * Pt, AnchoQrMm * Pt));
                 }
             }
             else
             {
-                g.DrawString(e.Texto, e.Negrita ? fuenteNegrita : fuente, Brushes.Black, leftMargin, y);
+                g.DrawString(e.Texto, e.Negrita ? fuenteNegrita : fuente, Brushes.Black, leftMargin * Pt, y * Pt);
             }
             y += alto;
         }
