@@ -5,8 +5,8 @@ using System.Net.Mail;
 namespace DralaZo.Utilidades
 {
     /// <summary>
-    /// Sends HTML mail through one of the listed public SMTP hosts. SetCredenciales must be called
-    /// before MandarCorreo.
+    /// Sends HTML mail through the SMTP server of the program's mailSettings or, without one, one
+    /// of the listed public SMTP hosts. SetCredenciales must be called before MandarCorreo.
     /// </summary>
     public  class Correos
     {
@@ -31,6 +31,10 @@ namespace DralaZo.Utilidades
 
             using (SmtpClient smtp = new SmtpClient())
             {
+                // Host, port and SSL come from the program's mailSettings (App.config) when it
+                // names a host; otherwise from the chosen public provider.
+                if (string.IsNullOrEmpty(smtp.Host))
+                {
                 switch (_Smtp)
                 {
                     case tbSMTP.Gmail:
@@ -53,6 +57,7 @@ namespace DralaZo.Utilidades
 
                 // On port 587, EnableSsl makes SmtpClient upgrade the connection with STARTTLS.
                 smtp.EnableSsl = true;
+                }
                 smtp.UseDefaultCredentials = false;
                 smtp.Credentials = new NetworkCredential(_email, _password);
 
