@@ -167,21 +167,27 @@ public class CrearTicket
         return logo;
     }
 
-    /// <summary>Puntos tipográficos por milímetro.</summary>
-    private const float Pt = 72f / 25.4f;
+    /// <summary>Unidades de dibujo por milímetro (centésimas de milímetro).</summary>
+    private const float U = 100f;
 
     /// <summary>
     /// Dibuja desde el elemento "desde" hasta llenar la altura; devuelve el índice siguiente y la
-    /// altura usada. Mide en milímetros y dibuja en puntos: con la unidad Millimeter, GDI+ de Mono
-    /// sitúa mal el texto en la página de la impresora (las figuras sí).
+    /// altura usada. Mide en milímetros y dibuja en centésimas de milímetro, con el texto como
+    /// trazo: así el texto queda a escala y en su sitio tanto en la impresora como en el Bitmap
+    /// (GDI+ de Mono escala DrawString con la resolución de pantalla y redondea el avance de los
+    /// caracteres a unidades enteras).
     /// </summary>
     private (int siguiente, float alto) Dibujar(Graphics g, int desde, float altoDisponibleMm, bool conLogo)
     {
-        g.PageUnit = GraphicsUnit.Point;
-        g.TextRenderingHint = System.Drawing.Text.TextRenderingHint.AntiAliasGridFit;
+        g.PageUnit = GraphicsUnit.Millimeter;
+        g.ResetTransform();
+        g.ScaleTransform(1f / U, 1f / U);
+        g.SmoothingMode = SmoothingMode.AntiAlias;
         using var fuente = new Font(FontName, FontSize, FontStyle.Regular, GraphicsUnit.Point);
-        using var fuenteNegrita = new Font(FontName, FontSize, FontStyle.Bold, GraphicsUnit.Point);
-        float altoLinea = fuente.GetHeight(g) / Pt;
+        var familia = fuente.FontFamily;
+        var estiloNegrita = familia.IsStyleAvailable(FontStyle.Bold) ? FontStyle.Bold : FontStyle.Regular;
+        float emMm = FontSize * 25.4f / 72f;
+        float altoLinea = emMm * familia.GetLineSpacing(FontStyle.Regular) / familia.GetEmHeight(FontStyle.Regular);
         float y = topMargin;
 
         if (conLogo)
@@ -198,7 +204,7 @@ public class CrearTicket
                         _ => leftMargin + (AnchoImprimibleMm - logo.TargetWidthMm) / 2f
                     };
                     g.InterpolationMode = InterpolationMode.HighQualityBicubic;
-                    g.DrawImage(logo.ProcessedImage, new RectangleF(x * Pt, y * Pt, logo.TargetWidthMm * Pt, logo.TargetHeightMm * Pt));
+                    g.DrawImage(logo.ProcessedImage, new RectangleF(x * U, y * U, logo.TargetWidthMm * U, logo.TargetHeightMm * U));
                     y += logo.TotalHeightConsumedMm;
                 }
                 finally
@@ -219,12 +225,15 @@ public class CrearTicket
                 if (Dgii_imgQR != null)
                 {
                     g.InterpolationMode = InterpolationMode.NearestNeighbor;
-                    g.DrawImage(Dgii_imgQR, new RectangleF((leftMargin + (AnchoImprimibleMm - AnchoQrMm) / 2f) * Pt, y * Pt, AnchoQrMm * Pt, AnchoQrMm * Pt));
+                    g.DrawImage(Dgii_imgQR, new RectangleF((leftMargin + (AnchoImprimibleMm - AnchoQrMm) / 2f) * U, y * U, AnchoQrMm * U, AnchoQrMm * U));
                 }
             }
-            else
+            else if (!string.IsNullOrEmpty(e.Texto))
             {
-                g.DrawString(e.Texto, e.Negrita ? fuenteNegrita : fuente, Brushes.Black, leftMargin * Pt, y * Pt);
+                using var trazo = new GraphicsPath();
+                trazo.AddString(e.Texto, familia, (int)(e.Negrita ? estiloNegrita : FontStyle.Regular), emMm * U,
+                    new PointF(leftMargin * U, y * U), StringFormat.GenericTypographic);
+                g.FillPath(Brushes.Black, trazo);
             }
             y += alto;
         }

@@ -56,14 +56,23 @@ namespace VelreFenERP.Tests.Servicios
             Assert.Equal(5, ImpresionConfigService.ResolverConfiguracionDocumento(_db, "TICKET_POS", 1, 2, Serial).NivelPrecedencia);
 
             var datos = ImpresionConfigService.ObtenerDatosOficialesEmpresa(_db, 1, 1);
-            using (var vista = ImpresionFormatoService.GenerarVistaPreviaBitmap(config.Perfil, datos))
+            using (var marca = new System.Drawing.Bitmap(160, 60))
+            using (var png = new MemoryStream())
+            {
+                using (var g = System.Drawing.Graphics.FromImage(marca)) { g.Clear(System.Drawing.Color.White); g.FillEllipse(System.Drawing.Brushes.DarkBlue, 10, 5, 140, 50); }
+                marca.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+                _db.EjecutarSQL("UPDATE TEMPRESAS SET Logo_Data = @Logo WHERE Empresa_Id = 1", new List<Parametro> { new Parametro("@Logo", png.ToArray()) });
+            }
+            using var logo = ImpresionConfigService.ObtenerLogoEmpresa(_db, 1);
+            Assert.NotNull(logo);
+            using (var vista = ImpresionFormatoService.GenerarVistaPreviaBitmap(config.Perfil, datos, logo))
                 Assert.True(vista.Height > vista.Width);
 
             Assert.Throws<UnauthorizedAccessException>(() => ImpresionFormatoService.EjecutarImpresionPrueba(_db, Ctx("CAJERO"), config.Perfil, datos));
 
             string carpeta = CarpetaCupsPdf();
             var antes = Directory.Exists(carpeta) ? Directory.GetFiles(carpeta, "*.pdf") : new string[0];
-            var resultado = ImpresionFormatoService.EjecutarImpresionPrueba(_db, Ctx("ADMIN"), config.Perfil, datos);
+            var resultado = ImpresionFormatoService.EjecutarImpresionPrueba(_db, Ctx("ADMIN"), config.Perfil, datos, logo);
             Assert.True(resultado.Exito, resultado.MensajeUsuario);
 
             string? pdf = null;
