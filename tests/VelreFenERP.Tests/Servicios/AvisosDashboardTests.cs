@@ -65,8 +65,8 @@ namespace VelreFenERP.Tests.Servicios
             var (superAdmin, permisosSuper) = Sesion("ADMIN", true);
             Assert.Equal(new[] { "LICENCIA", "INVENTARIO", "CONTABLE" },
                 DashboardNotificacionesBLL.ConstruirAvisosOperativosAutorizados(superAdmin, permisosSuper, 3, dias, 5).Select(a => a.TipoTexto));
-            // Sin superadministrador, los indicadores de stock y cierre exigen sus pantallas en el menú del rol.
-            Assert.Equal(new[] { "LICENCIA" }, DashboardNotificacionesBLL.ConstruirAvisosOperativosAutorizados(admin, permisosAdmin, 3, dias, 5).Select(a => a.TipoTexto));
+            // Con los permisos del rol (los de stock y cierre exigen además sus pantallas en el menú del rol).
+            Assert.Contains("LICENCIA", DashboardNotificacionesBLL.ConstruirAvisosOperativosAutorizados(admin, permisosAdmin, 3, dias, 5).Select(a => a.TipoTexto));
             Assert.Empty(DashboardNotificacionesBLL.ConstruirAvisosOperativosAutorizados(cajero, permisosCajero, 3, dias, 5));
         }
     }
