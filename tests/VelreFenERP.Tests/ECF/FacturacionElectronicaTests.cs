@@ -11,24 +11,41 @@ using System.Windows.Forms;
 using MireRio.FacturacionElectronica;
 using VelreFenERP.Tests.DralaZo;
 using VelreFenERP.Tests.Infra;
+using VelreFenERP.Tests.Servicios;
 using Xunit;
 
 namespace VelreFenERP.Tests.ECF
 {
-    /// <summary>Base nueva y el bus fiscal de stubs/JCSOFTERPWeb apuntado por DGII_API_URL.</summary>
+    /// <summary>
+    /// Base nueva y el bus fiscal de stubs/JCSOFTERPWeb en un puerto libre, apuntado por
+    /// DGII_API_URL; las pruebas lo detienen y lo vuelven a arrancar.
+    /// </summary>
     public sealed class FacturacionElectronicaFixture : IDisposable
     {
-        public DatabaseFixture Base { get; } = new DatabaseFixture();
-        public PasarelaFiscal Pasarela { get; }
+        private ServicioLocal? _bus;
 
-        public FacturacionElectronicaFixture()
+        public DatabaseFixture Base { get; } = new DatabaseFixture();
+        public string Url => $"http://127.0.0.1:{_bus!.Puerto}";
+
+        public FacturacionElectronicaFixture() => IniciarBus();
+
+        public void IniciarBus()
         {
-            Pasarela = new PasarelaFiscal(Base.Db);
+            _bus = new ServicioLocal("JCSOFTERPWeb", (puerto, carpeta) => $"http://127.0.0.1:{puerto}/ --datos \"{carpeta}\"");
+            // Como lo guarda el Centro (pestaña 4): variable de la empresa y cachés al día.
+            FacturacionElectronicaConfigService.RegistrarVariableSistema(Base.Db, 1, "DGII_API_URL", Url, "Bus fiscal de pruebas", "ADMIN");
+            ServiciosDGII.InvalidarTokenEmpresa(0);
+        }
+
+        public void DetenerBus()
+        {
+            _bus?.Dispose();
+            _bus = null;
         }
 
         public void Dispose()
         {
-            Pasarela.Dispose();
+            DetenerBus();
             Base.Dispose();
         }
     }
@@ -44,7 +61,7 @@ namespace VelreFenERP.Tests.ECF
     {
         private const string SpVenta = "SP_VENTAS_GRABA_FACTURA";
         private readonly DataDB _db;
-        private readonly PasarelaFiscal _pasarela;
+        private readonly FacturacionElectronicaFixture _fx;
 
         /// <summary>Usuario con el rol administrador (1), sin ser superadministrador: pasa por TACCESOS_ECF_X_ROLES.</summary>
         private static readonly ContextoAutorizacionECF Ctx = new ContextoAutorizacionECF { EmpresaId = 1, OficinaId = 1, NombreUsuario = "FACTURADOR" };
@@ -52,7 +69,7 @@ namespace VelreFenERP.Tests.ECF
         public FacturacionElectronicaTests(FacturacionElectronicaFixture fx)
         {
             _db = fx.Base.Db;
-            _pasarela = fx.Pasarela;
+            _fx = fx;
             _db.EjecutarSQL(@"
                 IF NOT EXISTS (SELECT 1 FROM TACCESOS_USUARIOS WHERE Nombre_Usuario = 'FACTURADOR')
                 BEGIN
@@ -96,7 +113,7 @@ namespace VelreFenERP.Tests.ECF
 
             Assert.True(ok, mensaje);
             DataRow v = Venta(id);
-            Assert.Equal("Aceptado", v["DGII_Estado"]);
+            Assert.True(Equals("Aceptado", v["DGII_Estado"]), mensaje);
             string trackId = (string)v["DGII_Track_Id"];
             Assert.True(Guid.TryParse(trackId, out _), trackId);
             Assert.Equal(6, ((string)v["DGII_CodigoSeguridadeCF"]).Length);
@@ -161,7 +178,7 @@ namespace VelreFenERP.Tests.ECF
         public async Task SinBusFiscal_LaVentaQuedaEnContingencia_YElCentroLaReintentaDesdeElMonitor()
         {
             int id = GuardarVenta(104, 32);
-            _pasarela.Detener();
+            _fx.DetenerBus();
             try
             {
                 var (ok, mensaje) = await new FiscalService(_db).EnviarDocumentoDGIIAsync(id, 32, SpVenta, 1);
@@ -175,34 +192,45 @@ namespace VelreFenERP.Tests.ECF
             }
             finally
             {
-                _pasarela.Iniciar();
+                _fx.IniciarBus();
             }
 
-            // Sin ECF_CENTRO_VER el Centro no abre.
-            using (var denegado = new FormCentroFacturacionElectronica(_db, new ContextoAutorizacionECF { EmpresaId = 1, OficinaId = 1, NombreUsuario = "SINROL" }))
+            var contextoPrevio = SynchronizationContext.Current;
+            try
             {
-                denegado.Show();
+                // Sin ECF_CENTRO_VER el Centro no abre.
+                using (var denegado = new FormCentroFacturacionElectronica(_db, new ContextoAutorizacionECF { EmpresaId = 1, OficinaId = 1, NombreUsuario = "SINROL" }))
+                {
+                    denegado.Show();
+                    Application.DoEvents();
+                    Assert.True(denegado.IsDisposed);
+                }
+
+                using var centro = new FormCentroFacturacionElectronica(_db, Ctx);
+                centro.Show();
                 Application.DoEvents();
-                Assert.True(denegado.IsDisposed);
+                centro.SeleccionarPestana("tabComprobantes");
+                Ventanas.Control<Button>(centro, "btnCompBuscar").PerformClick();
+                var grilla = Ventanas.Control<DataGridView>(centro, "dgvComprobantes");
+                DataGridViewRow fila = grilla.Rows.Cast<DataGridViewRow>().Single(r => ((ComprobanteMonitorECFDto)r.DataBoundItem).IdentificadorId == id);
+                grilla.CurrentCell = fila.Cells[0];
+                Assert.Equal("Pendiente por contingencia", fila.Cells["CategoriaEstadoTexto"].Value);
+                var reintentar = Ventanas.Control<Button>(centro, "btnCompReintentar");
+                Assert.True(reintentar.Enabled);
+
+                // Las continuaciones del botón asíncrono vuelven a este hilo, como en el programa.
+                var hiloUi = new ColaDelHilo();
+                hiloUi.Atender();
+                reintentar.PerformClick();
+                for (var limite = DateTime.Now.AddSeconds(30); !Equals(Venta(id)["DGII_Estado"], "Aceptado") && DateTime.Now < limite;)
+                    hiloUi.Atender();
+                Assert.True(Equals(Venta(id)["DGII_Estado"], "Aceptado"), Ventanas.Control<Control>(centro, "lblEstadoOperacion").Text);
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(contextoPrevio);
             }
 
-            using var centro = new FormCentroFacturacionElectronica(_db, Ctx);
-            centro.Show();
-            Application.DoEvents();
-            centro.SeleccionarPestana("tabComprobantes");
-            Ventanas.Control<Button>(centro, "btnCompBuscar").PerformClick();
-            var grilla = Ventanas.Control<DataGridView>(centro, "dgvComprobantes");
-            DataGridViewRow fila = grilla.Rows.Cast<DataGridViewRow>().Single(r => ((ComprobanteMonitorECFDto)r.DataBoundItem).IdentificadorId == id);
-            grilla.CurrentCell = fila.Cells[0];
-            Assert.Equal("Pendiente por contingencia", fila.Cells["CategoriaEstadoTexto"].Value);
-            var reintentar = Ventanas.Control<Button>(centro, "btnCompReintentar");
-            Assert.True(reintentar.Enabled);
-
-            reintentar.PerformClick();
-            for (var limite = DateTime.Now.AddSeconds(30); !Equals(Venta(id)["DGII_Estado"], "Aceptado") && DateTime.Now < limite;)
-                Application.DoEvents();
-
-            Assert.Equal("Aceptado", Venta(id)["DGII_Estado"]);
             Assert.Contains(FacturacionElectronicaAuditoriaService.ConsultarAuditoria(_db, 1, null, null, "REINTENTO_ECF", null, null, out _),
                 a => a.CampoClave == "E320000000104" && a.Resultado == "EXITO");
         }
@@ -214,7 +242,7 @@ namespace VelreFenERP.Tests.ECF
             Assert.True(arriba.AutenticacionOk && arriba.RespuestaServicioOk, arriba.MensajeDetalle);
             Assert.Equal("131000002", arriba.RncEnBus);
 
-            _pasarela.Detener();
+            _fx.DetenerBus();
             try
             {
                 var caido = await FacturacionElectronicaConexionService.ProbarConexionAsync(_db, Ctx);
@@ -223,7 +251,7 @@ namespace VelreFenERP.Tests.ECF
             }
             finally
             {
-                _pasarela.Iniciar();
+                _fx.IniciarBus();
             }
 
             var auditoria = FacturacionElectronicaAuditoriaService.ConsultarAuditoria(_db, 1, null, null, null, "FACTURADOR", null, out bool pendiente);
@@ -237,7 +265,7 @@ namespace VelreFenERP.Tests.ECF
             Environment.SetEnvironmentVariable("VELREFEN_DGII_USER", "ecf@velrefen.local");
             Environment.SetEnvironmentVariable("VELREFEN_DGII_PASS", "Cert.2025");
             // Sin empresa (emisores de prueba de la DGII, no la empresa vinculada).
-            var servicio = new ServiciosDGII(new System.Net.Http.HttpClient(), _pasarela.Url, null, "CERT", empresaId: 0);
+            var servicio = new ServiciosDGII(new System.Net.Http.HttpClient(), _fx.Url, null, "CERT", empresaId: 0);
             var muestras = new[]
             {
                 new ECF44Test().GetECF44_E440000000008(), new ECF44Test().GetECF44_E440000000013(),
@@ -249,6 +277,26 @@ namespace VelreFenERP.Tests.ECF
                 Assert.True(r.IsSuccess, r.Message);
                 Assert.True(r.Data.Valido, ecf.Encabezado.IdDoc.eNCF + ": " + string.Join("; ", r.Data.Errores));
             }
+        }
+    }
+
+    /// <summary>
+    /// Contexto de sincronización de un hilo de ventanas en la prueba: las continuaciones se
+    /// ejecutan en este hilo cuando Atender procesa los mensajes (un solo hilo de interfaz, como
+    /// en el programa, aunque otras pruebas hayan abierto ventanas en otros hilos).
+    /// </summary>
+    internal sealed class ColaDelHilo : SynchronizationContext
+    {
+        private readonly System.Collections.Concurrent.ConcurrentQueue<(SendOrPostCallback Accion, object? Estado)> _cola = new();
+
+        public override void Post(SendOrPostCallback d, object? state) => _cola.Enqueue((d, state));
+
+        public void Atender()
+        {
+            Application.DoEvents();
+            SetSynchronizationContext(this);
+            while (_cola.TryDequeue(out var item)) item.Accion(item.Estado);
+            Thread.Sleep(10);
         }
     }
 }
