@@ -23,7 +23,7 @@ GO
 -- Municipios con su provincia y país (FormMunicipios).
 CREATE VIEW dbo.VMUNICIPIOS
 AS
-SELECT M.Unico, M.Municipio_Id, M.Nombre, M.Provincia_Id, P.Nombre AS Provincia, PA.Nombre AS Pais, M.Codigo_Sib, M.Esactivo AS EsActivo
+SELECT M.Unico, M.Municipio_Id, M.Nombre, M.Provincia_Id, P.Nombre AS Provincia, P.Pais_Id, PA.Nombre AS Pais, M.Codigo_Sib, M.Esactivo AS EsActivo
 FROM dbo.TZONAS_MUNICIPIOS M
 LEFT JOIN dbo.TZONAS_PROVINCIAS P ON P.Provincia_Id = M.Provincia_Id
 LEFT JOIN dbo.TZONAS_PAISES PA ON PA.Pais_Id = P.Pais_Id;
