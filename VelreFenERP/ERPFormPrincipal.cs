@@ -21,6 +21,9 @@ namespace VelreFenERP
         {
             Text = $"VelreFenERP - {ErpInfoSistema.NOMBRE_EMPRESA_OFICINA} [{NombreUsuario}]";
             IsMdiContainer = true;
+            // Toda la pantalla también donde no hay gestor de ventanas que maximice (Xvfb).
+            StartPosition = FormStartPosition.Manual;
+            Bounds = Screen.PrimaryScreen.WorkingArea;
             WindowState = FormWindowState.Maximized;
             MainMenuStrip = menuPrincipal;
             Controls.Add(menuPrincipal);
