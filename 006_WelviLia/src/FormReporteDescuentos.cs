@@ -4,8 +4,6 @@ using DralaZo.Enums;
 using DralaZo.Forms;
 using DralaZo.Temas;
 using DralaZo.Utilidades;
-using VelreFenDAL;
-using VelreFenDAL.Interfaces;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
@@ -217,10 +215,10 @@ namespace WelviLia
                 var (resumen, dtDetalle, dtTop) = FacturaDescuentoAuditoriaBLL.ConsultarIndicadores(
                     db: objDB,
                     empresaId: empresaId,
-                    desde: _dtpDesde.Value,
-                    hasta: _dtpHasta.Value,
-                    usuarioAutoriza: usuarioFiltro,
-                    soloExcedidoMinimo: _chkSoloMinimo.Checked);
+                    fechaDesde: _dtpDesde.Value,
+                    fechaHasta: _dtpHasta.Value,
+                    usuario: usuarioFiltro,
+                    soloVentasAlMinimo: _chkSoloMinimo.Checked);
 
                 // Assigning DataSource replaces the previous result on each query.
                 _dgvDetalle.DataSource = dtDetalle;
@@ -241,9 +239,9 @@ namespace WelviLia
                 var dtAudit = FacturaDescuentoAuditoriaBLL.ConsultarAuditoria(
                     db: objDB,
                     empresaId: empresaId,
-                    desde: _dtpDesde.Value,
-                    hasta: _dtpHasta.Value,
-                    usuarioIntenta: usuarioFiltro);
+                    fechaDesde: _dtpDesde.Value,
+                    fechaHasta: _dtpHasta.Value,
+                    usuario: usuarioFiltro);
 
                 _dgvAuditoria.DataSource = dtAudit;
             }
