@@ -58,7 +58,7 @@ namespace VelreFenERP.Tests.Inicio
             using var login = new FormLogin();
             Assert.True(login.IniciarSesion("admin", "admin"));
             Assert.Equal((1, 1, "ADMIN", "131000002", true), (ErpInfoSistema.EMPRESA_ID, ErpInfoSistema.OFICINA_ID, ErpInfoSistema.NOMBRE_USUARIO, ErpInfoSistema.RNC_EMPRESA, ErpInfoSistema.ES_SUPER_ADMINISTRADOR));
-            Assert.Equal(DateTime.Today, _db.FECHA_TRABAJO);
+            Assert.Equal(DateTime.Today, ErpInfoSistema.FECHA_TRABAJO);
             Assert.NotEqual(DBNull.Value, _db.GetSQL("SELECT Ultimo_Login FROM TACCESOS_USUARIOS WHERE Nombre_Usuario = 'ADMIN'").Rows[0][0]);
 
             using var principal = new ERPFormPrincipal();
