@@ -15,6 +15,7 @@ namespace DralaZo.Utilidades
         private static SymmetricAlgorithm CrearAlgoritmo()
         {
             var aes = Aes.Create();
+            aes.Padding = PaddingMode.Zeros;   // el formulario de licencia quita los "\0" del relleno
             using (var derivador = new Rfc2898DeriveBytes(ClavePrograma, Sal, 1000))
             {
                 aes.Key = derivador.GetBytes(32);
