@@ -1,11 +1,11 @@
 using DralaZo.Forms;
 using MireRio;
-using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using VelreFenERP.Tests.DralaZo;
 using VelreFenERP.Tests.Infra;
+using VelreFenERP.Tests.Nomina;
 using Xunit;
 
 namespace VelreFenERP.Tests.MireRio
@@ -13,7 +13,7 @@ namespace VelreFenERP.Tests.MireRio
     /// <summary>
     /// Jobs 13-20: cada listado de maestros abre su registro como lo hace el programa (Agregar o
     /// Modificar), el registro rechaza un dato inválido con su mensaje, graba el válido y la fila
-    /// aparece en el listado. Los diálogos de mensaje se cierran desde un temporizador.
+    /// aparece en el listado. Los diálogos de mensaje se cierran desde un temporizador (Dialogos).
     /// </summary>
     [Collection(DatabaseFixture.Coleccion)]
     public class MaestrosTests : IClassFixture<DatabaseFixture>
@@ -24,37 +24,13 @@ namespace VelreFenERP.Tests.MireRio
 
         #region Ayudantes
 
-        /// <summary>Cierra cada diálogo de mensaje que se abre (respondiendo Sí) y guarda su texto.</summary>
-        private sealed class Mensajes : IDisposable
-        {
-            private readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 50 };
-            public readonly List<string> Textos = new List<string>();
-
-            public Mensajes()
-            {
-                _timer.Tick += (s, e) =>
-                {
-                    foreach (var dlg in Application.OpenForms.OfType<ERPDialogoMensaje>().Where(d => d.Visible && d.DialogResult == DialogResult.None).ToList())
-                    {
-                        Textos.Add(dlg.MensajePrincipal);
-                        dlg.DialogResult = DialogResult.Yes;
-                    }
-                };
-                _timer.Start();
-            }
-
-            public string Todos => string.Join(" | ", Textos);
-
-            public void Dispose() => _timer.Dispose();
-        }
-
         /// <summary>
         /// Muestra el listado, pulsa Agregar (o Modificar sobre la fila seleccionada) y, abierto el
         /// registro, ejecuta editar sobre él y lo cierra; devuelve los mensajes mostrados.
         /// </summary>
         private static string Registrar<TRegistro>(FormPlantillaIndex listado, Action<TRegistro> editar, bool modificar = false) where TRegistro : ERPFormRegistro
         {
-            using var mensajes = new Mensajes();
+            using var mensajes = new Dialogos();
             listado.Show();
             Application.DoEvents();
             using (Ventanas.AlAbrir<TRegistro>(r =>
@@ -65,7 +41,7 @@ namespace VelreFenERP.Tests.MireRio
             {
                 if (modificar) listado.Modificar(); else listado.Agregar();
             }
-            return mensajes.Todos;
+            return string.Join(" | ", mensajes.Mensajes);
         }
 
         /// <summary>Graba el registro abierto y espera el resultado.</summary>
@@ -219,7 +195,7 @@ namespace VelreFenERP.Tests.MireRio
         {
             _bd.Db.EjecutarSQL("INSERT INTO TCLASIFICADOR_PRODUCTOS (Producto_Id, Empresa_Id, Descripcion, Codigo_Barra) VALUES (101, 1, 'CABLE HDMI', '11111'), (102, 1, 'MOUSE USB', '22222')");
             using var listado = new FormProductos();
-            using var mensajes = new Mensajes();
+            using var mensajes = new Dialogos();
             listado.Show();
             Application.DoEvents();
             var grilla = Ventanas.Control<DataGridView>(listado, "dataGridView1");
@@ -241,7 +217,7 @@ namespace VelreFenERP.Tests.MireRio
                 listado.Controls.OfType<ToolStrip>().First().Items["tsbCodigoBarra"].PerformClick();
             }
             Assert.Equal((0, -1), (corto, repetido));
-            Assert.Contains("5 caracteres mínimos", mensajes.Todos);
+            Assert.Contains(mensajes.Mensajes, m => m.Contains("5 caracteres mínimos"));
             Assert.Contains("ya está asignado al producto 102", error);
             Assert.Equal("7501234567", Fila(listado, "Producto_Id", 101)?["Codigo_Barra"]);
         }
