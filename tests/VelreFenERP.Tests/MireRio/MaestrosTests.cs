@@ -11,8 +11,8 @@ using Xunit;
 namespace VelreFenERP.Tests.MireRio
 {
     /// <summary>
-    /// Jobs 13-20: cada listado de maestros abre su registro como lo hace el programa (Agregar o
-    /// Modificar), el registro rechaza un dato inválido con su mensaje, graba el válido y la fila
+    /// Jobs 13-20: cada listado de maestros abre su registro como lo hace el programa (Agregar),
+    /// el registro rechaza un dato inválido con su mensaje, graba el válido y la fila
     /// aparece en el listado. Los diálogos de mensaje se cierran desde un temporizador (Dialogos).
     /// </summary>
     [Collection(DatabaseFixture.Coleccion)]
@@ -25,10 +25,10 @@ namespace VelreFenERP.Tests.MireRio
         #region Ayudantes
 
         /// <summary>
-        /// Muestra el listado, pulsa Agregar (o Modificar sobre la fila seleccionada) y, abierto el
-        /// registro, ejecuta editar sobre él y lo cierra; devuelve los mensajes mostrados.
+        /// Muestra el listado, pulsa Agregar y, abierto el registro, ejecuta editar sobre él y lo
+        /// cierra; devuelve los mensajes mostrados.
         /// </summary>
-        private static string Registrar<TRegistro>(FormPlantillaIndex listado, Action<TRegistro> editar, bool modificar = false) where TRegistro : ERPFormRegistro
+        private static string Registrar<TRegistro>(FormPlantillaIndex listado, Action<TRegistro> editar) where TRegistro : ERPFormRegistro
         {
             using var mensajes = new Dialogos();
             listado.Show();
@@ -39,7 +39,7 @@ namespace VelreFenERP.Tests.MireRio
                 finally { r.Close(); }
             }))
             {
-                if (modificar) listado.Modificar(); else listado.Agregar();
+                listado.Agregar();
             }
             return string.Join(" | ", mensajes.Mensajes);
         }
