@@ -257,7 +257,7 @@ namespace MireRio
             txtDescripcion.autoSenTab = true;
             valida1.comtrol = txtDescripcion;
             valida1.Mensaje = null;
-            valida1.NombreCampo = "Nombre";
+            valida1.NombreCampo = null;
             valida1.TipoValidacion = DralaZo.Enums.TbTipoValidacion.Informativo;
             valida1.Valor1 = null;
             valida1.Valor2 = null;

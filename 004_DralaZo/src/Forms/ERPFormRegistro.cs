@@ -347,15 +347,20 @@ namespace DralaZo.Forms
         {
             foreach (Control c in contenedor.Controls)
             {
-                Valida[]? propias = c switch
+                (Valida[]? propias, string? campo) = c switch
                 {
-                    VelreFenTextBox t => t.AValidar,
-                    VelreFenCombobox cb => cb.AValidar,
-                    VelreFenNumericUpdDown n => n.AValidar,
-                    VelreFenDatePicker d => d.AValidar,
-                    _ => null
+                    VelreFenTextBox t => (t.AValidar, t.CampoData),
+                    VelreFenCombobox cb => (cb.AValidar, cb.CampoData),
+                    VelreFenNumericUpdDown n => (n.AValidar, n.CampoData),
+                    VelreFenDatePicker d => (d.AValidar, d.CampoData),
+                    _ => (null, null)
                 };
-                if (propias != null) reglas.AddRange(propias.Where(v => v != null));
+                // Una regla sin nombre de campo valida el campo al que está enlazado su control.
+                foreach (var v in propias?.Where(v => v != null) ?? Enumerable.Empty<Valida>())
+                {
+                    if (string.IsNullOrWhiteSpace(v.NombreCampo)) v.NombreCampo = campo;
+                    reglas.Add(v);
+                }
                 if (c.HasChildren) RecolectarReglas(c, reglas);
             }
         }
