@@ -1046,6 +1046,7 @@ namespace DralaZo.Servicios.Fiscal
                         }
 
                         item.EstadoEnvio = estado;
+                        item.TrackId = respuestaEnvio.Data.TrackId;
                         item.CodigoSeguridad = respuestaEnvio.Data.CodigoSeguridad;
                         item.MensajeRespuesta = mensajeObtenido;
                         item.UrlConsulta = respuestaEnvio.Data.urlConsulta;
@@ -1054,6 +1055,7 @@ namespace DralaZo.Servicios.Fiscal
                         {
                             Exito = exito,
                             Estado = estado,
+                            TrackId = respuestaEnvio.Data.TrackId,
                             CodigoSeguridad = respuestaEnvio.Data.CodigoSeguridad,
                             Mensaje = mensajeObtenido,
                             UrlConsulta = respuestaEnvio.Data.urlConsulta,

@@ -1,0 +1,130 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using ClosedXML.Excel;
+using DralaZo.Controles;
+using MireRio.AdministracionEmpresas;
+using VelreFenDAL;
+using VelreFenERP.Tests.ECF;
+using VelreFenERP.Tests.Infra;
+using Xunit;
+
+namespace VelreFenERP.Tests.SetPruebas
+{
+    /// <summary>
+    /// Job 25: el Set de Pruebas e-CF (hoja "ECF") se carga en FormAdminEmpresasSetPruebasDGII,
+    /// se envía en secuencia al bus fiscal de stubs/JCSOFTERPWeb (facturas primero, notas después),
+    /// cada fila muestra su TrackId y estado y se exportan el XML y los resultados; una fila con el
+    /// total descuadrado vuelve rechazada con su motivo; con la empresa en PROD no se envía nada.
+    /// </summary>
+    [Collection(DatabaseFixture.Coleccion)]
+    public class SetPruebasDGIITests : IClassFixture<FacturacionElectronicaFixture>
+    {
+        private readonly DataDB _db;
+        private readonly string _carpeta = Path.Combine(Path.GetTempPath(), "velrefen-setpruebas-" + Guid.NewGuid().ToString("N"));
+
+        public SetPruebasDGIITests(FacturacionElectronicaFixture fx)
+        {
+            _db = fx.Base.Db;
+            Directory.CreateDirectory(_carpeta);
+        }
+
+        /// <summary>Libro con la hoja "ECF": encabezados en la fila 1, un caso por fila.</summary>
+        internal static string CrearLibro(string ruta, string hoja, string[] encabezados, params object[][] filas)
+        {
+            using var libro = new XLWorkbook();
+            var h = libro.Worksheets.Add(hoja);
+            for (int c = 0; c < encabezados.Length; c++) h.Cell(1, c + 1).Value = encabezados[c];
+            for (int f = 0; f < filas.Length; f++)
+                for (int c = 0; c < filas[f].Length; c++) h.Cell(f + 2, c + 1).Value = XLCellValue.FromObject(filas[f][c]);
+            libro.SaveAs(ruta);
+            return ruta;
+        }
+
+        /// <summary>Campo privado de la pantalla (o de sus clases base).</summary>
+        internal static T Campo<T>(object objeto, string nombre)
+        {
+            for (var t = objeto.GetType(); t != null; t = t.BaseType)
+                if (t.GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly) is FieldInfo f) return (T)f.GetValue(objeto)!;
+            throw new MissingFieldException(objeto.GetType().Name, nombre);
+        }
+
+        /// <summary>Procesa mensajes hasta que se cumpla la condición (o venza el plazo).</summary>
+        internal static void Esperar(Func<bool> condicion, int segundos = 60)
+        {
+            var limite = DateTime.Now.AddSeconds(segundos);
+            while (!condicion() && DateTime.Now < limite)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            Assert.True(condicion(), "La pantalla no terminó a tiempo.");
+        }
+
+        /// <summary>Pulsa el botón y responde el cuadro de guardar de Mono con la ruta dada.</summary>
+        internal static void GuardarComo(Button boton, string ruta)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                var dialogo = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().DeclaringType == typeof(CommonDialog));
+                if (dialogo == null) return;
+                timer.Stop();
+                var archivo = Campo<FileDialog>(dialogo, "owner");
+                Campo<ComboBox>(archivo, "fileNameComboBox").Text = ruta;
+                Campo<Button>(archivo, "openSaveButton").PerformClick();
+            };
+            timer.Start();
+            boton.PerformClick();
+            timer.Dispose();
+        }
+
+        [Fact]
+        public void SetPruebas_SeEnviaEnOrdenYSeExportanTrackIdYEstado()
+        {
+            string hoy = DateTime.Today.ToString("dd-MM-yyyy");
+            string libro = CrearLibro(Path.Combine(_carpeta, "set.xlsx"), "ECF",
+                new[] { "CasoPrueba", "TipoeCF", "ENCF", "FechaEmision", "RazonSocialEmisor", "RNCComprador", "RazonSocialComprador", "MontoGravadoI1", "TotalITBIS1", "MontoExento", "MontoTotal", "NombreItem[1]", "IndicadorFacturacion[1]", "MontoItem[1]", "NCFModificado", "CodigoModificacion" },
+                new object[] { "NC-01", 34, "E340000000001", hoy, "EMPRESA DEMOSTRACION, SRL", "101000001", "CLIENTE SRL", "", "", 100, 100, "DEVOLUCION", 4, 100, "E310000000001", 3 },
+                new object[] { "FC-02", 31, "E310000000002", hoy, "EMPRESA DEMOSTRACION, SRL", "101000001", "CLIENTE SRL", 1000, 180, "", 1000, "SERVICIO", 1, 1000, "", "" },
+                new object[] { "FC-01", 31, "E310000000001", hoy, "EMPRESA DEMOSTRACION, SRL", "101000001", "CLIENTE SRL", 1000, 180, "", 1180, "SERVICIO", 1, 1000, "", "" },
+                new object[] { "CO-01", 32, "E320000000001", hoy, "EMPRESA DEMOSTRACION, SRL", "", "", "", "", 500, 500, "ARTICULO", 4, 500, "", "" });
+
+            using var form = new FormAdminEmpresasSetPruebasDGII(1);
+            form.objUtil.ModoSilencioso = true;
+            form.Show();
+            Campo<VelreFenTextBox>(form, "txtRutaArchivo").Text = libro;
+            Campo<VelreFenButton>(form, "btnCargarExcel").PerformClick();
+            var grilla = Campo<DataGridView>(form, "dtgComprobantes");
+            Assert.Equal(new[] { "E310000000001", "E310000000002", "E320000000001", "E340000000001" }, grilla.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colENCF"].Value).ToArray());
+
+            Campo<VelreFenButton>(form, "btnEnviarSecuencia").PerformClick();
+            Esperar(() => !Campo<bool>(form, "_estaEnviandoLote") && grilla.Rows.Cast<DataGridViewRow>().All(r => (string)r.Cells["colEstado"].Value != "Pendiente"));
+            Application.DoEvents();
+            var estados = grilla.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["colEstado"].FormattedValue).ToArray();
+            Assert.Equal(new[] { "Aceptado", "Rechazado", "Aceptado", "Aceptado" }, estados);
+            Assert.All(grilla.Rows.Cast<DataGridViewRow>(), r => Assert.StartsWith("Track: ", (string)r.Cells["colTrackId"].FormattedValue));
+            Assert.Contains("no cuadra", (string)grilla.Rows[1].Cells["colMensaje"].Value);
+
+            string resultados = Path.Combine(_carpeta, "resultados.xlsx");
+            GuardarComo(Campo<VelreFenButton>(form, "btnExportarResultados"), resultados);
+            using (var hoja = new XLWorkbook(resultados))
+            {
+                var h = hoja.Worksheet("Resultados");
+                for (int f = 0; f < 4; f++)
+                {
+                    Assert.Equal(estados[f], h.Cell(f + 2, 10).GetString());
+                    Assert.Matches("^[0-9a-f-]{36}$", h.Cell(f + 2, 11).GetString());
+                }
+                Assert.Contains("152", h.Cell(3, 13).GetString());
+            }
+
+            string xml = Path.Combine(_carpeta, "E310000000001.xml");
+            grilla.CurrentCell = grilla.Rows[0].Cells[0];
+            GuardarComo(Campo<VelreFenButton>(form, "btnExportarXml"), xml);
+            Assert.Equal("E310000000001", XDocument.Load(xml).Root!.Element("Encabezado")!.Element("IdDoc")!.Element("eNCF")!.Value);
+        }
+    }
+}
