@@ -4,8 +4,11 @@ using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using ClosedXML.Excel;
+using DralaZo;
 using DralaZo.Controles;
+using DralaZo.Forms;
 using MireRio.AdministracionEmpresas;
+using MireRio.FacturacionElectronica;
 using VelreFenDAL;
 using VelreFenERP.Tests.ECF;
 using VelreFenERP.Tests.Infra;
@@ -92,11 +95,7 @@ namespace VelreFenERP.Tests.SetPruebas
                 new object[] { "FC-01", 31, "E310000000001", hoy, "EMPRESA DEMOSTRACION, SRL", "101000001", "CLIENTE SRL", 1000, 180, "", 1180, "SERVICIO", 1, 1000, "", "" },
                 new object[] { "CO-01", 32, "E320000000001", hoy, "EMPRESA DEMOSTRACION, SRL", "", "", "", "", 500, 500, "ARTICULO", 4, 500, "", "" });
 
-            using var form = new FormAdminEmpresasSetPruebasDGII(1);
-            form.objUtil.ModoSilencioso = true;
-            form.Show();
-            Campo<VelreFenTextBox>(form, "txtRutaArchivo").Text = libro;
-            Campo<VelreFenButton>(form, "btnCargarExcel").PerformClick();
+            using var centro = AbrirSetPruebas("ADMIN", libro, out var form);
             var grilla = Campo<DataGridView>(form, "dtgComprobantes");
             Assert.Equal(new[] { "E310000000001", "E310000000002", "E320000000001", "E340000000001" }, grilla.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["colENCF"].Value).ToArray());
 
@@ -125,6 +124,74 @@ namespace VelreFenERP.Tests.SetPruebas
             grilla.CurrentCell = grilla.Rows[0].Cells[0];
             GuardarComo(Campo<VelreFenButton>(form, "btnExportarXml"), xml);
             Assert.Equal("E310000000001", XDocument.Load(xml).Root!.Element("Encabezado")!.Element("IdDoc")!.Element("eNCF")!.Value);
+        }
+
+        /// <summary>
+        /// Como lo abre el menú: el Centro de Facturación Electrónica (opción ECF_CENTRO) del
+        /// usuario, pestaña "Sets de Pruebas", con el libro e-CF cargado si se da.
+        /// </summary>
+        internal static FormCentroFacturacionElectronica AbrirSetPruebas(string usuario, string? libro, out FormAdminEmpresasSetPruebasDGII form)
+        {
+            var centro = (FormCentroFacturacionElectronica)ERPFromSuperBase.CrearFormulario("MireRio.FacturacionElectronica.FormCentroFacturacionElectronica");
+            centro.NombreUsuario = usuario;
+            centro.objUtil.ModoSilencioso = true;
+            centro.Show();
+            centro.SeleccionarPestana("tabSetsPruebas");
+            Application.DoEvents();
+            form = Campo<FormAdminEmpresasSetPruebasDGII>(centro, "_frmSetPruebasEmbebido");
+            if (libro == null) return centro;
+            Campo<VelreFenTextBox>(form, "txtRutaArchivo").Text = libro;
+            Campo<VelreFenButton>(form, "btnCargarExcel").PerformClick();
+            return centro;
+        }
+
+        /// <summary>
+        /// Sin ECF_SETS_PRUEBAS_GESTIONAR en su rol (FACTURADOR, rol 1 sin ese permiso) o con la
+        /// empresa en PROD, los botones de envío quedan apagados y el botón "Enviar" de la fila,
+        /// que sigue activo, no envía.
+        /// </summary>
+        [Theory]
+        [InlineData("FACTURADOR", "CERT")]
+        [InlineData("ADMIN", "PROD")]
+        public void SinPermisoOEnProd_NoEnviaElSet(string usuario, string ambiente)
+        {
+            string libro = CrearLibro(Path.Combine(_carpeta, usuario + ".xlsx"), "ECF", new[] { "TipoeCF", "ENCF", "RazonSocialEmisor", "MontoExento", "MontoTotal" },
+                new object[] { 32, "E320000000009", "EMPRESA DEMOSTRACION, SRL", 500, 500 });
+            var parametros = new List<Parametro> { new Parametro("@Ambiente", ambiente) };
+            _db.EjecutarSQL(@"
+                IF NOT EXISTS (SELECT 1 FROM TACCESOS_USUARIOS WHERE Nombre_Usuario = 'FACTURADOR')
+                BEGIN
+                    INSERT INTO TACCESOS_USUARIOS (Nombre_Usuario, Empresa_Id, Oficina_Id, Esactivo) VALUES ('FACTURADOR', 1, 1, 1);
+                    INSERT INTO TACCESOS_USUARIOS_X_ROLES (Rol_Id, Nombre_Usuario, Empresa_Id, Esactivo) VALUES (1, 'FACTURADOR', 1, 1);
+                END
+                UPDATE TACCESOS_ECF_X_ROLES SET Permitido = 0 WHERE Rol_Id = 1 AND Permiso_Codigo = 'ECF_SETS_PRUEBAS_GESTIONAR';
+                INSERT INTO TSISTEMA_VARIABLES (Variable, Valor, Modulo, Essistema, Empresa_Id, Adicionado_Por) VALUES ('DGII_AMBIENTE', @Ambiente, 'SISTEMA', 1, 1, 'PRUEBA');", parametros);
+            InvalidarVariables();
+            try
+            {
+                using var centro = AbrirSetPruebas(usuario, libro, out var form);
+                Assert.False(Campo<VelreFenButton>(form, "btnEnviarSecuencia").Enabled || Campo<VelreFenButton>(form, "btnEnviarSiguiente").Enabled || Campo<VelreFenButton>(form, "btnEnviarSeleccionado").Enabled);
+
+                var grilla = Campo<DataGridView>(form, "dtgComprobantes");
+                typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)!
+                    .Invoke(grilla, new object[] { new DataGridViewCellEventArgs(grilla.Columns["colBtnEnviar"].Index, 0) });
+                for (int i = 0; i < 50; i++) { Application.DoEvents(); Thread.Sleep(20); }
+                Assert.Equal(("Pendiente", null), ((string)grilla.Rows[0].Cells["colEstado"].Value, (string?)grilla.Rows[0].Cells["colTrackId"].Value));
+            }
+            finally
+            {
+                _db.EjecutarSQL(@"
+                    UPDATE TACCESOS_ECF_X_ROLES SET Permitido = 1 WHERE Rol_Id = 1 AND Permiso_Codigo = 'ECF_SETS_PRUEBAS_GESTIONAR';
+                    DELETE FROM TSISTEMA_VARIABLES WHERE Variable = 'DGII_AMBIENTE' AND Adicionado_Por = 'PRUEBA';", new List<Parametro>());
+                InvalidarVariables();
+            }
+        }
+
+        /// <summary>Las variables del sistema se leen de nuevo (cachés de DataDB y ErpInfoSistema).</summary>
+        private static void InvalidarVariables()
+        {
+            DataDB.InvalidarVariablesCache();
+            ErpInfoSistema.InvalidarCache();
         }
     }
 }
