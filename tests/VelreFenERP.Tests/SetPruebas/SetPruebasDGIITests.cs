@@ -18,12 +18,14 @@ namespace VelreFenERP.Tests.SetPruebas
 {
     /// <summary>
     /// Job 25: el Set de Pruebas e-CF (hoja "ECF") se carga en FormAdminEmpresasSetPruebasDGII,
-    /// se envía en secuencia al bus fiscal de stubs/JCSOFTERPWeb (facturas primero, notas después),
-    /// cada fila muestra su TrackId y estado y se exportan el XML y los resultados; una fila con el
-    /// total descuadrado vuelve rechazada con su motivo; con la empresa en PROD no se envía nada.
+    /// abierto como lo abre el menú (pestaña del Centro de Facturación Electrónica), se envía en
+    /// secuencia al bus fiscal de stubs/JCSOFTERPWeb (facturas primero, notas después), cada fila
+    /// muestra su TrackId y estado y se exportan el XML y los resultados; una fila con el total
+    /// descuadrado vuelve rechazada con su motivo; sin el permiso o con la empresa en PROD no se
+    /// envía nada.
     /// </summary>
     [Collection(DatabaseFixture.Coleccion)]
-    public class SetPruebasDGIITests : IClassFixture<FacturacionElectronicaFixture>
+    public class SetPruebasDGIITests : IClassFixture<FacturacionElectronicaFixture>, IDisposable
     {
         private readonly DataDB _db;
         private readonly string _carpeta = Path.Combine(Path.GetTempPath(), "velrefen-setpruebas-" + Guid.NewGuid().ToString("N"));
@@ -33,6 +35,8 @@ namespace VelreFenERP.Tests.SetPruebas
             _db = fx.Base.Db;
             Directory.CreateDirectory(_carpeta);
         }
+
+        public void Dispose() => Directory.Delete(_carpeta, true);
 
         /// <summary>Libro con la hoja "ECF": encabezados en la fila 1, un caso por fila.</summary>
         internal static string CrearLibro(string ruta, string hoja, string[] encabezados, params object[][] filas)
