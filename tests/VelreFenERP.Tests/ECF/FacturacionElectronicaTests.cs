@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using DralaZo.Forms;
 using DralaZo.Servicios;
 using DralaZo.Servicios.Fiscal;
 using IxteTro.DGII;
@@ -198,7 +199,10 @@ namespace VelreFenERP.Tests.ECF
             var contextoPrevio = SynchronizationContext.Current;
             try
             {
-                // Sin ECF_CENTRO_VER el Centro no abre.
+                // La opción del menú abre el Centro por su nombre de tipo; sin ECF_CENTRO_VER no abre.
+                string opcion = (string)_db.GetSQL("SELECT Formulario_Aejecutar FROM TACCESOS_OPCIONES_MENU WHERE Codigo = 'ECF_CENTRO'", new List<Parametro>()).Rows[0][0];
+                using (var desdeMenu = ERPFromSuperBase.CrearFormulario(opcion))
+                    Assert.IsType<FormCentroFacturacionElectronica>(desdeMenu);
                 using (var denegado = new FormCentroFacturacionElectronica(_db, new ContextoAutorizacionECF { EmpresaId = 1, OficinaId = 1, NombreUsuario = "SINROL" }))
                 {
                     denegado.Show();
