@@ -39,6 +39,7 @@ namespace DralaZo.Controles
 
         public void GetValorFromDS(bool esNuevo, int posicion = 0)
         {
+            if (string.IsNullOrWhiteSpace(CampoData)) return;   // sin enlace conserva lo que fijó el diseñador o la forma
             if (esNuevo || !EnlaceDatos.Leer(DSData, NombreTabla, CampoData, posicion, out object? valor))
             {
                 if (esNuevo || DSData == null) Checked = ValorPorDefecto;

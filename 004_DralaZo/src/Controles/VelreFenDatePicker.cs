@@ -55,7 +55,9 @@ namespace DralaZo.Controles
         {
             if (esNuevo || !EnlaceDatos.Leer(DSData, NombreTabla, CampoData, posicion, out object? valor) || valor == null)
             {
-                if (ValorPorDefecto != default(DateTime)) Asignar(ValorPorDefecto);
+                // El diseñador guarda en ValorPorDefecto la fecha en que se diseñó la forma: un registro
+                // nuevo toma la fecha de trabajo de la sesión.
+                if (ValorPorDefecto != default(DateTime)) Asignar(ErpInfoSistema.FECHA_TRABAJO > DateTime.MinValue ? ErpInfoSistema.FECHA_TRABAJO : DateTime.Today);
                 return;
             }
             Asignar(Convert.ToDateTime(valor));

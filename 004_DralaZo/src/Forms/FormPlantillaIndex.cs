@@ -271,6 +271,8 @@ namespace DralaZo.Forms
             return columnas;
         }
 
+        private bool? _columnasDelDisenador;
+
         /// <summary>
         /// Consulta TablaOVista con los filtros de la pantalla, llena MyData y la grilla, y
         /// actualiza la cantidad de filas y los totales. La consulta trae la primera página
@@ -326,7 +328,10 @@ namespace DralaZo.Forms
                 MyData = db.GetSQL(sql, parametros);
                 if (_dataGridConsulta != null)
                 {
-                    if (_dataGridConsulta.Columns.Count > 0) _dataGridConsulta.AutoGenerateColumns = false;
+                    // Si el diseñador definió columnas se decide en la primera carga; las autogeneradas
+                    // se vuelven a generar en cada recarga.
+                    _columnasDelDisenador ??= _dataGridConsulta.Columns.Count > 0;
+                    _dataGridConsulta.AutoGenerateColumns = !_columnasDelDisenador.Value;
                     _dataGridConsulta.DataSource = MyData.DefaultView;
                 }
                 MostrarCantidadFilas();
