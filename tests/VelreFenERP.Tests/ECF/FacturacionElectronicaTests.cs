@@ -1,15 +1,15 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Windows.Forms;
 using DralaZo.Forms;
 using DralaZo.Servicios;
 using DralaZo.Servicios.Fiscal;
 using IxteTro.DGII;
 using IxteTro.DGII.Centro;
 using IxteTro.ModelsTest;
-using VelreFenDAL;
-using System.Windows.Forms;
 using MireRio.FacturacionElectronica;
+using VelreFenDAL;
 using VelreFenERP.Tests.DralaZo;
 using VelreFenERP.Tests.Infra;
 using VelreFenERP.Tests.Servicios;
