@@ -195,8 +195,12 @@ namespace JCSOFTERPWeb
             }
 
             bool conItbis = Texto(raiz, "Encabezado", "IdDoc", "IndicadorMontoGravado") == "1";
+            // Con IndicadorMontoGravado = 1 los montos pueden venir con o sin ITBIS (Maps lo marca
+            // cuando el documento tiene ITBIS y envía MontoItem neto): se acepta cualquiera de los dos.
             decimal esperado = gravado + exento + (conItbis ? itbis : 0m);
-            if (Math.Abs(suma - esperado) > 0.01m * items.Count)
+            bool cuadra = Math.Abs(suma - (gravado + exento)) <= 0.01m * items.Count
+                || (conItbis && Math.Abs(suma - esperado) <= 0.01m * items.Count);
+            if (!cuadra)
                 r.Error(163, $"La suma de MontoItem ({suma:0.00}) no cuadra con MontoGravadoTotal + MontoExento{(conItbis ? " + TotalITBIS" : "")} ({esperado:0.00}).");
 
             if ((tipo == 33 || tipo == 34) && Texto(raiz, "InformacionReferencia", "NCFModificado").Length == 0)
