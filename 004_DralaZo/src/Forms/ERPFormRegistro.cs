@@ -130,7 +130,7 @@ namespace DralaZo.Forms
             btnGrabar = new VelreFenButton { Name = "btnGrabar", Text = "Grabar", Dock = DockStyle.Right, Width = 120, TipoBoton = TbTipoBoton.Guardar };
             btnSiguientePage = new VelreFenButton { Name = "btnSiguientePage", Text = "", Dock = DockStyle.Left, Width = 40, IconChar = "ri-arrow-right-s-line", EstiloBoton = VelreFenButtonStyle.Secondary };
             btnAnterior = new VelreFenButton { Name = "btnAnterior", Text = "", Dock = DockStyle.Left, Width = 40, IconChar = "ri-arrow-left-s-line", EstiloBoton = VelreFenButtonStyle.Secondary };
-            lblNombreUsuario = new VelreFenLabel { Name = "lblNombreUsuario", Dock = DockStyle.Left, Width = 200, TextAlign = ContentAlignment.MiddleLeft };
+            lblNombreUsuario = new VelreFenLabel { Name = "lblNombreUsuario", Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleLeft };
             pnBotones.Controls.Add(lblNombreUsuario);
             pnBotones.Controls.Add(btnSiguientePage);
             pnBotones.Controls.Add(btnAnterior);
