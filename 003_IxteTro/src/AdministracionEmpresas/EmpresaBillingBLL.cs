@@ -65,7 +65,8 @@ public static class EmpresaBillingBLL
 
     /// <summary>
     /// Factura el período del mes de hoy de cada empresa activa con configuración activa y
-    /// facturación automática cuyo día de facturación ya llegó y que aún no tiene ese período.
+    /// facturación automática cuya próxima fecha de facturación (día y periodicidad) ya llegó y
+    /// que aún no tiene ese período.
     /// Un error en una empresa se cuenta y no detiene las demás.
     /// </summary>
     public static ResumenFacturacionMasivaDTO GenerarFacturacionMasivaConEstado(IDataBD db, ContextoAdminEmpresas? ctx, DateTime hoy, string usuario,
@@ -78,7 +79,9 @@ public static class EmpresaBillingBLL
             int adminId = EmpresaAdminBLL.ObtenerEmpresaAdministradoraId(db);
             string periodo = hoy.ToString("yyyy-MM", CultureInfo.InvariantCulture);
             var dt = db.GetSQL(@"
-                SELECT C.Empresa_Id, ISNULL(C.Dia_Facturacion, 1) AS Dia_Facturacion
+                SELECT C.Empresa_Id, ISNULL(C.Dia_Facturacion, 1) AS Dia_Facturacion, C.Periodicidad,
+                       (SELECT MAX(U.Fecha_Factura) FROM TEMPRESAS_FACTURACION_PERIODOS U
+                        WHERE U.Empresa_Id = C.Empresa_Id AND U.Empresa_Admin_Id = C.Empresa_Admin_Id AND U.Estatus <> 'ANULADA') AS Ultima_Factura
                 FROM TEMPRESAS_CONFIGURACION_FACTURACION C
                 INNER JOIN TEMPRESAS E ON E.Empresa_Id = C.Empresa_Id
                 WHERE C.Empresa_Admin_Id = @AdminId
@@ -92,8 +95,15 @@ public static class EmpresaBillingBLL
 
             foreach (DataRow row in dt.Rows)
             {
-                int dia = Math.Min(Convert.ToInt32(row["Dia_Facturacion"]), DateTime.DaysInMonth(hoy.Year, hoy.Month));
-                if (hoy.Day < dia) continue;
+                // La próxima fecha según la periodicidad: sin factura previa, el día de facturación de este mes.
+                DateTime? ultima = row["Ultima_Factura"] == DBNull.Value ? null : Convert.ToDateTime(row["Ultima_Factura"]);
+                var cfg = new ConfiguracionFacturacionDTO
+                {
+                    EsActivo = true, GenerarFacturaAuto = true, Periodicidad = Convert.ToString(row["Periodicidad"]) ?? string.Empty,
+                    DiaFacturacion = Convert.ToInt32(row["Dia_Facturacion"])
+                };
+                DateTime? proxima = EmpresaAdminBLL.CalcularProximaFechaFacturacion(cfg, ultima, ultima.HasValue ? hoy : new DateTime(hoy.Year, hoy.Month, 1));
+                if (proxima == null || proxima.Value.Date > hoy.Date) continue;
 
                 var r = GenerarFacturaPeriodo(db, Convert.ToInt32(row["Empresa_Id"]), periodo, usuario, fiscalService, validadorEcf, () => hoy);
                 if (r.Exitoso)
@@ -166,6 +176,8 @@ public static class EmpresaBillingBLL
 
             if (cfg == null || !cfg.EsActivo)
                 throw new InvalidOperationException($"La empresa {empresaId} no tiene configuración de facturación activa.");
+            // Sin producto (Automático) se factura el primer servicio activo de la administradora.
+            cfg.ProductoId ??= EmpresaAdminBLL.ObtenerProductosServicioActivos(db, adminId).FirstOrDefault()?.ProductoId;
             if (!cfg.ProductoId.HasValue || cfg.ProductoId.Value <= 0)
                 throw new InvalidOperationException($"La configuración de facturación de la empresa {empresaId} no tiene producto o servicio.");
 

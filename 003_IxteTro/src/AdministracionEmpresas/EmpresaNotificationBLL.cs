@@ -15,6 +15,9 @@ namespace IxteTro.AdministracionEmpresas;
 /// </summary>
 public static class EmpresaNotificationBLL
 {
+    /// <summary>Remitente de correo cuando el llamador no pasa uno (lo registra el programa).</summary>
+    public static Func<IDataBD, INotificacionEmailSender?>? DefaultEmailSenderFactory { get; set; }
+
     #region Destinatarios
 
     /// <summary>Destinatarios de la empresa, el principal primero.</summary>
@@ -149,10 +152,11 @@ public static class EmpresaNotificationBLL
     /// <summary>
     /// Programa los recordatorios de las facturas con saldo (de empresas con avisos automáticos):
     /// RECORDATORIO_DIA_2 al segundo día de emitida, RECORDATORIO_DIARIO cada día desde el
-    /// vencimiento y FECHA_CORTE una vez, al cumplirse los días de corte (Dia_Corte) después del
-    /// vencimiento. Luego despacha los avisos pendientes de hoy o antes: quedan a nombre del
+    /// vencimiento y FECHA_CORTE una vez, llegada la fecha de corte (el Dia_Corte que sigue a la
+    /// factura, EmpresaAdminBLL.CalcularFechaCorte). Luego despacha los avisos pendientes de hoy o antes: quedan a nombre del
     /// destinatario principal (el módulo los muestra en la ficha de la empresa) y, si hay un
-    /// remitente configurado, salen por correo a los destinatarios que lo reciben.
+    /// remitente configurado, salen por correo a los destinatarios que lo reciben (a su correo o,
+    /// sin él, al de la oficina principal de la empresa).
     /// Devuelve los avisos despachados; errorObtencion cuenta las lecturas que fallaron.
     /// </summary>
     public static int ProcesarRecordatoriosPendientesConEstado(IDataBD db, ContextoAdminEmpresas? ctx, DateTime hoy, Func<DateTime>? clock,
@@ -166,7 +170,7 @@ public static class EmpresaNotificationBLL
         {
             adminId = EmpresaAdminBLL.ObtenerEmpresaAdministradoraId(db);
             var pendientes = db.GetSQL(@"
-                SELECT P.Empresa_Id, P.Factura_Id, P.Fecha_Factura, P.Fecha_Vencimiento, ISNULL(C.Dia_Corte, 0) AS Dia_Corte
+                SELECT P.Empresa_Id, P.Factura_Id, P.Fecha_Factura, P.Fecha_Vencimiento, C.Dia_Facturacion, C.Dia_Corte
                 FROM TEMPRESAS_FACTURACION_PERIODOS P
                 INNER JOIN TEMPRESAS_CONFIGURACION_FACTURACION C ON C.Empresa_Id = P.Empresa_Id AND C.Empresa_Admin_Id = P.Empresa_Admin_Id
                 WHERE P.Empresa_Admin_Id = @AdminId AND P.Saldo_Pendiente > 0 AND P.Estatus <> 'ANULADA'
@@ -178,7 +182,7 @@ public static class EmpresaNotificationBLL
                 long facturaId = Convert.ToInt64(r["Factura_Id"]);
                 DateTime emitida = Convert.ToDateTime(r["Fecha_Factura"]).Date;
                 DateTime vence = r["Fecha_Vencimiento"] == DBNull.Value ? emitida : Convert.ToDateTime(r["Fecha_Vencimiento"]).Date;
-                DateTime corte = vence.AddDays(Math.Max(0, Convert.ToInt32(r["Dia_Corte"])));
+                DateTime corte = EmpresaAdminBLL.CalcularFechaCorte(emitida, Convert.ToInt32(r["Dia_Facturacion"]), Convert.ToInt32(r["Dia_Corte"]));
                 if (hoy.Date == emitida.AddDays(2)) ProgramarNotificacion(db, empresaId, facturaId, "RECORDATORIO_DIA_2", hoy, "SYS");
                 if (hoy.Date >= vence && hoy.Date < corte) ProgramarNotificacion(db, empresaId, facturaId, "RECORDATORIO_DIARIO", hoy, "SYS");
                 if (hoy.Date >= corte && hoy.Date > vence) ProgramarNotificacionUnica(db, empresaId, facturaId, "FECHA_CORTE", hoy);
@@ -196,9 +200,11 @@ public static class EmpresaNotificationBLL
         {
             avisos = db.GetSQL(@"
                 SELECT N.Notificacion_Prog_Id, N.Empresa_Id, N.Factura_Id, N.Tipo_Notificacion,
-                       P.Numero_Factura, P.Periodo, P.Saldo_Pendiente, P.Monto, P.Moneda, P.Moneda_Id, P.Fecha_Vencimiento
+                       P.Numero_Factura, P.Periodo, P.Saldo_Pendiente, P.Monto, P.Moneda, P.Moneda_Id, P.Fecha_Vencimiento,
+                       P.Fecha_Factura, C.Dia_Facturacion, C.Dia_Corte
                 FROM TEMPRESAS_NOTIFICACIONES_PROGRAMADAS N
                 INNER JOIN TEMPRESAS_FACTURACION_PERIODOS P ON P.Factura_Id = N.Factura_Id AND P.Empresa_Id = N.Empresa_Id
+                LEFT JOIN TEMPRESAS_CONFIGURACION_FACTURACION C ON C.Empresa_Id = P.Empresa_Id AND C.Empresa_Admin_Id = P.Empresa_Admin_Id
                 WHERE N.Estatus = 'PENDIENTE' AND CAST(N.Fecha_Programada AS DATE) <= @Hoy AND P.Empresa_Admin_Id = @AdminId
                 ORDER BY N.Fecha_Programada, N.Notificacion_Prog_Id",
                 new List<Parametro> { new Parametro("@Hoy", hoy.Date), new Parametro("@AdminId", adminId) });
@@ -211,6 +217,7 @@ public static class EmpresaNotificationBLL
             return 0;
         }
 
+        sender ??= DefaultEmailSenderFactory?.Invoke(db);
         bool conCorreo = sender != null && sender.EstaConfigurado(db, adminId);
         foreach (DataRow a in avisos.Rows)
         {
@@ -219,7 +226,9 @@ public static class EmpresaNotificationBLL
             try
             {
                 var destinatarios = db.GetSQL(@"
-                    SELECT D.Nombre_Usuario, D.Es_Principal, D.Recibe_Email, D.Correo
+                    SELECT D.Nombre_Usuario, D.Es_Principal, D.Recibe_Email,
+                           ISNULL(NULLIF(D.Correo, ''), (SELECT TOP 1 O.Email FROM TEMPRESAS_OFICINAS O WHERE O.Empresa_Id = D.Empresa_Id
+                                                         ORDER BY ISNULL(O.EsPrincipal, 0) DESC, O.Oficina_Id)) AS Correo
                     FROM TEMPRESAS_NOTIFICACIONES_DESTINATARIOS D
                     WHERE D.Empresa_Id = @EmpresaId AND D.Es_Activo = 1
                     ORDER BY D.Es_Principal DESC",
@@ -236,7 +245,8 @@ public static class EmpresaNotificationBLL
                     a["Numero_Factura"] == DBNull.Value ? 0 : Convert.ToInt32(a["Numero_Factura"]), Convert.ToString(a["Periodo"]),
                     tipo == "INICIAL" && a["Monto"] != DBNull.Value ? Convert.ToDecimal(a["Monto"]) : saldo,
                     EmpresaAdminBLL.ObtenerSimboloMoneda(Convert.ToString(a["Moneda"]), a["Moneda_Id"] == DBNull.Value ? 1 : Convert.ToInt32(a["Moneda_Id"])),
-                    a["Fecha_Vencimiento"] == DBNull.Value ? hoy : Convert.ToDateTime(a["Fecha_Vencimiento"]), hoy);
+                    a["Fecha_Vencimiento"] == DBNull.Value ? hoy : Convert.ToDateTime(a["Fecha_Vencimiento"]),
+                    a["Dia_Corte"] == DBNull.Value ? hoy : EmpresaAdminBLL.CalcularFechaCorte(Convert.ToDateTime(a["Fecha_Factura"]), Convert.ToInt32(a["Dia_Facturacion"]), Convert.ToInt32(a["Dia_Corte"])));
 
                 if (conCorreo)
                 {

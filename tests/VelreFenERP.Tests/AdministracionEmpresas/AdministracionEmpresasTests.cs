@@ -1,0 +1,138 @@
+using System.Data;
+using System.Windows.Forms;
+using DralaZo.Controles;
+using DralaZo.Forms;
+using IxteTro.AdministracionEmpresas;
+using MireRio.AdministracionEmpresas;
+using VelreFenDAL;
+using VelreFenERP.Tests.DralaZo;
+using VelreFenERP.Tests.ECF;
+using Xunit;
+
+namespace VelreFenERP.Tests.AdministracionEmpresas
+{
+    /// <summary>
+    /// Jobs 21, 22 y 51: la empresa administradora (1) factura su servicio a la empresa cliente
+    /// sembrada (2). Las pantallas las usa un usuario del rol administrador que no es ADMIN, con
+    /// los derechos ADMIN_EMPRESAS_* de la opción de menú.
+    /// </summary>
+    [Collection(Infra.DatabaseFixture.Coleccion)]
+    public class AdministracionEmpresasTests : IClassFixture<FacturacionElectronicaFixture>
+    {
+        private const string Usuario = "ADMINISTRATIVO";
+        private readonly DataDB _db;
+
+        public AdministracionEmpresasTests(FacturacionElectronicaFixture fx)
+        {
+            _db = fx.Base.Db;
+            _db.EjecutarSQL(@"
+                IF NOT EXISTS (SELECT 1 FROM TACCESOS_USUARIOS WHERE Nombre_Usuario = 'ADMINISTRATIVO')
+                BEGIN
+                    INSERT INTO TACCESOS_USUARIOS (Nombre_Usuario, Empresa_Id, Oficina_Id, Esactivo) VALUES ('ADMINISTRATIVO', 1, 1, 1);
+                    INSERT INTO TACCESOS_USUARIOS_X_ROLES (Rol_Id, Nombre_Usuario, Empresa_Id, Esactivo) VALUES (1, 'ADMINISTRATIVO', 1, 1);
+                    INSERT INTO TACCESOS_USUARIOS (Nombre_Usuario, Empresa_Id, Oficina_Id, Nombres, Esactivo) VALUES ('CONTADOR', 2, 1, 'CONTADOR', 1);
+                END", new List<Parametro>());
+        }
+
+        #region Apoyo
+
+        /// <summary>La lista de empresas, abierta como la abre el menú del usuario.</summary>
+        private FormAdminEmpresasIndex AbrirLista()
+        {
+            DataTable menu = _db.GetOpcionesUsuario(Usuario);
+            string formulario = menu.Rows.Cast<DataRow>().Select(r => Convert.ToString(r["Formulario_Aejecutar"])).Single(f => f?.EndsWith(".FormAdminEmpresasIndex") == true)!;
+            var lista = (FormAdminEmpresasIndex)ERPFromSuperBase.CrearFormulario(formulario);
+            lista.EmpresaId = 1;
+            lista.OficinaId = 1;
+            lista.NombreUsuario = Usuario;
+            lista.DtMenu = menu;
+            lista.objUtil.ModoSilencioso = true;
+            lista.Show();
+            lista.DataGridConsulta.CurrentCell = lista.DataGridConsulta.Rows.Cast<DataGridViewRow>()
+                .First(r => Convert.ToInt32(r.Cells["Empresa_Id"].Value) == 2).Cells["Nombre"];
+            return lista;
+        }
+
+        private static VelreFenNumericUpdDown Num(Form f, string nombre) => Ventanas.Control<VelreFenNumericUpdDown>(f, nombre);
+        private static void Clic(Form f, string boton) => Ventanas.Control<Button>(f, boton).PerformClick();
+        private ConfiguracionFacturacionDTO Configuracion() => EmpresaAdminBLL.ObtenerConfiguracion(_db, 2)!;
+
+        #endregion
+
+        [Fact]
+        public void ConfiguracionDesdeLaLista_SeGuarda_YRechazaMontoCeroYCorteIgualAlDiaDeFacturacion()
+        {
+            var montos = new List<decimal>();
+            using var lista = AbrirLista();
+            Ventanas.AlAbrir<FormAdminEmpresaConfigFacturacion>(f =>
+            {
+                Num(f, "numMonto").Value = 0;
+                Clic(f, "btnGuardar");
+                montos.Add(Configuracion().Monto);
+                Num(f, "numMonto").Value = 7500;
+                Num(f, "numDiaCorte").Value = Num(f, "numDiaFact").Value;
+                Clic(f, "btnGuardar");
+                montos.Add(Configuracion().Monto);
+                Num(f, "numDiaCorte").Value = 20;
+                Clic(f, "btnGuardar");
+            });
+
+            lista.Modificar();
+
+            Assert.Equal(new[] { 5000m, 5000m }, montos);
+            var cfg = Configuracion();
+            Assert.Equal((7500m, 20, 31, "CLIENTE"), (cfg.Monto, cfg.DiaCorte, cfg.TipoNcf, cfg.UsuarioNotificacion));
+        }
+
+        [Fact]
+        public void DestinatariosDesdeLaConfiguracion_SeGuardan_YRechazanDosPrincipales()
+        {
+            var principales = new List<string>();
+            using var lista = AbrirLista();
+            Ventanas.AlAbrir<FormAdminEmpresaConfigFacturacion>(f =>
+            {
+                Ventanas.AlAbrir<FormAdminEmpresaDestinatariosModal>(m =>
+                {
+                    var filas = Ventanas.Control<DataGridView>(m, "dtgDestinatarios").Rows.Cast<DataGridViewRow>().ToList();
+                    foreach (var fila in filas) fila.Cells["Principal"].Value = true;
+                    Clic(m, "btnGuardar");
+                    principales.AddRange(Destinatarios().Where(d => d.EsPrincipal).Select(d => d.NombreUsuario));
+                    filas.Single(r => (string)r.Cells["Usuario"].Value == "CLIENTE").Cells["Principal"].Value = false;
+                    Clic(m, "btnGuardar");
+                });
+                Clic(f, "btnDestinatarios");
+                f.Close();
+            });
+
+            lista.Modificar();
+
+            Assert.Equal(new[] { "CLIENTE" }, principales);
+            Assert.Equal(new[] { ("CONTADOR", true, true), ("CLIENTE", false, true) },
+                Destinatarios().Select(d => (d.NombreUsuario, d.EsPrincipal, d.EsActivo)));
+        }
+
+        private List<DestinatarioNotificacionDTO> Destinatarios() => EmpresaNotificationBLL.ObtenerListaDestinatariosEmpresa(_db, null!, 2);
+
+        [Fact]
+        public void CicloDiario_FacturaUnaVezALaEmpresaQueLeToca_YLaSegundaCorridaDelDiaNoHaceNada()
+        {
+            var hoy = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1, 8, 0, 0);
+            string periodo = hoy.ToString("yyyy-MM");
+            // En el programa DralaZo ya está cargado: su inicializador registra FiscalService como servicio fiscal.
+            System.Runtime.CompilerServices.RuntimeHelpers.RunModuleConstructor(typeof(ERPFromSuperBase).Module.ModuleHandle);
+
+            var primera = EmpresaAdminBLL.EjecutarCicloDiarioAdministracionEmpresas(_db, "SYS", () => hoy);
+            var segunda = EmpresaAdminBLL.EjecutarCicloDiarioAdministracionEmpresas(_db, "SYS", () => hoy);
+
+            Assert.True(primera.Exitoso, primera.Mensaje);
+            Assert.Equal(1, primera.ResumenFacturacion.FacturasGeneradas);
+            Assert.StartsWith("Ciclo diario ya ejecutado", segunda.Mensaje);
+            DataRow p = _db.GetSQL("SELECT * FROM TEMPRESAS_FACTURACION_PERIODOS WHERE Empresa_Id = 2", new List<Parametro>()).Rows.Cast<DataRow>().Single();
+
+            Assert.Equal((periodo, "PENDIENTE"), ((string)p["Periodo"], (string)p["Estatus"]));
+            DataRow v = _db.GetSQL("SELECT * FROM TVENTAS WHERE Identificador_Id = @Id", new List<Parametro> { new Parametro("@Id", p["Factura_Id"]) }).Rows[0];
+            Assert.Equal(("E310000000001", p["NCF"], p["Monto"], 900), (v["Ncf"], v["Ncf"], v["Monto"], Convert.ToInt32(v["Entidad_Id"])));
+            Assert.True(Guid.TryParse(v["DGII_Track_Id"] as string, out _), "Enviada al bus fiscal por FiscalService");
+        }
+    }
+}
