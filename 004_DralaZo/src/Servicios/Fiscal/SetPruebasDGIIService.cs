@@ -234,7 +234,7 @@ namespace DralaZo.Servicios.Fiscal
             // Obligatorio para todos los tipos si exista la columna TipoIngresos en Excel
             var strTipoIngresos = GetVal(dr, "TipoIngresos");
             // A non-blank TipoIngresos column always wins. Only when it is blank do types 31, 32,
-            // 44, 45 and 46 default to IngresoORecuperoCosto; other types keep null.
+            // 44, 45 and 46 default to IngresosPorOperacionesNoFinancieros; other types keep null.
             if (!string.IsNullOrEmpty(strTipoIngresos))
             {
                 tipoIngresos = ObtenerTipoIngreso(strTipoIngresos);
@@ -248,7 +248,7 @@ namespace DralaZo.Servicios.Fiscal
             var strTipoPago = GetVal(dr, "TipoPago");
             if (!string.IsNullOrEmpty(strTipoPago) && int.TryParse(strTipoPago, out int tpInt))
             {
-                // Any integer other than 2 becomes Pagado. Non-numeric text leaves TipoPago null.
+                // Any integer other than 2 becomes Contado. Non-numeric text leaves TipoPago null.
                 tipoPago = tpInt == 2 ? TipoPagoType.Credito : TipoPagoType.Contado;
             }
 
@@ -1307,7 +1307,7 @@ namespace DralaZo.Servicios.Fiscal
         private static TipoIngresosValidationType ObtenerTipoIngreso(string cod)
         {
             // Codes must be the two-digit text "01" to "06". "1" or any other value maps to
-            // IngresoORecuperoCosto.
+            // IngresosPorOperacionesNoFinancieros.
             switch (cod)
             {
                 case "01": return TipoIngresosValidationType.IngresosPorOperacionesNoFinancieros;
