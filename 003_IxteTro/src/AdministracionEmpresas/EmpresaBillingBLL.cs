@@ -289,7 +289,7 @@ public static class EmpresaBillingBLL
         bool credito = !string.Equals(cfg.CondicionPago, "CONTADO", StringComparison.OrdinalIgnoreCase);
         string tempId = $"FACTEMP_{empresaId}_{periodo}_{Guid.NewGuid():N}".Substring(0, 40);
         string concepto = string.IsNullOrWhiteSpace(cfg.ConceptoFactura) ? $"Servicio período {periodo}" : $"{cfg.ConceptoFactura} {periodo}";
-        int oficinaId = (db as DataDB)?.OFICINA_ID > 0 ? ((DataDB)db).OFICINA_ID : 1;
+        int oficinaId = EmpresaAdminBLL.ObtenerOficinaPrincipalAdmin(db, adminId);
         var p = new List<Parametro>
         {
             new Parametro("@TempId", tempId), new Parametro("@AdminId", adminId), new Parametro("@OficinaId", oficinaId),

@@ -129,6 +129,7 @@ namespace VelreFenERP.Tests.AdministracionEmpresas
             Assert.True(primera.Exitoso, primera.Mensaje);
             Assert.Equal(1, primera.ResumenFacturacion.FacturasGeneradas);
             Assert.StartsWith("Ciclo diario ya ejecutado", segunda.Mensaje);
+            Assert.Equal("COMPLETADO", _db.GetSQL("SELECT Estatus FROM TSISTEMA_PROCESOS_LOG WHERE Codigo = 'ADMIN_EMP'", new List<Parametro>()).Rows.Cast<DataRow>().Single()[0]);
             DataRow p = _db.GetSQL("SELECT * FROM TEMPRESAS_FACTURACION_PERIODOS WHERE Empresa_Id = 2", new List<Parametro>()).Rows.Cast<DataRow>().Single();
 
             Assert.Equal((periodo, "PENDIENTE"), ((string)p["Periodo"], (string)p["Estatus"]));
