@@ -15,9 +15,6 @@ namespace IxteTro.AdministracionEmpresas;
 /// </summary>
 public static class EmpresaNotificationBLL
 {
-    /// <summary>Remitente de correo cuando el llamador no pasa uno (lo registra el programa).</summary>
-    public static Func<IDataBD, INotificacionEmailSender?>? DefaultEmailSenderFactory { get; set; }
-
     #region Destinatarios
 
     /// <summary>Destinatarios de la empresa, el principal primero.</summary>
@@ -153,10 +150,10 @@ public static class EmpresaNotificationBLL
     /// Programa los recordatorios de las facturas con saldo (de empresas con avisos automáticos):
     /// RECORDATORIO_DIA_2 al segundo día de emitida, RECORDATORIO_DIARIO cada día desde el
     /// vencimiento y FECHA_CORTE una vez, llegada la fecha de corte (el Dia_Corte que sigue a la
-    /// factura, EmpresaAdminBLL.CalcularFechaCorte). Luego despacha los avisos pendientes de hoy o antes: quedan a nombre del
-    /// destinatario principal (el módulo los muestra en la ficha de la empresa) y, si hay un
-    /// remitente configurado, salen por correo a los destinatarios que lo reciben (a su correo o,
-    /// sin él, al de la oficina principal de la empresa).
+    /// factura, EmpresaAdminBLL.CalcularFechaCorte). Luego despacha los avisos pendientes de hoy o
+    /// antes: quedan a nombre del destinatario principal (el módulo los muestra en la ficha de la
+    /// empresa) y, si hay un remitente configurado (sin uno, el SMTP del programa), salen por correo
+    /// a los destinatarios que lo reciben (a su correo o, sin él, al de la oficina principal).
     /// Devuelve los avisos despachados; errorObtencion cuenta las lecturas que fallaron.
     /// </summary>
     public static int ProcesarRecordatoriosPendientesConEstado(IDataBD db, ContextoAdminEmpresas? ctx, DateTime hoy, Func<DateTime>? clock,
@@ -217,7 +214,7 @@ public static class EmpresaNotificationBLL
             return 0;
         }
 
-        sender ??= DefaultEmailSenderFactory?.Invoke(db);
+        sender ??= new NotificacionEmailSmtpSender();
         bool conCorreo = sender != null && sender.EstaConfigurado(db, adminId);
         foreach (DataRow a in avisos.Rows)
         {

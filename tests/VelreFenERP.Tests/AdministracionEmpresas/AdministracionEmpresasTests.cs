@@ -1,5 +1,7 @@
 using System.Data;
+using System.IO;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using DralaZo.Controles;
 using DralaZo.Forms;
 using IxteTro.AdministracionEmpresas;
@@ -7,13 +9,14 @@ using MireRio.AdministracionEmpresas;
 using VelreFenDAL;
 using VelreFenERP.Tests.DralaZo;
 using VelreFenERP.Tests.ECF;
+using VelreFenERP.Tests.Servicios;
 using Xunit;
 
 namespace VelreFenERP.Tests.AdministracionEmpresas
 {
     /// <summary>
     /// Jobs 21, 22 y 51: la empresa administradora (1) factura su servicio a la empresa cliente
-    /// sembrada (2). Las pantallas las usa un usuario del rol administrador que no es ADMIN, con
+    /// sembrada (3) por el bus fiscal y le avisa por correo (stubs/SmtpReceptor). Las pantallas las usa un usuario del rol administrador que no es ADMIN, con
     /// los derechos ADMIN_EMPRESAS_* de la opción de menú.
     /// </summary>
     [Collection(Infra.DatabaseFixture.Coleccion)]
@@ -32,7 +35,7 @@ namespace VelreFenERP.Tests.AdministracionEmpresas
                 BEGIN
                     INSERT INTO TACCESOS_USUARIOS (Nombre_Usuario, Empresa_Id, Oficina_Id, Esactivo) VALUES ('ADMINISTRATIVO', 1, 1, 1);
                     INSERT INTO TACCESOS_USUARIOS_X_ROLES (Rol_Id, Nombre_Usuario, Empresa_Id, Esactivo) VALUES (1, 'ADMINISTRATIVO', 1, 1);
-                    INSERT INTO TACCESOS_USUARIOS (Nombre_Usuario, Empresa_Id, Oficina_Id, Nombres, Esactivo) VALUES ('CONTADOR', 2, 1, 'CONTADOR', 1);
+                    INSERT INTO TACCESOS_USUARIOS (Nombre_Usuario, Empresa_Id, Oficina_Id, Nombres, Esactivo) VALUES ('CONTADOR', 3, 1, 'CONTADOR', 1);
                 END", new List<Parametro>());
         }
 
@@ -51,13 +54,13 @@ namespace VelreFenERP.Tests.AdministracionEmpresas
             lista.objUtil.ModoSilencioso = true;
             lista.Show();
             lista.DataGridConsulta.CurrentCell = lista.DataGridConsulta.Rows.Cast<DataGridViewRow>()
-                .First(r => Convert.ToInt32(r.Cells["Empresa_Id"].Value) == 2).Cells["Nombre"];
+                .First(r => Convert.ToInt32(r.Cells["Empresa_Id"].Value) == 3).Cells["Nombre"];
             return lista;
         }
 
         private static VelreFenNumericUpdDown Num(Form f, string nombre) => Ventanas.Control<VelreFenNumericUpdDown>(f, nombre);
         private static void Clic(Form f, string boton) => Ventanas.Control<Button>(f, boton).PerformClick();
-        private ConfiguracionFacturacionDTO Configuracion() => EmpresaAdminBLL.ObtenerConfiguracion(_db, 2)!;
+        private ConfiguracionFacturacionDTO Configuracion() => EmpresaAdminBLL.ObtenerConfiguracion(_db, 3)!;
 
         #endregion
 
@@ -113,29 +116,59 @@ namespace VelreFenERP.Tests.AdministracionEmpresas
                 Destinatarios().Select(d => (d.NombreUsuario, d.EsPrincipal, d.EsActivo)));
         }
 
-        private List<DestinatarioNotificacionDTO> Destinatarios() => EmpresaNotificationBLL.ObtenerListaDestinatariosEmpresa(_db, null!, 2);
+        private List<DestinatarioNotificacionDTO> Destinatarios() => EmpresaNotificationBLL.ObtenerListaDestinatariosEmpresa(_db, null!, 3);
 
         [Fact]
-        public void CicloDiario_FacturaUnaVezALaEmpresaQueLeToca_YLaSegundaCorridaDelDiaNoHaceNada()
+        public void CicloDiario_FacturaUnaVezALaEmpresaQueLeToca_AvisaPorCorreo_YLaSegundaCorridaDelDiaNoHaceNada()
         {
             var hoy = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 1, 8, 0, 0);
-            string periodo = hoy.ToString("yyyy-MM");
-            // En el programa DralaZo ya está cargado: su inicializador registra FiscalService como servicio fiscal.
-            System.Runtime.CompilerServices.RuntimeHelpers.RunModuleConstructor(typeof(ERPFromSuperBase).Module.ModuleHandle);
+            using var receptor = new ServicioLocal("SmtpReceptor", (puerto, carpeta) => $"--puerto {puerto} --carpeta \"{carpeta}\"");
 
-            var primera = EmpresaAdminBLL.EjecutarCicloDiarioAdministracionEmpresas(_db, "SYS", () => hoy);
-            var segunda = EmpresaAdminBLL.EjecutarCicloDiarioAdministracionEmpresas(_db, "SYS", () => hoy);
+            // Mono lee mailSettings una vez por dominio: el ciclo corre, como en el programa, en un
+            // dominio cuya configuración apunta al receptor SMTP.
+            var config = XDocument.Load(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
+            config.Descendants("network").Single().SetAttributeValue("port", receptor.Puerto);
+            string rutaConfig = Path.Combine(receptor.Carpeta, "pruebas.config");
+            config.Save(rutaConfig);
+            var dominio = AppDomain.CreateDomain("Ciclo", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = rutaConfig });
+            string[] mensajes;
+            try
+            {
+                dominio.SetData("hoy", hoy);
+                dominio.DoCallBack(CorrerCicloDosVeces);
+                mensajes = (string[])dominio.GetData("mensajes");
+            }
+            finally
+            {
+                AppDomain.Unload(dominio);
+            }
 
-            Assert.True(primera.Exitoso, primera.Mensaje);
-            Assert.Equal(1, primera.ResumenFacturacion.FacturasGeneradas);
-            Assert.StartsWith("Ciclo diario ya ejecutado", segunda.Mensaje);
+            Assert.StartsWith("Ciclo diario completado: 0 vencidas actualizadas, 1 facturas generadas", mensajes[0]);
+            Assert.StartsWith("Ciclo diario ya ejecutado", mensajes[1]);
             Assert.Equal("COMPLETADO", _db.GetSQL("SELECT Estatus FROM TSISTEMA_PROCESOS_LOG WHERE Codigo = 'ADMIN_EMP'", new List<Parametro>()).Rows.Cast<DataRow>().Single()[0]);
-            DataRow p = _db.GetSQL("SELECT * FROM TEMPRESAS_FACTURACION_PERIODOS WHERE Empresa_Id = 2", new List<Parametro>()).Rows.Cast<DataRow>().Single();
-
-            Assert.Equal((periodo, "PENDIENTE"), ((string)p["Periodo"], (string)p["Estatus"]));
+            DataRow p = _db.GetSQL("SELECT * FROM TEMPRESAS_FACTURACION_PERIODOS WHERE Empresa_Id = 3", new List<Parametro>()).Rows.Cast<DataRow>().Single();
+            Assert.Equal((hoy.ToString("yyyy-MM"), "PENDIENTE"), ((string)p["Periodo"], (string)p["Estatus"]));
             DataRow v = _db.GetSQL("SELECT * FROM TVENTAS WHERE Identificador_Id = @Id", new List<Parametro> { new Parametro("@Id", p["Factura_Id"]) }).Rows[0];
             Assert.Equal(("E310000000001", p["NCF"], p["Monto"], 900), (v["Ncf"], v["Ncf"], v["Monto"], Convert.ToInt32(v["Entidad_Id"])));
             Assert.True(Guid.TryParse(v["DGII_Track_Id"] as string, out _), "Enviada al bus fiscal por FiscalService");
+            string correo = File.ReadAllText(Directory.GetFiles(receptor.Carpeta, "*.eml").Single());
+            Assert.Contains("From: oficina@empresa.local", correo);
+            Assert.Contains("To: cobros@cliente.local", correo);
+        }
+
+        /// <summary>En el dominio del ciclo: la sesión del programa (DralaZo cargado registra FiscalService) y dos corridas el mismo día.</summary>
+        private static void CorrerCicloDosVeces()
+        {
+            System.Runtime.CompilerServices.RuntimeHelpers.RunModuleConstructor(typeof(ERPFromSuperBase).Module.ModuleHandle);
+            var db = DataDB.GetInstance("ADMIN");
+            db.EMPRESA_ID = 1;
+            db.OFICINA_ID = 1;
+            var hoy = (DateTime)AppDomain.CurrentDomain.GetData("hoy");
+            AppDomain.CurrentDomain.SetData("mensajes", new[]
+            {
+                EmpresaAdminBLL.EjecutarCicloDiarioAdministracionEmpresas(db, "SYS", () => hoy).Mensaje,
+                EmpresaAdminBLL.EjecutarCicloDiarioAdministracionEmpresas(db, "SYS", () => hoy).Mensaje
+            });
         }
     }
 }
