@@ -28,8 +28,6 @@ namespace VelreFenERP.Tests.AdministracionEmpresas
         public AdministracionEmpresasTests(FacturacionElectronicaFixture fx)
         {
             _db = fx.Base.Db;
-            // Las variables que otra clase de pruebas dejó en la caché del programa (DGII_API_URL) son de otra base.
-            global::DralaZo.ErpInfoSistema.InvalidarCache();
             _db.EjecutarSQL(@"
                 IF NOT EXISTS (SELECT 1 FROM TACCESOS_USUARIOS WHERE Nombre_Usuario = 'ADMINISTRATIVO')
                 BEGIN
