@@ -105,7 +105,7 @@ namespace IxteTro.DGII
         public Ecf ConstruirEcfCompra()
         {
             var compra = Leer<Tcxp>(Fila("SELECT * FROM TCXP WHERE CXP_Id = @Id AND Empresa_Id = @EmpresaId", "la compra"));
-            var lineas = Filas<Vcxp_Detalles>("SELECT * FROM TCXP_DETALLES WHERE CXP_Id = @Id AND Empresa_Id = @EmpresaId");
+            var lineas = Filas<Vcxp_Detalles>("SELECT * FROM VCXP_DETALLES WHERE CXP_Id = @Id AND Empresa_Id = @EmpresaId");
             var proveedor = Entidad(compra.Suplidor_Id);
             return new Ecf
             {
@@ -125,7 +125,7 @@ namespace IxteTro.DGII
         public Ecf ConstruirEcfNotaCredito()
         {
             var nc = Leer<Tventas_Devoluciones>(Fila("SELECT * FROM TVENTAS_DEVOLUCIONES WHERE Identificador_Id = @Id AND Empresa_Id = @EmpresaId", "la nota de crédito"));
-            var lineas = Filas<Tventas_Devoluciones_Detalles>("SELECT * FROM TVENTAS_DEVOLUCIONES_DETALLES WHERE Identificador_Id = @Id AND Empresa_Id = @EmpresaId");
+            var lineas = Filas<Tventas_Devoluciones_Detalles>("SELECT D.* FROM TVENTAS_DEVOLUCIONES_DETALLES D INNER JOIN TVENTAS_DEVOLUCIONES N ON N.Identificador_Id = D.Identificador_Id WHERE D.Identificador_Id = @Id AND N.Empresa_Id = @EmpresaId");
             var cliente = Entidad(nc.Entidad_Id);
 
             DataRow? origen = null;
