@@ -4,6 +4,7 @@ using System.IO;
 using System.IO.Compression;
 using System.Reflection;
 using System.Windows.Forms;
+using DralaZo;
 using DralaZo.Forms;
 using IxteTro.DGII.Certificacion;
 using IxteTro.DGII.ValidacionPreventiva;
@@ -25,7 +26,7 @@ namespace VelreFenERP.Tests.Certificacion
     /// marca la secuencia agotada, que el procedimiento de compras rechaza, y PROD no admite lotes.
     /// </summary>
     [Collection(DatabaseFixture.Coleccion)]
-    public class CertificacionPaso4Tests : IClassFixture<FacturacionElectronicaFixture>
+    public class CertificacionPaso4Tests : IClassFixture<FacturacionElectronicaFixture>, IDisposable
     {
         private static readonly string[] Encabezados =
         {
@@ -42,7 +43,14 @@ namespace VelreFenERP.Tests.Certificacion
             _db = fx.Base.Db;
             Directory.CreateDirectory(_carpeta);
             _db.EjecutarSQL("UPDATE TSISTEMA_VARIABLES SET Valor = '1' WHERE Variable = 'DGII_USAR_VINCULACION_EMPRESA'", new List<Parametro>());
+            Dispose();
+        }
+
+        /// <summary>Las variables en caché (DataDB y la sesión de ErpInfoSistema) vuelven a leerse de esta base.</summary>
+        public void Dispose()
+        {
             DataDB.InvalidarVariablesCache();
+            ErpInfoSistema.InvalidarCache();
         }
 
         /// <summary>Un caso de una línea gravada al 18 %: monto sin ITBIS, cantidad y precio.</summary>
@@ -67,6 +75,11 @@ namespace VelreFenERP.Tests.Certificacion
 
             string menu = _db.GetOpcionesUsuario("ADMIN").Rows.Cast<DataRow>().Select(r => Convert.ToString(r["Formulario_Aejecutar"])!)
                 .Single(f => f.EndsWith(".FormCertificacionSimulacionDGII"));
+            // Mono entrega las continuaciones async de la UI a un control estático, creado en el hilo
+            // que lo pidió primero (quizá el de otra prueba): se crea de nuevo en el de esta prueba.
+            var marshal = new Control();
+            marshal.CreateControl();
+            typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic)?.SetValue(null, marshal);
             using var form = (FormCertificacionSimulacionDGII)ERPFromSuperBase.CrearFormulario(menu);
             using var dialogos = new DialogosPaso4();
             form.Show();
