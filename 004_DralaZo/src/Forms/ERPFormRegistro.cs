@@ -130,7 +130,7 @@ namespace DralaZo.Forms
             btnGrabar = new VelreFenButton { Name = "btnGrabar", Text = "Grabar", Dock = DockStyle.Right, Width = 120, TipoBoton = TbTipoBoton.Guardar };
             btnSiguientePage = new VelreFenButton { Name = "btnSiguientePage", Text = "", Dock = DockStyle.Left, Width = 40, IconChar = "ri-arrow-right-s-line", EstiloBoton = VelreFenButtonStyle.Secondary };
             btnAnterior = new VelreFenButton { Name = "btnAnterior", Text = "", Dock = DockStyle.Left, Width = 40, IconChar = "ri-arrow-left-s-line", EstiloBoton = VelreFenButtonStyle.Secondary };
-            lblNombreUsuario = new VelreFenLabel { Name = "lblNombreUsuario", Dock = DockStyle.Left, Width = 200, TextAlign = ContentAlignment.MiddleLeft };
+            lblNombreUsuario = new VelreFenLabel { Name = "lblNombreUsuario", Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleLeft };
             pnBotones.Controls.Add(lblNombreUsuario);
             pnBotones.Controls.Add(btnSiguientePage);
             pnBotones.Controls.Add(btnAnterior);
@@ -347,15 +347,20 @@ namespace DralaZo.Forms
         {
             foreach (Control c in contenedor.Controls)
             {
-                Valida[]? propias = c switch
+                (Valida[]? propias, string? campo) = c switch
                 {
-                    VelreFenTextBox t => t.AValidar,
-                    VelreFenCombobox cb => cb.AValidar,
-                    VelreFenNumericUpdDown n => n.AValidar,
-                    VelreFenDatePicker d => d.AValidar,
-                    _ => null
+                    VelreFenTextBox t => (t.AValidar, t.CampoData),
+                    VelreFenCombobox cb => (cb.AValidar, cb.CampoData),
+                    VelreFenNumericUpdDown n => (n.AValidar, n.CampoData),
+                    VelreFenDatePicker d => (d.AValidar, d.CampoData),
+                    _ => (null, null)
                 };
-                if (propias != null) reglas.AddRange(propias.Where(v => v != null));
+                // Una regla sin nombre de campo valida el campo al que está enlazado su control.
+                foreach (var v in propias?.Where(v => v != null) ?? Enumerable.Empty<Valida>())
+                {
+                    if (string.IsNullOrWhiteSpace(v.NombreCampo)) v.NombreCampo = campo;
+                    reglas.Add(v);
+                }
                 if (c.HasChildren) RecolectarReglas(c, reglas);
             }
         }

@@ -1,31 +1,52 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Windows.Forms;
+using DralaZo.Forms;
 using DralaZo.Servicios;
 using DralaZo.Servicios.Fiscal;
 using IxteTro.DGII;
 using IxteTro.DGII.Centro;
 using IxteTro.ModelsTest;
+using MireRio.FacturacionElectronica;
 using VelreFenDAL;
+using VelreFenERP.Tests.DralaZo;
 using VelreFenERP.Tests.Infra;
+using VelreFenERP.Tests.Servicios;
 using Xunit;
 
 namespace VelreFenERP.Tests.ECF
 {
-    /// <summary>Base nueva y el bus fiscal de stubs/JCSOFTERPWeb apuntado por DGII_API_URL.</summary>
+    /// <summary>
+    /// Base nueva y el bus fiscal de stubs/JCSOFTERPWeb en un puerto libre, apuntado por
+    /// DGII_API_URL; las pruebas lo detienen y lo vuelven a arrancar.
+    /// </summary>
     public sealed class FacturacionElectronicaFixture : IDisposable
     {
-        public DatabaseFixture Base { get; } = new DatabaseFixture();
-        public PasarelaFiscal Pasarela { get; }
+        private ServicioLocal? _bus;
 
-        public FacturacionElectronicaFixture()
+        public DatabaseFixture Base { get; } = new DatabaseFixture();
+        public string Url => $"http://127.0.0.1:{_bus!.Puerto}";
+
+        public FacturacionElectronicaFixture() => IniciarBus();
+
+        public void IniciarBus()
         {
-            Pasarela = new PasarelaFiscal(Base.Db);
+            _bus = new ServicioLocal("JCSOFTERPWeb", (puerto, carpeta) => $"http://127.0.0.1:{puerto}/ --datos \"{carpeta}\"");
+            // Como lo guarda el Centro (pestaña 4): variable de la empresa y cachés al día.
+            FacturacionElectronicaConfigService.RegistrarVariableSistema(Base.Db, 1, "DGII_API_URL", Url, "Bus fiscal de pruebas", "ADMIN");
+            ServiciosDGII.InvalidarTokenEmpresa(0);
+        }
+
+        public void DetenerBus()
+        {
+            _bus?.Dispose();
+            _bus = null;
         }
 
         public void Dispose()
         {
-            Pasarela.Dispose();
+            DetenerBus();
             Base.Dispose();
         }
     }
@@ -41,7 +62,7 @@ namespace VelreFenERP.Tests.ECF
     {
         private const string SpVenta = "SP_VENTAS_GRABA_FACTURA";
         private readonly DataDB _db;
-        private readonly PasarelaFiscal _pasarela;
+        private readonly FacturacionElectronicaFixture _fx;
 
         /// <summary>Usuario con el rol administrador (1), sin ser superadministrador: pasa por TACCESOS_ECF_X_ROLES.</summary>
         private static readonly ContextoAutorizacionECF Ctx = new ContextoAutorizacionECF { EmpresaId = 1, OficinaId = 1, NombreUsuario = "FACTURADOR" };
@@ -49,7 +70,7 @@ namespace VelreFenERP.Tests.ECF
         public FacturacionElectronicaTests(FacturacionElectronicaFixture fx)
         {
             _db = fx.Base.Db;
-            _pasarela = fx.Pasarela;
+            _fx = fx;
             _db.EjecutarSQL(@"
                 IF NOT EXISTS (SELECT 1 FROM TACCESOS_USUARIOS WHERE Nombre_Usuario = 'FACTURADOR')
                 BEGIN
@@ -60,7 +81,7 @@ namespace VelreFenERP.Tests.ECF
         }
 
         /// <summary>Venta exenta de una línea guardada en TVENTAS / TVENTAS_DETALLES, como la deja SP_VENTAS_GRABA_FACTURA.</summary>
-        private int GuardarVenta(int id, int tipo, int? entidadId = null, decimal descuentoProrrateado = 0m)
+        private int GuardarVenta(int id, int tipo, int? entidadId = null, decimal descuentoProrrateado = 0m, string? ncf = null)
         {
             _db.EjecutarSQL(@"
                 INSERT INTO TVENTAS (Identificador_Id, Empresa_Id, Oficina_Id, Numero, Fecha, Entidad_Id, Nombre, Tipo_Ncf, Ncf, Ncf_Valido_Hasta,
@@ -72,7 +93,7 @@ namespace VelreFenERP.Tests.ECF
                 new List<Parametro>
                 {
                     new Parametro("@Id", id), new Parametro("@Fecha", DateTime.Today), new Parametro("@Entidad", (object?)entidadId ?? DBNull.Value),
-                    new Parametro("@Tipo", tipo), new Parametro("@Ncf", $"E{tipo}{id:D10}"), new Parametro("@Vence", new DateTime(2099, 12, 31)),
+                    new Parametro("@Tipo", tipo), new Parametro("@Ncf", ncf ?? $"E{tipo}{id:D10}"), new Parametro("@Vence", new DateTime(2099, 12, 31)),
                     new Parametro("@Prorrateo", descuentoProrrateado)
                 });
             return id;
@@ -93,7 +114,7 @@ namespace VelreFenERP.Tests.ECF
 
             Assert.True(ok, mensaje);
             DataRow v = Venta(id);
-            Assert.Equal("Aceptado", v["DGII_Estado"]);
+            Assert.True(Equals("Aceptado", v["DGII_Estado"]), mensaje);
             string trackId = (string)v["DGII_Track_Id"];
             Assert.True(Guid.TryParse(trackId, out _), trackId);
             Assert.Equal(6, ((string)v["DGII_CodigoSeguridadeCF"]).Length);
@@ -127,6 +148,21 @@ namespace VelreFenERP.Tests.ECF
         }
 
         [Fact]
+        public async Task ENcfYaUtilizado_SeRechazaYAvanzaLaSecuencia()
+        {
+            Assert.True((await new FiscalService(_db).EnviarDocumentoDGIIAsync(GuardarVenta(105, 32), 32, SpVenta, 1)).Success);
+            int id = GuardarVenta(106, 32, ncf: "E320000000105");
+
+            var (ok, mensaje) = await new FiscalService(_db).EnviarDocumentoDGIIAsync(id, 32, SpVenta, 1);
+
+            Assert.False(ok);
+            Assert.Contains("116 - El e-NCF E320000000105 ya fue utilizado", mensaje);
+            Assert.Contains("SECUENCIA FISCAL ACTUALIZADA", mensaje);
+            Assert.Equal("E320000000106", Venta(id)["Ncf"]);
+            Assert.Equal(106, _db.GetSQL("SELECT Numeroncf FROM TEMPRESAS_NCF_X_OFICINAS WHERE Tipo_Ncf = 32 AND Oficina_Id = 1", new List<Parametro>()).Rows[0][0]);
+        }
+
+        [Fact]
         public async Task RncDelClienteInvalido_LoDetieneLaValidacionPreventivaSinEnviar()
         {
             int id = GuardarVenta(103, 31, entidadId: 50);
@@ -140,10 +176,10 @@ namespace VelreFenERP.Tests.ECF
         }
 
         [Fact]
-        public async Task SinBusFiscal_LaVentaQuedaEnContingencia_YElReintentoDelMonitorLaEnvia()
+        public async Task SinBusFiscal_LaVentaQuedaEnContingencia_YElCentroLaReintentaDesdeElMonitor()
         {
             int id = GuardarVenta(104, 32);
-            _pasarela.Detener();
+            _fx.DetenerBus();
             try
             {
                 var (ok, mensaje) = await new FiscalService(_db).EnviarDocumentoDGIIAsync(id, 32, SpVenta, 1);
@@ -154,16 +190,53 @@ namespace VelreFenERP.Tests.ECF
                 DataRow cola = _db.GetSQL("SELECT * FROM TSISTEMA_DGII_COLA WHERE Venta_Id = @Id", new List<Parametro> { new Parametro("@Id", id) }).Rows[0];
                 Assert.Equal("PENDIENTE", cola["Estado"]);
                 Assert.Equal("E320000000104", cola["NCF"]);
-                Assert.True(Monitor(id).EsRecuperableParaReintento);
             }
             finally
             {
-                _pasarela.Iniciar();
+                _fx.IniciarBus();
             }
 
-            var (reenviado, _) = await new FiscalService(_db).EnviarDocumentoDGIIAsync(id, 32, SpVenta, 1);
-            Assert.True(reenviado);
-            Assert.Equal(CategoriaEstadoComprobanteECF.Aceptado, Monitor(id).CategoriaEstado);
+            var contextoPrevio = SynchronizationContext.Current;
+            try
+            {
+                // La opción del menú abre el Centro por su nombre de tipo; sin ECF_CENTRO_VER no abre.
+                string opcion = (string)_db.GetSQL("SELECT Formulario_Aejecutar FROM TACCESOS_OPCIONES_MENU WHERE Codigo = 'ECF_CENTRO'", new List<Parametro>()).Rows[0][0];
+                using (var desdeMenu = ERPFromSuperBase.CrearFormulario(opcion))
+                    Assert.IsType<FormCentroFacturacionElectronica>(desdeMenu);
+                using (var denegado = new FormCentroFacturacionElectronica(_db, new ContextoAutorizacionECF { EmpresaId = 1, OficinaId = 1, NombreUsuario = "SINROL" }))
+                {
+                    denegado.Show();
+                    Application.DoEvents();
+                    Assert.True(denegado.IsDisposed);
+                }
+
+                using var centro = new FormCentroFacturacionElectronica(_db, Ctx);
+                centro.Show();
+                Application.DoEvents();
+                centro.SeleccionarPestana("tabComprobantes");
+                Ventanas.Control<Button>(centro, "btnCompBuscar").PerformClick();
+                var grilla = Ventanas.Control<DataGridView>(centro, "dgvComprobantes");
+                DataGridViewRow fila = grilla.Rows.Cast<DataGridViewRow>().Single(r => ((ComprobanteMonitorECFDto)r.DataBoundItem).IdentificadorId == id);
+                grilla.CurrentCell = fila.Cells[0];
+                Assert.Equal("Pendiente por contingencia", fila.Cells["CategoriaEstadoTexto"].Value);
+                var reintentar = Ventanas.Control<Button>(centro, "btnCompReintentar");
+                Assert.True(reintentar.Enabled);
+
+                // Las continuaciones del botón asíncrono vuelven a este hilo, como en el programa.
+                var hiloUi = new ColaDelHilo();
+                hiloUi.Atender();
+                reintentar.PerformClick();
+                for (var limite = DateTime.Now.AddSeconds(30); !Equals(Venta(id)["DGII_Estado"], "Aceptado") && DateTime.Now < limite;)
+                    hiloUi.Atender();
+                Assert.True(Equals(Venta(id)["DGII_Estado"], "Aceptado"), Ventanas.Control<Control>(centro, "lblEstadoOperacion").Text);
+            }
+            finally
+            {
+                SynchronizationContext.SetSynchronizationContext(contextoPrevio);
+            }
+
+            Assert.Contains(FacturacionElectronicaAuditoriaService.ConsultarAuditoria(_db, 1, null, null, "REINTENTO_ECF", null, null, out _),
+                a => a.CampoClave == "E320000000104" && a.Resultado == "EXITO");
         }
 
         [Fact]
@@ -173,7 +246,7 @@ namespace VelreFenERP.Tests.ECF
             Assert.True(arriba.AutenticacionOk && arriba.RespuestaServicioOk, arriba.MensajeDetalle);
             Assert.Equal("131000002", arriba.RncEnBus);
 
-            _pasarela.Detener();
+            _fx.DetenerBus();
             try
             {
                 var caido = await FacturacionElectronicaConexionService.ProbarConexionAsync(_db, Ctx);
@@ -182,7 +255,7 @@ namespace VelreFenERP.Tests.ECF
             }
             finally
             {
-                _pasarela.Iniciar();
+                _fx.IniciarBus();
             }
 
             var auditoria = FacturacionElectronicaAuditoriaService.ConsultarAuditoria(_db, 1, null, null, null, "FACTURADOR", null, out bool pendiente);
@@ -196,7 +269,7 @@ namespace VelreFenERP.Tests.ECF
             Environment.SetEnvironmentVariable("VELREFEN_DGII_USER", "ecf@velrefen.local");
             Environment.SetEnvironmentVariable("VELREFEN_DGII_PASS", "Cert.2025");
             // Sin empresa (emisores de prueba de la DGII, no la empresa vinculada).
-            var servicio = new ServiciosDGII(new System.Net.Http.HttpClient(), _pasarela.Url, null, "CERT", empresaId: 0);
+            var servicio = new ServiciosDGII(new System.Net.Http.HttpClient(), _fx.Url, null, "CERT", empresaId: 0);
             var muestras = new[]
             {
                 new ECF44Test().GetECF44_E440000000008(), new ECF44Test().GetECF44_E440000000013(),
@@ -208,6 +281,26 @@ namespace VelreFenERP.Tests.ECF
                 Assert.True(r.IsSuccess, r.Message);
                 Assert.True(r.Data.Valido, ecf.Encabezado.IdDoc.eNCF + ": " + string.Join("; ", r.Data.Errores));
             }
+        }
+    }
+
+    /// <summary>
+    /// Contexto de sincronización de un hilo de ventanas en la prueba: las continuaciones se
+    /// ejecutan en este hilo cuando Atender procesa los mensajes (un solo hilo de interfaz, como
+    /// en el programa, aunque otras pruebas hayan abierto ventanas en otros hilos).
+    /// </summary>
+    internal sealed class ColaDelHilo : SynchronizationContext
+    {
+        private readonly System.Collections.Concurrent.ConcurrentQueue<(SendOrPostCallback Accion, object? Estado)> _cola = new();
+
+        public override void Post(SendOrPostCallback d, object? state) => _cola.Enqueue((d, state));
+
+        public void Atender()
+        {
+            Application.DoEvents();
+            SetSynchronizationContext(this);
+            while (_cola.TryDequeue(out var item)) item.Accion(item.Estado);
+            Thread.Sleep(10);
         }
     }
 }
