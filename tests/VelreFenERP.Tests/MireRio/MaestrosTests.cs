@@ -157,7 +157,12 @@ namespace VelreFenERP.Tests.MireRio
             string mensajes = Registrar<FormUbicacionFisicaR>(listado, r =>
             {
                 Grabar(r);
-                using (Ventanas.AlAbrir<FormEmpleados>(e => e.Controls.OfType<ToolStrip>().First().Items["tsbSeleccionar"].PerformClick()))
+                using (Ventanas.AlAbrir<FormEmpleados>(e =>
+                {
+                    Ventanas.Control<TextBox>(e, "txtABuscar").Text = "JUAN";
+                    Ventanas.Control<Button>(e, "btnBuscar").PerformClick();
+                    e.Controls.OfType<ToolStrip>().First().Items["tsbSeleccionar"].PerformClick();
+                }))
                 {
                     Ventanas.Control<Button>(r, "btnBuscarSupervisor").PerformClick();
                 }

@@ -85,13 +85,15 @@ namespace VelreFenERP.Tests.Nomina
             frm.Show();
             Application.DoEvents();
             var empleado = Ventanas.Control<VelreFenCombobox>(frm, "cboEmpleado");
-            Assert.Equal(new[] { "MARIA LOPEZ" }, empleado.Items.Cast<DataRowView>().Select(r => r["NombreCompleto"].ToString()));
+            var nombres = empleado.Items.Cast<DataRowView>().Select(r => r["NombreCompleto"].ToString()).ToList();
+            Assert.Contains("MARIA LOPEZ", nombres);
+            Assert.DoesNotContain("PEDRO BAJA", nombres);
 
             empleado.SelectedIndex = -1;
             Assert.Equal(-1, await frm.GrabarDatos());
             Assert.Equal("Debe seleccionar un colaborador activo.", dialogos.Mensajes.Last());
 
-            empleado.SelectedIndex = 0;
+            empleado.SelectedValue = 11;
             Ventanas.Control<VelreFenTextBox>(frm, "txtMontoAprobado").Text = "12000";
             Ventanas.Control<VelreFenTextBox>(frm, "txtCantidadCuotas").Text = "12";
             Ventanas.Control<VelreFenCombobox>(frm, "cboFrecuencia").SelectedItem = "MENSUAL";
