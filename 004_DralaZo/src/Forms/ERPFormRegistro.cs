@@ -150,9 +150,13 @@ namespace DralaZo.Forms
 
         #region Carga
 
+        private bool _enCargaDeForma, _cargadoPorLaForma;
+
         protected override void OnLoad(EventArgs e)
         {
-            base.OnLoad(e);
+            _enCargaDeForma = true;
+            try { base.OnLoad(e); }
+            finally { _enCargaDeForma = false; }
             if (!EnEjecusion || OmitirCargaDatosEnLoad) return;
             lblNombreUsuario.Text = NombreUsuario;
             if (pnMenuLateral != null)
@@ -160,7 +164,8 @@ namespace DralaZo.Forms
                 pnMenuLateral.Visible = _menuLateral;
                 if (MenuLateralBringToFront) pnMenuLateral.BringToFront();
             }
-            GetData();
+            // Una forma que ya cargó sus datos en su propio Load no se vuelve a cargar.
+            if (!_cargadoPorLaForma) GetData();
         }
 
         /// <summary>
@@ -170,6 +175,7 @@ namespace DralaZo.Forms
         /// </summary>
         public virtual bool GetData()
         {
+            if (_enCargaDeForma) _cargadoPorLaForma = true;
             IDataBD db = ObtenerDbOperativo();
             if (db == null || string.IsNullOrWhiteSpace(TablaEncabezado)) return false;
             try
