@@ -13,6 +13,7 @@ namespace BelbeLio
         public FormCajaChicaConceptos()
         {
             Text = "Conceptos de Caja Chica";
+            ClientSize = new Size(800, 450);
             TablaOVista = "TCAJA_CHICA_CONCEPTOS";
             NombreCampoID = "Concepto_Id";
             FormularioRegistro = "BelbeLio.FormCajaChicaConceptosR";
