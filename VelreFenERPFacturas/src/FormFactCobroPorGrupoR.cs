@@ -116,6 +116,7 @@ namespace VelreFenERPFacturas
                 objDB.IniciarTransaccion();
                 int reciboId = Convert.ToInt32(objDB.GetSQL("SELECT ISNULL(MAX(Recibo_Id), 0) + 1 FROM TCAJAS_RECIBOS", new List<Parametro>()).Rows[0][0]);
                 DateTime ahora = DateTime.Now;
+                var aplicadas = _facturas.Rows.Cast<DataRow>().Where(r => r["Monto_Apagar"] != DBNull.Value && Convert.ToDecimal(r["Monto_Apagar"]) > 0).ToList();
                 objDB.EjecutarSQL(@"
                     INSERT INTO TCAJAS_RECIBOS (Recibo_Id, Empresa_Id, Oficina_Id, Caja_Id, Apertura_Caja_No, Tipo_Trans, Tipo, Fecha, Concepto, Origen, Documento_Id,
                         Entidad_Id, Nombre, Monto, Capital, Interes, Demora, Otros, En_Efectivo, En_Cheques, En_Tarjetas, En_Transferencia, En_Otros, Adevolver,
@@ -127,12 +128,12 @@ namespace VelreFenERPFacturas
                     {
                         new Parametro("@ReciboId", reciboId), new Parametro("@EmpresaId", EmpresaId), new Parametro("@OficinaId", OficinaId),
                         new Parametro("@CajaId", caja.CajaId), new Parametro("@AperturaNo", caja.AperturaCajaNo), new Parametro("@Fecha", ahora),
-                        new Parametro("@Concepto", $"COBRO DE {_facturas.Rows.Count} FACTURA(S) DEL CLIENTE {_cliente}"),
+                        new Parametro("@Concepto", $"COBRO DE {aplicadas.Count} FACTURA(S) DEL CLIENTE {_cliente}"),
                         new Parametro("@ClienteId", VALOR_ID), new Parametro("@Nombre", _cliente), new Parametro("@Total", total),
                         new Parametro("@Efectivo", efectivo - devuelta), new Parametro("@Cheques", cheques), new Parametro("@Tarjetas", tarjetas),
                         new Parametro("@Transferencia", transferencia), new Parametro("@Devuelta", devuelta), new Parametro("@Usuario", NombreUsuario)
                     });
-                foreach (DataRow r in _facturas.Rows.Cast<DataRow>().Where(r => r["Monto_Apagar"] != DBNull.Value && Convert.ToDecimal(r["Monto_Apagar"]) > 0))
+                foreach (DataRow r in aplicadas)
                 {
                     objDB.EjecutarSQL(@"
                         INSERT INTO TCAJAS_RECIBOS_POR_GRUPO (Recibo_Id, Factura_No, Monto_Pendiente, Monto_Apagar, Concepto, Adicionado_Por, Fecha_Adicionado)
