@@ -243,8 +243,6 @@ public class MonitorProcesosDTO
 public class ResultadoFacturaPeriodoDTO
 {
     public bool Exitoso { get; set; }
-    public string Mensaje { get; set; } = string.Empty;
     public long FacturaId { get; set; }
-    public string Ncf { get; set; } = string.Empty;
     public decimal MontoTotal { get; set; }
 }

@@ -155,7 +155,7 @@ public static class EmpresaBillingBLL
             fiscalService ??= DefaultFiscalServiceFactory?.Invoke(db);
 
             var existente = db.GetSQL(@"
-                SELECT TOP 1 Factura_Id, NCF, Monto, ISNULL(Error_Fiscal, '') AS Error_Fiscal
+                SELECT TOP 1 Factura_Id, Monto, ISNULL(Error_Fiscal, '') AS Error_Fiscal
                 FROM TEMPRESAS_FACTURACION_PERIODOS
                 WHERE Empresa_Id = @EmpresaId AND Empresa_Admin_Id = @AdminId AND Periodo = @Periodo AND Estatus <> 'ANULADA'",
                 new List<Parametro> { new Parametro("@EmpresaId", empresaId), new Parametro("@AdminId", adminId), new Parametro("@Periodo", periodo) });
@@ -165,12 +165,10 @@ public static class EmpresaBillingBLL
             {
                 var fila = existente.Rows[0];
                 resultado.FacturaId = Convert.ToInt64(fila["Factura_Id"]);
-                resultado.Ncf = Convert.ToString(fila["NCF"]) ?? string.Empty;
                 resultado.MontoTotal = fila["Monto"] == DBNull.Value ? 0m : Convert.ToDecimal(fila["Monto"]);
                 if (Convert.ToString(fila["Error_Fiscal"])!.StartsWith(PrefijoEmisionIncierta, StringComparison.OrdinalIgnoreCase) && cfg != null)
                     EnviarFiscal(db, fiscalService, resultado.FacturaId, cfg.TipoNcf, adminId, empresaId, periodo);
                 resultado.Exitoso = true;
-                resultado.Mensaje = $"El período {periodo} ya está facturado.";
                 return resultado;
             }
 
@@ -217,9 +215,7 @@ public static class EmpresaBillingBLL
 
             resultado.Exitoso = true;
             resultado.FacturaId = facturaId;
-            resultado.Ncf = ncf;
             resultado.MontoTotal = total;
-            resultado.Mensaje = $"Factura {numero} del período {periodo} generada.";
         }
         catch (UnauthorizedAccessException)
         {
@@ -227,9 +223,8 @@ public static class EmpresaBillingBLL
         }
         catch (Exception ex)
         {
-            ERPLogger.LogError(EmpresaAdminBLL.SanitizarExcepcionParaLog(ex, out var seguro), "EmpresaBillingBLL.GenerarFacturaPeriodo", actor, empresaId);
+            ERPLogger.LogError(EmpresaAdminBLL.SanitizarExcepcionParaLog(ex, out _), "EmpresaBillingBLL.GenerarFacturaPeriodo", actor, empresaId);
             resultado.Exitoso = false;
-            resultado.Mensaje = seguro;
         }
         return resultado;
     }

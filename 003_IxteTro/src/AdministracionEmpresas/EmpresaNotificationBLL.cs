@@ -215,7 +215,7 @@ public static class EmpresaNotificationBLL
         }
 
         sender ??= new NotificacionEmailSmtpSender();
-        bool conCorreo = sender != null && sender.EstaConfigurado(db, adminId);
+        bool conCorreo = sender.EstaConfigurado(db, adminId);
         foreach (DataRow a in avisos.Rows)
         {
             long id = Convert.ToInt64(a["Notificacion_Prog_Id"]);
@@ -251,7 +251,7 @@ public static class EmpresaNotificationBLL
                         .Where(d => d["Recibe_Email"] != DBNull.Value && Convert.ToBoolean(d["Recibe_Email"]) && !string.IsNullOrWhiteSpace(Convert.ToString(d["Correo"])))
                         .Select(d => Convert.ToString(d["Correo"])!.Trim()).ToList();
                     if (para.Count > 0)
-                        sender!.Enviar(new NotificacionEmailMensaje { EmpresaId = empresaId, Para = para, Asunto = texto.AsuntoEmail, Cuerpo = texto.CuerpoEmail });
+                        sender.Enviar(new NotificacionEmailMensaje { Para = para, Asunto = texto.AsuntoEmail, Cuerpo = texto.CuerpoEmail });
                 }
 
                 Marcar(db, id, "ENVIADA", Convert.ToString(destinatarios.Rows[0]["Nombre_Usuario"]), null, hoy);

@@ -6,8 +6,8 @@ using WelneRa;
 namespace IxteTro.Alquileres;
 
 /// <summary>
-/// Puente entre los alquileres y la facturación de ventas: emite la factura a crédito en
-/// TVENTAS/TVENTAS_DETALLES con su NCF (TEMPRESAS_NCF_X_OFICINAS) y consulta el saldo en
+/// Puente entre los alquileres y la facturación de ventas: emite la factura a crédito por
+/// SP_VENTAS_GRABA_FACTURA (TVENTAS/TVENTAS_DETALLES con su NCF) y consulta el saldo en
 /// cuentas por cobrar (vista VCXC_FACTURAS_SALDO) de las facturas ligadas al alquiler: la
 /// principal (Factura_Id), las de sus extensiones y la de liquidación.
 /// </summary>
@@ -68,105 +68,75 @@ public class AlquileresFacturaBridge
     #region Emisión
 
     /// <summary>
-    /// Emite una factura de venta a crédito por las líneas dadas, con el siguiente NCF del tipo
-    /// pedido para la oficina. Devuelve el número de factura (TVENTAS.Numero), o 0 con el motivo
-    /// en <paramref name="error"/> cuando no hay secuencia fiscal disponible.
+    /// Emite una factura de venta a crédito por las líneas dadas por las tablas temporales y
+    /// SP_VENTAS_GRABA_FACTURA, que le da el siguiente NCF del tipo pedido para la oficina.
+    /// Devuelve el número de factura (TVENTAS.Numero), o 0 con el motivo del procedimiento en
+    /// <paramref name="error"/> (p. ej. sin secuencia fiscal disponible).
     /// </summary>
     internal int EmitirFactura(Talquileres alquiler, IList<Talquileres_Detalles> lineas, int oficinaId, int tipoNcf, string concepto, string usuario, out string ncf, out string error)
     {
+        ncf = string.Empty;
         error = string.Empty;
-        ncf = ObtenerSiguienteNcf(alquiler.Empresa_Id, oficinaId, tipoNcf, usuario, out error);
-        if (ncf == null) return 0;
-
-        var pEmp = new List<Parametro> { new Parametro("@EmpresaId", alquiler.Empresa_Id) };
-        long identificador = Convert.ToInt64(_db.GetSQL("SELECT ISNULL(MAX(Identificador_Id), 0) + 1 FROM TVENTAS", new List<Parametro>()).Rows[0][0]);
-        int numero = Convert.ToInt32(_db.GetSQL("SELECT ISNULL(MAX(Numero), 0) + 1 FROM TVENTAS WHERE Empresa_Id = @EmpresaId", pEmp).Rows[0][0]);
+        string tempId = $"ALQ_{alquiler.Empresa_Id}_{alquiler.Alquiler_Id}_{Guid.NewGuid():N}";
         decimal subTotal = lineas.Sum(l => l.Subtotal), itbis = lineas.Sum(l => l.Total_Itbis), monto = lineas.Sum(l => l.Total);
         DateTime ahora = DateTime.Now;
+        var pTemp = new List<Parametro> { new Parametro("@TempId", tempId), new Parametro("@EmpresaId", alquiler.Empresa_Id) };
 
         _db.EjecutarSQL(@"
-            INSERT INTO TVENTAS (Identificador_Id, Empresa_Id, Oficina_Id, Caja_Id, Operacion, Numero, Fecha, Entidad_Id, CedulaRNC, Nombre, Direccion, Telefonos,
+            INSERT INTO TTEMPORAL_VENTAS (IdentificadorTemp, Empresa_Id, Oficina_Id, Caja_Id, Operacion, Fecha, Entidad_Id, CedulaRNC, Nombre, Direccion, Telefonos,
                 Tipo_NCF, NCF, Sub_Total, Descuento, Neto, Itbis, Monto, Concepto, Monto_Alcontado, Monto_Acredito, Estatus_Id, Estatus, Moneda,
                 EsNulo, Adicionado_Por, Fecha_Adicionado)
-            VALUES (@Identificador, @EmpresaId, @OficinaId, @CajaId, 100, @Numero, @Fecha, @EntidadId, @CedulaRNC, @Nombre, @Direccion, @Telefonos,
-                @TipoNcf, @Ncf, @SubTotal, 0, @SubTotal, @Itbis, @Monto, @Concepto, 0, @Monto, 'V', 'VIGENTE', @Moneda,
+            VALUES (@TempId, @EmpresaId, @OficinaId, @CajaId, 100, @Fecha, @EntidadId, @CedulaRNC, @Nombre, @Direccion, @Telefonos,
+                @TipoNcf, '', @SubTotal, 0, @SubTotal, @Itbis, @Monto, @Concepto, 0, @Monto, 'V', 'VIGENTE', @Moneda,
                 0, @Usuario, @Fecha)",
             new List<Parametro>
             {
-                new Parametro("@Identificador", identificador), new Parametro("@EmpresaId", alquiler.Empresa_Id),
+                new Parametro("@TempId", tempId), new Parametro("@EmpresaId", alquiler.Empresa_Id),
                 new Parametro("@OficinaId", oficinaId), new Parametro("@CajaId", (object?)alquiler.Caja_Id ?? DBNull.Value),
-                new Parametro("@Numero", numero), new Parametro("@Fecha", ahora), new Parametro("@EntidadId", alquiler.Entidad_Id),
+                new Parametro("@Fecha", ahora), new Parametro("@EntidadId", alquiler.Entidad_Id),
                 new Parametro("@CedulaRNC", alquiler.CedulaRNC ?? ""), new Parametro("@Nombre", alquiler.Nombre_Cliente ?? ""),
                 new Parametro("@Direccion", alquiler.Direccion ?? ""), new Parametro("@Telefonos", alquiler.Telefonos ?? ""),
-                new Parametro("@TipoNcf", tipoNcf), new Parametro("@Ncf", ncf), new Parametro("@SubTotal", subTotal),
+                new Parametro("@TipoNcf", tipoNcf), new Parametro("@SubTotal", subTotal),
                 new Parametro("@Itbis", itbis), new Parametro("@Monto", monto), new Parametro("@Concepto", concepto),
                 new Parametro("@Moneda", alquiler.Moneda ?? "DOP"), new Parametro("@Usuario", usuario)
             });
 
+        int item = 0;
         foreach (var l in lineas)
         {
             decimal precioSinItbis = l.Cantidad != 0 ? Math.Round(l.Subtotal / l.Cantidad, 2) : l.Subtotal;
             _db.EjecutarSQL(@"
-                INSERT INTO TVENTAS_DETALLES (Identificador_Id, Empresa_Id, Oficina_Id, Fecha, Producto_Id, Descripcion, Cantidad, Precio_Sin_Itbis, Precio,
-                    Sub_Total, Descuento, Tasa_Itbis, Itbis, Monto, Codigo, EsServicio, Indicador_Facturacion, EsNulo, Adicionado_Por, Fecha_Adicionado)
-                VALUES (@Identificador, @EmpresaId, @OficinaId, @Fecha, @ProductoId, @Descripcion, @Cantidad, @PrecioSinItbis, @Precio,
-                    @SubTotal, 0, @Tasa, @Itbis, @Monto, @Codigo, 1, @Indicador, 0, @Usuario, @Fecha)",
+                INSERT INTO TTEMPORAL_VENTAS_DETALLES (IdentificadorTemp, ItemNumero, Empresa_Id, Oficina_Id, Fecha, Producto_Id, Descripcion, Cantidad, Precio_Sin_Itbis, Precio,
+                    Sub_Total, Descuento, Tasa_Itbis, Itbis, Monto, Codigo, EsServicio, EsNulo, Adicionado_Por, Fecha_Adicionado)
+                VALUES (@TempId, @Item, @EmpresaId, @OficinaId, @Fecha, @ProductoId, @Descripcion, @Cantidad, @PrecioSinItbis, @Precio,
+                    @SubTotal, 0, @Tasa, @Itbis, @Monto, @Codigo, 1, 0, @Usuario, @Fecha)",
                 new List<Parametro>
                 {
-                    new Parametro("@Identificador", identificador), new Parametro("@EmpresaId", alquiler.Empresa_Id),
+                    new Parametro("@TempId", tempId), new Parametro("@Item", ++item), new Parametro("@EmpresaId", alquiler.Empresa_Id),
                     new Parametro("@OficinaId", oficinaId), new Parametro("@Fecha", ahora), new Parametro("@ProductoId", l.Producto_Id),
                     new Parametro("@Descripcion", l.Descripcion), new Parametro("@Cantidad", l.Cantidad),
                     new Parametro("@PrecioSinItbis", precioSinItbis),
                     new Parametro("@Precio", l.Cantidad != 0 ? Math.Round(l.Total / l.Cantidad, 2) : l.Total),
                     new Parametro("@SubTotal", l.Subtotal), new Parametro("@Tasa", l.Subtotal != 0 ? Math.Round(l.Total_Itbis * 100m / l.Subtotal) : 0m),
                     new Parametro("@Itbis", l.Total_Itbis), new Parametro("@Monto", l.Total), new Parametro("@Codigo", l.Codigo ?? ""),
-                    new Parametro("@Indicador", l.Total_Itbis > 0 ? 1 : 4), new Parametro("@Usuario", usuario)
+                    new Parametro("@Usuario", usuario)
                 });
         }
-        return numero;
-    }
 
-    /// <summary>
-    /// Toma y consume el siguiente NCF del tipo para la oficina (o, sin rango propio, el de la
-    /// empresa): prefijo más la secuencia rellena a 8 dígitos (serie B) o 10 (serie E). Devuelve
-    /// null con el motivo cuando no hay rango, está agotado o vencido.
-    /// </summary>
-    private string? ObtenerSiguienteNcf(int empresaId, int oficinaId, int tipoNcf, string usuario, out string error)
-    {
-        error = string.Empty;
-        var p = new List<Parametro>
+        int ventaId = _db.EjecutarSP("SP_VENTAS_GRABA_FACTURA", new List<Parametro>
         {
-            new Parametro("@EmpresaId", empresaId), new Parametro("@OficinaId", oficinaId),
-            new Parametro("@TipoNcf", tipoNcf), new Parametro("@Usuario", usuario), new Parametro("@Ahora", DateTime.Now)
-        };
-        DataTable dt = _db.GetSQL(@"SELECT TOP 1 Oficina_Id, Prefijo, NumeroNCF, Numero_Maximo, Valido_Hasta FROM TEMPRESAS_NCF_X_OFICINAS
-            WHERE Empresa_Id = @EmpresaId AND Tipo_NCF = @TipoNcf AND Fecha_Deleted IS NULL
-            ORDER BY CASE WHEN Oficina_Id = @OficinaId THEN 0 ELSE 1 END, Oficina_Id", p);
-        if (dt == null || dt.Rows.Count == 0)
+            new Parametro("IdentificadorTemp", tempId), new Parametro("editaEntidad", false), new Parametro("empresaId", alquiler.Empresa_Id)
+        });
+        if (ventaId <= 0)
         {
-            error = $"No existe una secuencia de NCF configurada para el tipo {tipoNcf} en la empresa.";
-            return null;
+            DataTable err = _db.GetSQL("SELECT TOP 1 Mensaje FROM TSISTEMA_MENSAJES_ERRORES WHERE IdentificadorTemp = @TempId AND Empresa_Id = @EmpresaId ORDER BY Unico DESC", pTemp);
+            error = err.Rows.Count > 0 ? Convert.ToString(err.Rows[0][0]) ?? string.Empty : $"SP_VENTAS_GRABA_FACTURA no grabó la factura (código {ventaId}).";
+            return 0;
         }
-        DataRow r = dt.Rows[0];
-        long siguiente = Convert.ToInt64(r["NumeroNCF"]) + 1;
-        long maximo = r["Numero_Maximo"] == DBNull.Value ? 0 : Convert.ToInt64(r["Numero_Maximo"]);
-        if (maximo > 0 && siguiente > maximo)
-        {
-            error = $"La secuencia de NCF del tipo {tipoNcf} está agotada (máximo {maximo}).";
-            return null;
-        }
-        if (r["Valido_Hasta"] != DBNull.Value && Convert.ToDateTime(r["Valido_Hasta"]).Date < DateTime.Today)
-        {
-            error = $"La secuencia de NCF del tipo {tipoNcf} venció el {Convert.ToDateTime(r["Valido_Hasta"]):dd/MM/yyyy}.";
-            return null;
-        }
-        p.Add(new Parametro("@Siguiente", siguiente));
-        p[1] = new Parametro("@OficinaId", Convert.ToInt32(r["Oficina_Id"]));
-        _db.EjecutarSQL(@"UPDATE TEMPRESAS_NCF_X_OFICINAS SET NumeroNCF = @Siguiente, Modificado_Por = @Usuario, Fecha_Modificado = @Ahora
-            WHERE Empresa_Id = @EmpresaId AND Oficina_Id = @OficinaId AND Tipo_NCF = @TipoNcf", p);
-        string prefijo = (r["Prefijo"]?.ToString() ?? "").Trim().ToUpper();
-        if (prefijo.Length == 0) prefijo = $"B{tipoNcf:D2}";
-        return prefijo + siguiente.ToString().PadLeft(prefijo.StartsWith("E") ? 10 : 8, '0');
+        pTemp.Add(new Parametro("@Id", ventaId));
+        DataRow venta = _db.GetSQL("SELECT Numero, Ncf FROM TVENTAS WHERE Identificador_Id = @Id AND Empresa_Id = @EmpresaId", pTemp).Rows[0];
+        ncf = Convert.ToString(venta["Ncf"]) ?? string.Empty;
+        return Convert.ToInt32(venta["Numero"]);
     }
 
     #endregion

@@ -38,7 +38,7 @@ public sealed class NotificacionEmailSmtpSender : INotificacionEmailSender
         if (string.IsNullOrEmpty(_remitente))
             throw new InvalidOperationException("El envío de correos no está configurado (EstaConfigurado).");
 
-        using var correo = new MailMessage { From = new MailAddress(_remitente), Subject = mensaje.Asunto, Body = mensaje.Cuerpo, IsBodyHtml = mensaje.EsHtml };
+        using var correo = new MailMessage { From = new MailAddress(_remitente), Subject = mensaje.Asunto, Body = mensaje.Cuerpo };
         foreach (var para in mensaje.Para)
             correo.To.Add(para);
         using var smtp = new SmtpClient();
