@@ -296,23 +296,7 @@ namespace IxteTro
         /// Filas de la consulta como entidades: cada propiedad toma la columna de su nombre.
         /// </summary>
         private List<T> Lista<T>(string sql, params (string Nombre, object? Valor)[] parametros) where T : new()
-        {
-            var lista = new List<T>();
-            DataTable dt = Consultar(sql, parametros);
-            var props = typeof(T).GetProperties().Where(p => p.CanWrite && dt.Columns.Contains(p.Name)).ToList();
-            foreach (DataRow fila in dt.Rows)
-            {
-                var item = new T();
-                foreach (var p in props)
-                {
-                    if (fila[p.Name] == DBNull.Value) continue;
-                    Type tipo = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
-                    p.SetValue(item, Convert.ChangeType(fila[p.Name], tipo));
-                }
-                lista.Add(item);
-            }
-            return lista;
-        }
+            => Utilidades.EntidadesDesdeFilas.Lista<T>(Consultar(sql, parametros));
 
         private DataTable Consultar(string sql, params (string Nombre, object? Valor)[] parametros)
         {

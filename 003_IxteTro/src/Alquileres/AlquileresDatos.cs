@@ -43,24 +43,7 @@ internal static class AlquileresDatos
     /// Convierte las filas en entidades copiando cada columna a la propiedad del mismo nombre;
     /// las columnas sin propiedad y los DBNull se ignoran.
     /// </summary>
-    internal static List<T> Mapear<T>(DataTable? dt) where T : new()
-    {
-        var lista = new List<T>();
-        if (dt == null) return lista;
-        var props = typeof(T).GetProperties(BindingFlags.Public | BindingFlags.Instance);
-        foreach (DataRow fila in dt.Rows)
-        {
-            var item = new T();
-            foreach (var p in props)
-            {
-                if (!dt.Columns.Contains(p.Name) || fila[p.Name] == DBNull.Value) continue;
-                Type destino = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
-                p.SetValue(item, Convert.ChangeType(fila[p.Name], destino));
-            }
-            lista.Add(item);
-        }
-        return lista;
-    }
+    internal static List<T> Mapear<T>(DataTable? dt) where T : new() => Utilidades.EntidadesDesdeFilas.Lista<T>(dt);
 
     /// <summary>Encabezado del alquiler o null si no existe en la empresa.</summary>
     internal static WelneRa.Talquileres? ObtenerAlquiler(IDataBD db, int empresaId, int alquilerId)

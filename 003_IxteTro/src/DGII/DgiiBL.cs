@@ -81,7 +81,7 @@ namespace IxteTro.DGII
         /// <summary>e-CF de la venta: encabezado, ítems y descuentos globales desde TVENTAS / TVENTAS_DETALLES.</summary>
         public Ecf ConstruirEcfVenta()
         {
-            var venta = Leer<Tventas>(Fila("SELECT * FROM TVENTAS WHERE Identificador_Id = @Id AND Empresa_Id = @EmpresaId", "la venta"));
+            var venta = Utilidades.EntidadesDesdeFilas.Leer<Tventas>(Fila("SELECT * FROM TVENTAS WHERE Identificador_Id = @Id AND Empresa_Id = @EmpresaId", "la venta"));
             var lineas = Filas<Tventas_Detalles>("SELECT * FROM TVENTAS_DETALLES WHERE Identificador_Id = @Id AND Empresa_Id = @EmpresaId");
             var cliente = Entidad(venta.Entidad_Id);
             var ecf = new Ecf
@@ -104,7 +104,7 @@ namespace IxteTro.DGII
         /// <summary>e-CF de la compra desde TCXP / TCXP_DETALLES.</summary>
         public Ecf ConstruirEcfCompra()
         {
-            var compra = Leer<Tcxp>(Fila("SELECT * FROM TCXP WHERE CXP_Id = @Id AND Empresa_Id = @EmpresaId", "la compra"));
+            var compra = Utilidades.EntidadesDesdeFilas.Leer<Tcxp>(Fila("SELECT * FROM TCXP WHERE CXP_Id = @Id AND Empresa_Id = @EmpresaId", "la compra"));
             var lineas = Filas<Vcxp_Detalles>("SELECT * FROM VCXP_DETALLES WHERE CXP_Id = @Id AND Empresa_Id = @EmpresaId");
             var proveedor = Entidad(compra.Suplidor_Id);
             return new Ecf
@@ -124,7 +124,7 @@ namespace IxteTro.DGII
         /// <summary>e-CF de la nota de crédito, con la referencia al comprobante de la venta que modifica.</summary>
         public Ecf ConstruirEcfNotaCredito()
         {
-            var nc = Leer<Tventas_Devoluciones>(Fila("SELECT * FROM TVENTAS_DEVOLUCIONES WHERE Identificador_Id = @Id AND Empresa_Id = @EmpresaId", "la nota de crédito"));
+            var nc = Utilidades.EntidadesDesdeFilas.Leer<Tventas_Devoluciones>(Fila("SELECT * FROM TVENTAS_DEVOLUCIONES WHERE Identificador_Id = @Id AND Empresa_Id = @EmpresaId", "la nota de crédito"));
             var lineas = Filas<Tventas_Devoluciones_Detalles>("SELECT D.* FROM TVENTAS_DEVOLUCIONES_DETALLES D INNER JOIN TVENTAS_DEVOLUCIONES N ON N.Identificador_Id = D.Identificador_Id WHERE D.Identificador_Id = @Id AND N.Empresa_Id = @EmpresaId");
             var cliente = Entidad(nc.Entidad_Id);
 
@@ -159,10 +159,10 @@ namespace IxteTro.DGII
 
         private Emisor Emisor(int oficinaId, DateTime? fecha)
         {
-            var empresa = Leer<Tempresas>(Fila("SELECT * FROM TEMPRESAS WHERE Empresa_Id = @EmpresaId", "la empresa emisora"));
+            var empresa = Utilidades.EntidadesDesdeFilas.Leer<Tempresas>(Fila("SELECT * FROM TEMPRESAS WHERE Empresa_Id = @EmpresaId", "la empresa emisora"));
             var dt = _db.GetSQL("SELECT * FROM TEMPRESAS_OFICINAS WHERE Empresa_Id = @EmpresaId AND Oficina_Id = @OficinaId",
                 new List<Parametro> { new Parametro("@EmpresaId", EmpresaId), new Parametro("@OficinaId", oficinaId) });
-            var oficina = dt.Rows.Count > 0 ? Leer<Tempresas_Oficinas>(dt.Rows[0]) : new Tempresas_Oficinas();
+            var oficina = dt.Rows.Count > 0 ? Utilidades.EntidadesDesdeFilas.Leer<Tempresas_Oficinas>(dt.Rows[0]) : new Tempresas_Oficinas();
             return Maps.MapearEmisor(empresa, oficina, fecha);
         }
 
@@ -171,7 +171,7 @@ namespace IxteTro.DGII
             if (!entidadId.HasValue) return new Tclasificador_Entidades();
             var dt = _db.GetSQL("SELECT * FROM TCLASIFICADOR_ENTIDADES WHERE Entidad_Id = @Entidad AND Empresa_Id = @EmpresaId",
                 new List<Parametro> { new Parametro("@Entidad", entidadId.Value), new Parametro("@EmpresaId", EmpresaId) });
-            return dt.Rows.Count > 0 ? Leer<Tclasificador_Entidades>(dt.Rows[0]) : new Tclasificador_Entidades();
+            return dt.Rows.Count > 0 ? Utilidades.EntidadesDesdeFilas.Leer<Tclasificador_Entidades>(dt.Rows[0]) : new Tclasificador_Entidades();
         }
 
         private DataRow Fila(string sql, string descripcion)
@@ -185,22 +185,7 @@ namespace IxteTro.DGII
         private List<T> Filas<T>(string sql) where T : new()
         {
             var dt = _db.GetSQL(sql, new List<Parametro> { new Parametro("@Id", _documentoId), new Parametro("@EmpresaId", EmpresaId) });
-            return dt.Rows.Cast<DataRow>().Select(Leer<T>).ToList();
-        }
-
-        /// <summary>Entidad con las propiedades cuyo nombre coincide con una columna (sin distinguir mayúsculas).</summary>
-        private static T Leer<T>(DataRow fila) where T : new()
-        {
-            var entidad = new T();
-            foreach (var p in typeof(T).GetProperties(BindingFlags.Public | BindingFlags.Instance).Where(p => p.CanWrite))
-            {
-                int i = fila.Table.Columns.IndexOf(p.Name);
-                if (i < 0 || fila[i] == DBNull.Value) continue;
-                var destino = Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType;
-                object valor = fila[i];
-                p.SetValue(entidad, destino.IsEnum ? Enum.ToObject(destino, valor) : Convert.ChangeType(valor, destino, CultureInfo.InvariantCulture));
-            }
-            return entidad;
+            return Utilidades.EntidadesDesdeFilas.Lista<T>(dt);
         }
 
         #endregion
