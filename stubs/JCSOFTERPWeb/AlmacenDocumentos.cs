@@ -140,16 +140,13 @@ namespace JCSOFTERPWeb
                 reg.Estado = reg.Codigo == EstadoCF.Aceptado ? "Aceptado" : "Rechazado";
 
                 reg.FechaHoraFirma = DateTime.Now.ToString(FormatoFecha, CultureInfo.InvariantCulture);
-                if (raiz.Name.LocalName == "ECF")
-                {
-                    raiz.Element("FechaHoraFirma")?.Remove();
-                    raiz.Add(new XElement("FechaHoraFirma", reg.FechaHoraFirma));
-                }
+                raiz.Element("FechaHoraFirma")?.Remove();
+                raiz.Add(new XElement("FechaHoraFirma", reg.FechaHoraFirma));
                 var (xml, codigo) = Firmar(doc);
                 reg.CodigoSeguridad = codigo;
                 File.WriteAllBytes(RutaXml(ambiente, reg.TrackId, false), xml);
 
-                if (raiz.Name.LocalName == "ECF" && tipo == 32 && total < 250000m && reg.Codigo == EstadoCF.Aceptado)
+                if (tipo == 32 && total < 250000m && reg.Codigo == EstadoCF.Aceptado)
                 {
                     var ecf = (WelneRa.DGII.ECF.Ecf)new XmlSerializer(typeof(WelneRa.DGII.ECF.Ecf)).Deserialize(doc.CreateReader())!;
                     ecf.Encabezado!.CodigoSeguridadeCF = codigo;

@@ -223,8 +223,8 @@ namespace JCSOFTERPWeb
                 {
                     string n = p.Name.ToLowerInvariant();
                     if (p.Value.ValueKind != JsonValueKind.String) continue;
-                    if (n is "email" or "usuario" or "username" or "user") usuario = p.Value.GetString() ?? "";
-                    else if (n is "password" or "contrasena" or "clave") clave = p.Value.GetString() ?? "";
+                    if (n == "email") usuario = p.Value.GetString() ?? "";
+                    else if (n == "password") clave = p.Value.GetString() ?? "";
                 }
             }
             catch (JsonException)
@@ -376,14 +376,7 @@ namespace JCSOFTERPWeb
             var emp = BuscarEmpresa(empresaId);
             if (emp == null)
             {
-                Responder(ctx, 409, new
-                {
-                    code = 409,
-                    message = $"La empresa {empresaId} del sistema {origen} no está vinculada en JCSOFTERPWeb.",
-                    mensaje = $"La empresa {empresaId} del sistema {origen} no está vinculada en JCSOFTERPWeb.",
-                    estado = "NoVinculada",
-                    puedeOperar = false
-                });
+                Responder(ctx, 409, Sobre(409, $"La empresa {empresaId} del sistema {origen} no está vinculada en JCSOFTERPWeb.", null));
                 return;
             }
 
@@ -412,15 +405,14 @@ namespace JCSOFTERPWeb
         #region Facturación electrónica
 
         /// <summary>
-        /// Lee el documento recibido: JSON del modelo (como lo envía el ERP) o XML. Devuelve el
-        /// XML del documento, o null con la respuesta de error ya enviada.
+        /// Lee el documento recibido, JSON del modelo como lo envía el ERP, y devuelve su XML, o
+        /// null con la respuesta de error ya enviada.
         /// </summary>
         private static XDocument? LeerDocumento<T>(HttpListenerContext ctx) where T : class
         {
             string cuerpo = LeerCuerpo(ctx.Request).Trim();
             try
             {
-                if (cuerpo.StartsWith("<")) return XDocument.Parse(cuerpo);
                 var modelo = JsonSerializer.Deserialize<T>(cuerpo, JsonEntrada) ?? throw new JsonException("cuerpo vacío");
                 return AlmacenDocumentos.ASerXml(modelo);
             }
@@ -439,8 +431,7 @@ namespace JCSOFTERPWeb
             Responder(ctx, 200, Sobre(200, r.Errores.Count == 0 ? "Comprobante válido." : "Comprobante inválido.", new
             {
                 valido = r.Errores.Count == 0,
-                errores = r.Errores.Select(e => e.Texto).ToList(),
-                advertencias = r.Advertencias
+                errores = r.Errores.Select(e => e.Texto).ToList()
             }));
         }
 
@@ -478,7 +469,7 @@ namespace JCSOFTERPWeb
 
         private static void ConsultaEstado(HttpListenerContext ctx, string ambiente)
         {
-            string trackId = ctx.Request.QueryString["TrackId"] ?? ctx.Request.QueryString["trackId"] ?? "";
+            string trackId = ctx.Request.QueryString["TrackId"] ?? "";
             var reg = Guid.TryParse(trackId, out _) ? _almacen.BuscarPorTrackId(ambiente, trackId) : null;
             if (reg == null)
             {

@@ -1,5 +1,5 @@
 // Part of the JCSOFTERPWeb stand-in (see Program.cs): the checks the gateway runs on a received
-// e-CF (ECF or RFCE) or commercial approval (ACECF) before signing and storing it.
+// e-CF (ECF) or commercial approval (ACECF) before signing and storing it.
 using System.Globalization;
 using System.Text.RegularExpressions;
 using System.Xml.Linq;
@@ -13,11 +13,10 @@ namespace JCSOFTERPWeb
         public string Texto { get; set; } = "";
     }
 
-    /// <summary>Resultado de validar un documento: errores (rechazan) y advertencias.</summary>
+    /// <summary>Resultado de validar un documento: los errores que lo rechazan.</summary>
     public sealed class ResultadoValidacion
     {
         public List<MensajeValidacion> Errores { get; } = new List<MensajeValidacion>();
-        public List<string> Advertencias { get; } = new List<string>();
 
         public void Error(int codigo, string texto) => Errores.Add(new MensajeValidacion { Codigo = codigo, Texto = texto });
     }
@@ -63,18 +62,11 @@ namespace JCSOFTERPWeb
 
         #endregion
 
-        /// <summary>Valida un ECF o RFCE. rncEmpresa: RNC de la empresa vinculada de la petición, si la hay.</summary>
+        /// <summary>Valida un ECF. rncEmpresa: RNC de la empresa vinculada de la petición, si la hay.</summary>
         public static ResultadoValidacion Validar(XDocument doc, string? rncEmpresa)
         {
             var r = new ResultadoValidacion();
             var raiz = doc.Root!;
-            string nombreRaiz = raiz.Name.LocalName;
-            if (nombreRaiz != "ECF" && nombreRaiz != "RFCE")
-            {
-                r.Error(100, $"El elemento raíz debe ser ECF o RFCE, no '{nombreRaiz}'.");
-                return r;
-            }
-
             var enc = raiz.Element("Encabezado");
             if (enc == null)
             {
@@ -88,8 +80,6 @@ namespace JCSOFTERPWeb
             int.TryParse(tipoTexto, NumberStyles.None, CultureInfo.InvariantCulture, out int tipo);
             if (!TiposValidos.Contains(tipo))
                 r.Error(110, $"TipoeCF '{tipoTexto}' no es un tipo de e-CF válido ({string.Join(", ", TiposValidos)}).");
-            else if (nombreRaiz == "RFCE" && tipo != 32)
-                r.Error(111, "El resumen RFCE solo aplica a la Factura de Consumo Electrónica (32).");
 
             var m = ReEncf.Match(encf);
             if (!m.Success)
@@ -110,8 +100,8 @@ namespace JCSOFTERPWeb
             if (!Fecha(fechaEmision, "dd-MM-yyyy"))
                 r.Error(123, $"FechaEmision '{fechaEmision}' debe tener el formato dd-MM-yyyy.");
 
-            // Vencimiento de la secuencia (todos los tipos salvo 32 y 34, y no en el RFCE)
-            if (nombreRaiz == "ECF" && tipo > 0 && tipo != 32 && tipo != 34)
+            // Vencimiento de la secuencia (todos los tipos salvo 32 y 34)
+            if (tipo > 0 && tipo != 32 && tipo != 34)
             {
                 string venc = Texto(enc, "IdDoc", "FechaVencimientoSecuencia");
                 if (!DateTime.TryParseExact(venc, "dd-MM-yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out var fv))
@@ -157,8 +147,7 @@ namespace JCSOFTERPWeb
             if (tipo == 32 && total >= 250000m && rncComprador.Length == 0 && Texto(comprador, "IdentificadorExtranjero").Length == 0)
                 r.Error(132, "La Factura de Consumo de RD$250,000 o más requiere identificar al comprador.");
 
-            if (nombreRaiz == "ECF")
-                ValidarDetalle(raiz, tipo, gravado, exento, itbis, r);
+            ValidarDetalle(raiz, tipo, gravado, exento, itbis, r);
 
             return r;
         }
@@ -211,12 +200,7 @@ namespace JCSOFTERPWeb
         public static ResultadoValidacion ValidarAprobacion(XDocument doc, string? rncEmpresa)
         {
             var r = new ResultadoValidacion();
-            if (doc.Root!.Name.LocalName != "ACECF")
-            {
-                r.Error(100, $"El elemento raíz debe ser ACECF, no '{doc.Root.Name.LocalName}'.");
-                return r;
-            }
-            var det = doc.Root.Element("DetalleAprobacionComercial");
+            var det = doc.Root!.Element("DetalleAprobacionComercial");
             if (det == null)
             {
                 r.Error(101, "Falta DetalleAprobacionComercial.");

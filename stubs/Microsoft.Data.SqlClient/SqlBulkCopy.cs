@@ -8,13 +8,8 @@ namespace Microsoft.Data.SqlClient
     public enum SqlBulkCopyOptions
     {
         Default = 0,
-        KeepIdentity = 1,
-        CheckConstraints = 2,
         TableLock = 4,
-        KeepNulls = 8,
-        FireTriggers = 16,
         UseInternalTransaction = 32,
-        AllowEncryptedValueModifications = 64,
     }
 
     /// <summary>Correspondencia de una columna de origen con una de destino.</summary>
@@ -45,21 +40,15 @@ namespace Microsoft.Data.SqlClient
 
     /// <summary>
     /// Inserta las filas de un DataTable en <see cref="DestinationTableName"/> (también una tabla #temporal)
-    /// con un INSERT por fila dentro de una transacción.
+    /// con un INSERT por fila dentro de una transacción (la abierta o una propia); las opciones no cambian nada.
     /// </summary>
     public sealed class SqlBulkCopy : IDisposable
     {
         private readonly SqlConnection _connection;
-        private readonly SqlBulkCopyOptions _options;
-        private readonly SqlTransaction? _transaction;
-
-        public SqlBulkCopy(SqlConnection connection) : this(connection, SqlBulkCopyOptions.Default, null) { }
 
         public SqlBulkCopy(SqlConnection connection, SqlBulkCopyOptions copyOptions, SqlTransaction? externalTransaction)
         {
             _connection = connection;
-            _options = copyOptions;
-            _transaction = externalTransaction;
         }
 
         public string DestinationTableName { get; set; } = "";
@@ -72,12 +61,10 @@ namespace Microsoft.Data.SqlClient
             var maps = ColumnMappings.Count > 0
                 ? ColumnMappings.Select(m => (m.SourceColumn, m.DestinationColumn)).ToList()
                 : table.Columns.Cast<DataColumn>().Select(c => (c.ColumnName, c.ColumnName)).ToList();
-            _connection.SesionAbierta().BulkInsert(DestinationTableName, maps, table, (_options & SqlBulkCopyOptions.UseInternalTransaction) != 0);
+            _connection.SesionAbierta().BulkInsert(DestinationTableName, maps, table);
         }
 
-        public Task WriteToServerAsync(DataTable table) => WriteToServerAsync(table, CancellationToken.None);
-
-        public Task WriteToServerAsync(DataTable table, CancellationToken cancellationToken)
+        public Task WriteToServerAsync(DataTable table)
         {
             try
             {
@@ -87,7 +74,6 @@ namespace Microsoft.Data.SqlClient
             catch (Exception ex) { return Task.FromException(ex); }
         }
 
-        public void Close() { }
         public void Dispose() { }
     }
 }

@@ -70,7 +70,6 @@ namespace Microsoft.Data.SqlClient
         }
 
         public new SqlDataReader ExecuteReader() => new SqlDataReader(Ejecutar());
-        public new SqlDataReader ExecuteReader(CommandBehavior behavior) => ExecuteReader();
         protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) => ExecuteReader();
 
         public new Task<SqlDataReader> ExecuteReaderAsync() => ExecuteReaderAsync(CancellationToken.None);

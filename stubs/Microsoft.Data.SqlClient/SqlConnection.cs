@@ -33,7 +33,6 @@ namespace Microsoft.Data.SqlClient
         public override string DataSource => LeerClave("Server", "Data Source", "Address") ?? "localhost";
         public override string ServerVersion => "16.00.0000";
         public override ConnectionState State => _state;
-        public override int ConnectionTimeout => 15;
 
         /// <summary>Lee una clave de la cadena de conexión (sin importar mayúsculas).</summary>
         private string? LeerClave(params string[] claves)
@@ -78,12 +77,6 @@ namespace Microsoft.Data.SqlClient
             _state = ConnectionState.Open;
         }
 
-        public override Task OpenAsync(CancellationToken cancellationToken)
-        {
-            Open();
-            return Task.CompletedTask;
-        }
-
         public override void Close()
         {
             if (_state == ConnectionState.Closed) return;
@@ -104,7 +97,6 @@ namespace Microsoft.Data.SqlClient
         }
 
         public new SqlTransaction BeginTransaction() => (SqlTransaction)BeginDbTransaction(IsolationLevel.ReadCommitted);
-        public new SqlTransaction BeginTransaction(IsolationLevel iso) => (SqlTransaction)BeginDbTransaction(iso);
 
         protected override DbTransaction BeginDbTransaction(IsolationLevel isolationLevel)
         {
@@ -120,8 +112,7 @@ namespace Microsoft.Data.SqlClient
         public Task<DbTransaction> BeginTransactionAsync(CancellationToken cancellationToken = default)
             => Task.FromResult(BeginDbTransaction(IsolationLevel.ReadCommitted));
 
-        public new SqlCommand CreateCommand() => new SqlCommand { Connection = this };
-        protected override DbCommand CreateDbCommand() => CreateCommand();
+        protected override DbCommand CreateDbCommand() => new SqlCommand { Connection = this };
 
         internal TSqlSession SesionAbierta()
             => Session ?? throw new InvalidOperationException("ExecuteReader requires an open and available Connection. The connection's current state is closed.");

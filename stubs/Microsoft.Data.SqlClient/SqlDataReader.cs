@@ -18,9 +18,6 @@ namespace Microsoft.Data.SqlClient
 
         internal SqlDataReader(TSqlResult result) { _result = result; }
 
-        /// <summary>Mensajes de PRINT del lote (los muestra sqlcmd).</summary>
-        internal List<string> Mensajes => _result.Mensajes;
-
         private TSqlResultSet? Actual => _set < _result.Sets.Count ? _result.Sets[_set] : null;
 
         private object[] Fila

@@ -6,7 +6,7 @@ namespace Microsoft.Data.SqlClient
     /// <summary>
     /// Error devuelto por el servidor. <see cref="Number"/> lleva el número de SQL Server
     /// (207 columna inválida, 208 objeto inválido, 2812 procedimiento inexistente,
-    /// 2627/2601 clave duplicada, 50000 RAISERROR/THROW...).
+    /// 2627/2601 clave duplicada, el número de THROW...).
     /// </summary>
     public sealed class SqlException : DbException
     {
@@ -22,9 +22,6 @@ namespace Microsoft.Data.SqlClient
         public int Number { get; }
         public byte Class { get; }
         public byte State { get; }
-        public int LineNumber { get; internal set; }
         public string Procedure { get; internal set; } = "";
-        public string Server { get; internal set; } = "localhost";
-        public override int ErrorCode => HResult;
     }
 }

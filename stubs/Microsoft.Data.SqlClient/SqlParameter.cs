@@ -30,54 +30,14 @@ namespace Microsoft.Data.SqlClient
 
         public SqlParameter(string parameterName, SqlDbType dbType, int size) : this(parameterName, dbType) { Size = size; }
 
-        public SqlParameter(string parameterName, SqlDbType dbType, int size, string sourceColumn) : this(parameterName, dbType, size)
-        {
-            SourceColumn = sourceColumn;
-        }
-
-        /// <summary>Constructor completo que usan los TableAdapters generados.</summary>
-        public SqlParameter(string parameterName, SqlDbType dbType, int size, ParameterDirection direction, byte precision, byte scale,
-            string sourceColumn, DataRowVersion sourceVersion, bool sourceColumnNullMapping, object? value,
-            string xmlSchemaCollectionDatabase, string xmlSchemaCollectionOwningSchema, string xmlSchemaCollectionName)
-            : this(parameterName, dbType, size)
-        {
-            Direction = direction;
-            Precision = precision;
-            Scale = scale;
-            SourceColumn = sourceColumn;
-            SourceVersion = sourceVersion;
-            SourceColumnNullMapping = sourceColumnNullMapping;
-            Value = value;
-        }
-
         public SqlDbType SqlDbType
         {
             get => _tipoFijado ? _sqlDbType : InferirTipo(_value);
             set { _sqlDbType = value; _tipoFijado = true; }
         }
 
-        public override DbType DbType
-        {
-            get => SqlDbType switch
-            {
-                SqlDbType.Int => DbType.Int32, SqlDbType.BigInt => DbType.Int64, SqlDbType.SmallInt => DbType.Int16,
-                SqlDbType.TinyInt => DbType.Byte, SqlDbType.Bit => DbType.Boolean, SqlDbType.Decimal => DbType.Decimal,
-                SqlDbType.Money => DbType.Currency, SqlDbType.Float => DbType.Double, SqlDbType.Real => DbType.Single,
-                SqlDbType.DateTime or SqlDbType.SmallDateTime or SqlDbType.DateTime2 => DbType.DateTime, SqlDbType.Date => DbType.Date,
-                SqlDbType.UniqueIdentifier => DbType.Guid, SqlDbType.VarBinary or SqlDbType.Binary or SqlDbType.Image => DbType.Binary,
-                SqlDbType.VarChar or SqlDbType.Char or SqlDbType.Text => DbType.AnsiString,
-                _ => DbType.String,
-            };
-            set => SqlDbType = value switch
-            {
-                DbType.Int32 => SqlDbType.Int, DbType.Int64 => SqlDbType.BigInt, DbType.Int16 => SqlDbType.SmallInt,
-                DbType.Byte => SqlDbType.TinyInt, DbType.Boolean => SqlDbType.Bit, DbType.Decimal => SqlDbType.Decimal,
-                DbType.Currency => SqlDbType.Money, DbType.Double => SqlDbType.Float, DbType.Single => SqlDbType.Real,
-                DbType.DateTime => SqlDbType.DateTime, DbType.Date => SqlDbType.Date, DbType.Guid => SqlDbType.UniqueIdentifier,
-                DbType.Binary => SqlDbType.VarBinary, DbType.AnsiString => SqlDbType.VarChar,
-                _ => SqlDbType.NVarChar,
-            };
-        }
+        /// <summary>Solo lo pide DbParameter: el tipo que cuenta es <see cref="SqlDbType"/>.</summary>
+        public override DbType DbType { get; set; } = DbType.String;
 
         private static SqlDbType InferirTipo(object? v) => v switch
         {
@@ -94,8 +54,6 @@ namespace Microsoft.Data.SqlClient
         public override string SourceColumn { get => _sourceColumn; set => _sourceColumn = value ?? ""; }
         public override bool SourceColumnNullMapping { get; set; }
         public override DataRowVersion SourceVersion { get; set; } = DataRowVersion.Current;
-        public override byte Precision { get; set; }
-        public override byte Scale { get; set; }
         public override object? Value { get => _value; set => _value = value; }
 
         public override void ResetDbType() => _tipoFijado = false;
@@ -110,23 +68,6 @@ namespace Microsoft.Data.SqlClient
 
         internal SqlParameterCollection() { }
 
-        public new SqlParameter this[int index]
-        {
-            get => _items[index];
-            set => _items[index] = value;
-        }
-
-        public new SqlParameter this[string parameterName]
-        {
-            get
-            {
-                int i = IndexOf(parameterName);
-                if (i < 0) throw new IndexOutOfRangeException($"An SqlParameter with ParameterName '{parameterName}' is not contained by this SqlParameterCollection.");
-                return _items[i];
-            }
-            set => _items[IndexOf(parameterName)] = value;
-        }
-
         public SqlParameter Add(SqlParameter value)
         {
             _items.Add(value);
@@ -135,8 +76,6 @@ namespace Microsoft.Data.SqlClient
 
         public SqlParameter Add(string parameterName, SqlDbType sqlDbType) => Add(new SqlParameter(parameterName, sqlDbType));
         public SqlParameter Add(string parameterName, SqlDbType sqlDbType, int size) => Add(new SqlParameter(parameterName, sqlDbType, size));
-        public SqlParameter Add(string parameterName, SqlDbType sqlDbType, int size, string sourceColumn)
-            => Add(new SqlParameter(parameterName, sqlDbType, size, sourceColumn));
         public SqlParameter AddWithValue(string parameterName, object? value) => Add(new SqlParameter(parameterName, value));
 
         public override int Add(object value)
@@ -161,7 +100,7 @@ namespace Microsoft.Data.SqlClient
         public override void CopyTo(Array array, int index) => ((ICollection)_items).CopyTo(array, index);
         public override IEnumerator GetEnumerator() => _items.GetEnumerator();
         protected override DbParameter GetParameter(int index) => _items[index];
-        protected override DbParameter GetParameter(string parameterName) => this[parameterName];
+        protected override DbParameter GetParameter(string parameterName) => _items[IndexOf(parameterName)];
         public override int IndexOf(object value) => value is SqlParameter p ? _items.IndexOf(p) : -1;
 
         public override int IndexOf(string parameterName)

@@ -16,7 +16,6 @@ namespace Microsoft.Data.SqlClient
             _iso = iso;
         }
 
-        public new SqlConnection? Connection => _connection;
         protected override DbConnection? DbConnection => _connection;
         public override IsolationLevel IsolationLevel => _iso;
 

@@ -13,11 +13,11 @@ namespace Microsoft.Data.SqlClient
 
         /// <summary>
         /// Traduce los símbolos de un nivel de paréntesis: funciones y subconsultas (recursivo), CASE,
-        /// TOP/OFFSET-FETCH → LIMIT y las cadenas de '+'/'-' → TSQL_ADD/TSQL_SUB.
+        /// TOP → LIMIT y las cadenas de '+'/'-' → TSQL_ADD/TSQL_SUB.
         /// </summary>
         private static List<Tok> Nivel(List<Tok> t, IContextoTraduccion c)
         {
-            // 1. Átomos: paréntesis, llamadas a funciones, CASE ... END, literales y variables de sistema.
+            // 1. Átomos: paréntesis, llamadas a funciones, CASE ... END y literales.
             var a = new List<Tok>();
             for (int i = 0; i < t.Count; i++)
             {
@@ -57,9 +57,6 @@ namespace Microsoft.Data.SqlClient
                     a.Add(new Tok(TK.Op, "*")); a.Add(new Tok(TK.Num, "1.0")); a.Add(x);
                     continue;
                 }
-                if (x.K == TK.Word && x.IsAny("CURRENT_TIMESTAMP")) { a.Add(Raw("GETDATE()")); continue; }
-                if (x.K == TK.Word && x.IsAny("SYSTEM_USER", "CURRENT_USER", "SESSION_USER")) { a.Add(Raw("SUSER_SNAME()")); continue; }
-                if (x.K == TK.Var && x.T.StartsWith("@@")) { a.Add(new Tok(TK.Var, "@__" + x.T.Substring(2))); continue; }
                 if (x.K == TK.Str && LiteralFecha.Match(x.T) is { Success: true } m && TSqlTypes.IntentarFecha(x.T, out var f)
                     && (x.T.Contains("-") || m.Groups[4].Success))
                 {
@@ -71,7 +68,7 @@ namespace Microsoft.Data.SqlClient
                 a.Add(x);
             }
 
-            // 2. TOP n / TOP (expr) de cada SELECT de este nivel y OFFSET ... FETCH.
+            // 2. TOP n / TOP (expr) de cada SELECT de este nivel.
             var miembros = new List<List<Tok>>();
             var ops = new List<Tok>();
             var act = new List<Tok>();
@@ -85,7 +82,7 @@ namespace Microsoft.Data.SqlClient
             for (int k = 0; k < miembros.Count; k++)
             {
                 var mbr = miembros[k];
-                string? limite = null, desplazamiento = null;
+                string? limite = null;
                 int s = mbr.FindIndex(x => x.Is("SELECT"));
                 if (s >= 0)
                 {
@@ -94,28 +91,13 @@ namespace Microsoft.Data.SqlClient
                     if (p + 1 < mbr.Count && mbr[p].Is("TOP"))
                     {
                         limite = Texto(Cadenas(new List<Tok> { mbr[p + 1] }));
-                        int q = p + 2;
-                        if (q < mbr.Count && mbr[q].Is("PERCENT")) q++;
-                        if (q + 1 < mbr.Count && mbr[q].Is("WITH") && mbr[q + 1].Is("TIES")) q += 2;
-                        mbr.RemoveRange(p, q - p);
+                        mbr.RemoveRange(p, 2);
                     }
-                }
-                int off = mbr.FindIndex(x => x.Is("OFFSET"));
-                if (off > 0 && off + 2 < mbr.Count && mbr[off + 2].IsAny("ROWS", "ROW"))
-                {
-                    desplazamiento = Texto(new[] { mbr[off + 1] });
-                    int fin = off + 3;
-                    if (fin + 4 < mbr.Count + 1 && fin < mbr.Count && mbr[fin].Is("FETCH"))
-                    {
-                        limite = Texto(new[] { mbr[fin + 2] });
-                        fin += 5;
-                    }
-                    mbr.RemoveRange(off, Math.Min(fin, mbr.Count) - off);
                 }
                 var cuerpo = Cadenas(mbr);
-                if (limite != null || desplazamiento != null)
+                if (limite != null)
                 {
-                    var lim = " LIMIT " + (limite ?? "-1") + (desplazamiento != null ? " OFFSET " + desplazamiento : "");
+                    var lim = " LIMIT " + limite;
                     cuerpo = miembros.Count > 1
                         ? new List<Tok> { Raw("SELECT * FROM (" + Texto(cuerpo) + lim + ")") }
                         : cuerpo.Concat(new[] { Raw(lim.Trim()) }).ToList();
@@ -211,52 +193,25 @@ namespace Microsoft.Data.SqlClient
             switch (n)
             {
                 case "ISNULL": return Raw("IFNULL(" + Todos() + ")");
-                case "GETDATE": case "SYSDATETIME": case "CURRENT_TIMESTAMP": return Raw("GETDATE()");
-                case "GETUTCDATE": case "SYSUTCDATETIME": return Raw("GETUTCDATE()");
-                case "LEN": case "DATALENGTH": case "LEFT": case "RIGHT": case "CHARINDEX": case "CONCAT": case "REPLICATE": case "SPACE":
-                case "STUFF": case "REVERSE": case "STR": case "ISNUMERIC": case "ISDATE": case "PATINDEX": case "FORMAT": case "EOMONTH":
-                case "DATEFROMPARTS": case "IDENT_CURRENT": case "PWDENCRYPT": case "PWDCOMPARE": case "HASHBYTES": case "ROUND":
+                case "LEN": case "LEFT": case "RIGHT": case "REPLICATE": case "PWDCOMPARE": case "ROUND":
                     return Raw("TSQL_" + n + "(" + Todos() + ")");
-                case "SUBSTRING": return Raw("substr(" + Todos() + ")");
-                case "COUNT_BIG": return Raw("count(" + Todos() + ")");
-                case "CEILING": return Raw("ceil(" + Todos() + ")");
-                case "STRING_AGG": return Raw("group_concat(" + Todos() + ")");
                 case "CAST":
-                case "TRY_CAST":
                 {
                     int p = IndiceNivel0(args, "AS");
                     var tipo = Texto(args.Skip(p + 1)).Replace("'", "");
-                    return Raw($"TSQL_{(n == "CAST" ? "CONVERT" : "TRYCONVERT")}('{tipo}', {E(args.Take(p).ToList())})");
+                    return Raw($"TSQL_CONVERT('{tipo}', {E(args.Take(p).ToList())})");
                 }
                 case "CONVERT":
-                case "TRY_CONVERT":
                 {
                     var p = A();
                     var tipo = Texto(p[0]).Replace("'", "");
-                    return Raw($"TSQL_{(n == "CONVERT" ? "CONVERT" : "TRYCONVERT")}('{tipo}', {E(p[1])}" + (p.Count > 2 ? ", " + E(p[2]) : "") + ")");
+                    return Raw($"TSQL_CONVERT('{tipo}', {E(p[1])}" + (p.Count > 2 ? ", " + E(p[2]) : "") + ")");
                 }
-                case "DATEADD": case "DATEDIFF": case "DATEDIFF_BIG": case "DATEPART": case "DATENAME":
+                case "DATEADD": case "DATEDIFF":
                 {
                     var p = A();
-                    return Raw($"TSQL_{(n == "DATEDIFF_BIG" ? "DATEDIFF" : n)}({Parte(p[0])}, {Lista(p.Skip(1))})");
+                    return Raw($"TSQL_{n}({Parte(p[0])}, {Lista(p.Skip(1))})");
                 }
-                case "YEAR": case "MONTH": case "DAY":
-                    return Raw($"TSQL_DATEPART('{n}', {Todos()})");
-                case "IIF":
-                {
-                    var p = A();
-                    return Raw($"CASE WHEN {E(p[0])} THEN {E(p[1])} ELSE {E(p[2])} END");
-                }
-                case "CHOOSE":
-                {
-                    var p = A();
-                    return Raw("CASE " + E(p[0]) + string.Concat(p.Skip(1).Select((x, k) => $" WHEN {k + 1} THEN {E(x)}")) + " END");
-                }
-                case "SCOPE_IDENTITY": return Raw("@__identity");
-                case "ERROR_MESSAGE": case "ERROR_NUMBER": case "ERROR_SEVERITY": case "ERROR_STATE": case "ERROR_LINE": case "ERROR_PROCEDURE":
-                case "XACT_STATE":
-                    return Raw("@__" + n.ToLowerInvariant());
-                case "NEWID": case "NEWSEQUENTIALID": return Raw("NEWID()");
             }
             if (c.EsFuncionUsuario(nombre.T))
                 return Raw($"__udf('{nombre.T.Replace("'", "''")}'" + (args.Count > 0 ? ", " + Todos() : "") + ")");

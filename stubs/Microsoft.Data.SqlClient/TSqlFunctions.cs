@@ -9,7 +9,7 @@ namespace Microsoft.Data.SqlClient
 {
     /// <summary>
     /// Las funciones y la intercalación de SQL Server que SQLite no tiene, registradas con
-    /// SqliteFunction: TSQL_ADD ('+'), GETDATE, LEN, CONVERT, DATEADD..., UPPER/LOWER y LIKE sin
+    /// SqliteFunction: TSQL_ADD ('+'), GETDATE, LEN, CONVERT, DATEADD..., UPPER y LIKE sin
     /// distinguir mayúsculas ni acentos (la intercalación TSQL_CI, como Modern_Spanish_CI_AI), y
     /// __udf, que llama a las funciones escalares creadas con CREATE FUNCTION.
     /// </summary>
@@ -133,7 +133,6 @@ namespace Microsoft.Data.SqlClient
         private sealed class CI : SqliteFunction { public override int Compare(string x, string y) => string.CompareOrdinal(Clave(x), Clave(y)); }
 
         [SqliteFunction(Name = "upper", Arguments = 1)] private sealed class FUpper : FS { protected override object? C(object[] a) => Nulo(a[0]) ? null : EsNumero(a[0]) ? a[0] : S(a[0]).ToUpperInvariant(); }
-        [SqliteFunction(Name = "lower", Arguments = 1)] private sealed class FLower : FS { protected override object? C(object[] a) => Nulo(a[0]) ? null : EsNumero(a[0]) ? a[0] : S(a[0]).ToLowerInvariant(); }
 
         private static readonly Dictionary<string, Regex> Patrones = new();
 
@@ -178,80 +177,10 @@ namespace Microsoft.Data.SqlClient
         [SqliteFunction(Name = "like", Arguments = 3)] private sealed class FLike3 : FS { protected override object? C(object[] a) => Like(a[0], a[1], Nulo(a[2]) ? null : S(a[2])); }
 
         [SqliteFunction(Name = "TSQL_LEN", Arguments = 1)] private sealed class FLen : FS { protected override object? C(object[] a) => Nulo(a[0]) ? null : (object)(long)(a[0] is byte[] b ? b.Length : S(a[0]).TrimEnd(' ').Length); }
-        [SqliteFunction(Name = "TSQL_DATALENGTH", Arguments = 1)] private sealed class FDataLen : FS { protected override object? C(object[] a) => Nulo(a[0]) ? null : (object)(long)(a[0] is byte[] b ? b.Length : a[0] is long ? 4 : a[0] is double ? 8 : S(a[0]).Length * 2); }
         [SqliteFunction(Name = "TSQL_LEFT", Arguments = 2)] private sealed class FLeft : FS { protected override object? C(object[] a) { if (Nulo(a[0]) || Nulo(a[1])) return null; var s = S(a[0]); var n = (int)Math.Max(0, L(a[1])); return s.Length <= n ? s : s.Substring(0, n); } }
         [SqliteFunction(Name = "TSQL_RIGHT", Arguments = 2)] private sealed class FRight : FS { protected override object? C(object[] a) { if (Nulo(a[0]) || Nulo(a[1])) return null; var s = S(a[0]); var n = (int)Math.Max(0, L(a[1])); return s.Length <= n ? s : s.Substring(s.Length - n); } }
         [SqliteFunction(Name = "TSQL_REPLICATE", Arguments = 2)] private sealed class FRepl : FS { protected override object? C(object[] a) => Nulo(a[0]) || Nulo(a[1]) ? null : string.Concat(Enumerable.Repeat(S(a[0]), (int)Math.Max(0, L(a[1])))); }
-        [SqliteFunction(Name = "TSQL_SPACE", Arguments = 1)] private sealed class FSpace : FS { protected override object? C(object[] a) => Nulo(a[0]) ? null : new string(' ', (int)Math.Max(0, L(a[0]))); }
-        [SqliteFunction(Name = "TSQL_REVERSE", Arguments = 1)] private sealed class FRev : FS { protected override object? C(object[] a) => Nulo(a[0]) ? null : new string(S(a[0]).Reverse().ToArray()); }
-        [SqliteFunction(Name = "TSQL_STUFF", Arguments = 4)]
-        private sealed class FStuff : FS
-        {
-            protected override object? C(object[] a)
-            {
-                if (Nulo(a[0]) || Nulo(a[1]) || Nulo(a[2])) return null;
-                var s = S(a[0]); int ini = (int)L(a[1]) - 1, n = (int)L(a[2]);
-                if (ini < 0 || ini > s.Length || n < 0) return null;
-                return s.Substring(0, ini) + S(a[3]) + s.Substring(Math.Min(s.Length, ini + n));
-            }
-        }
 
-        [SqliteFunction(Name = "TSQL_CHARINDEX", Arguments = -1)]
-        private sealed class FCharIndex : FS
-        {
-            protected override object? C(object[] a)
-            {
-                if (Nulo(a[0]) || Nulo(a[1])) return null;
-                int ini = a.Length > 2 && !Nulo(a[2]) ? Math.Max(1, (int)L(a[2])) : 1;
-                var s = S(a[1]);
-                if (ini > s.Length) return 0L;
-                return (long)(CultureInfo.InvariantCulture.CompareInfo.IndexOf(s, S(a[0]), ini - 1, CompareOptions.IgnoreCase | CompareOptions.IgnoreNonSpace) + 1);
-            }
-        }
-
-        [SqliteFunction(Name = "TSQL_PATINDEX", Arguments = 2)]
-        private sealed class FPatIndex : FS
-        {
-            protected override object? C(object[] a)
-            {
-                if (Nulo(a[0]) || Nulo(a[1])) return null;
-                var p = S(a[0]).Trim('%');
-                var s = S(a[1]);
-                for (int i = 0; i < s.Length; i++)
-                    if (Like(p + "%", s.Substring(i), null) is long l && l == 1) return (long)(i + 1);
-                return 0L;
-            }
-        }
-
-        [SqliteFunction(Name = "TSQL_CONCAT", Arguments = -1)] private sealed class FConcat : FS { protected override object? C(object[] a) => string.Concat(a.Select(x => Nulo(x) ? "" : AVarchar(x, null))); }
-
-        [SqliteFunction(Name = "TSQL_STR", Arguments = -1)]
-        private sealed class FStr : FS
-        {
-            protected override object? C(object[] a)
-            {
-                if (Nulo(a[0])) return null;
-                int largo = a.Length > 1 ? (int)L(a[1]) : 10, dec = a.Length > 2 ? (int)L(a[2]) : 0;
-                var s = Math.Round(D(a[0]), dec, MidpointRounding.AwayFromZero).ToString("F" + dec, Inv);
-                return s.Length > largo ? new string('*', largo) : s.PadLeft(largo);
-            }
-        }
-
-        [SqliteFunction(Name = "TSQL_FORMAT", Arguments = -1)]
-        private sealed class FFormat : FS
-        {
-            protected override object? C(object[] a)
-            {
-                if (Nulo(a[0]) || Nulo(a[1])) return null;
-                var cultura = a.Length > 2 && !Nulo(a[2]) ? new CultureInfo(S(a[2])) : CultureInfo.CurrentCulture;
-                var fmt = S(a[1]);
-                if (a[0] is string s && TSqlTypes.EsTextoFecha(s)) return TSqlTypes.ADateTime(s).ToString(fmt, cultura);
-                return EsNumero(a[0]) ? D(a[0]).ToString(fmt, cultura) : S(a[0]);
-            }
-        }
-
-        [SqliteFunction(Name = "TSQL_ISNUMERIC", Arguments = 1)] private sealed class FIsNum : FS { protected override object? C(object[] a) => EsNumero(a[0]) || (a[0] is string s && double.TryParse(s.Trim(), NumberStyles.Any, Inv, out _)) ? 1L : 0L; }
-        [SqliteFunction(Name = "TSQL_ISDATE", Arguments = 1)] private sealed class FIsDate : FS { protected override object? C(object[] a) => a[0] is string s && TSqlTypes.IntentarFecha(s, out _) ? 1L : 0L; }
 
         [SqliteFunction(Name = "TSQL_ROUND", Arguments = -1)]
         private sealed class FRound : FS
@@ -273,7 +202,6 @@ namespace Microsoft.Data.SqlClient
         #region Fechas
 
         [SqliteFunction(Name = "GETDATE", Arguments = 0)] private sealed class FGetDate : FS { protected override object? C(object[] a) => TSqlTypes.TextoFecha(DateTime.Now); }
-        [SqliteFunction(Name = "GETUTCDATE", Arguments = 0)] private sealed class FGetUtcDate : FS { protected override object? C(object[] a) => TSqlTypes.TextoFecha(DateTime.UtcNow); }
 
         private static DateTime F(object? v) => TSqlTypes.ADateTime(v);
 
@@ -308,48 +236,8 @@ namespace Microsoft.Data.SqlClient
 
         private static DateTime Trunc(DateTime d, long ticks) => new(d.Ticks - d.Ticks % ticks);
 
-        internal static long ParteDe(string parte, DateTime d) => parte switch
-        {
-            "YEAR" or "YY" or "YYYY" => d.Year,
-            "QUARTER" or "QQ" or "Q" => (d.Month - 1) / 3 + 1,
-            "MONTH" or "MM" or "M" => d.Month,
-            "DAYOFYEAR" or "DY" or "Y" => d.DayOfYear,
-            "DAY" or "DD" or "D" => d.Day,
-            "WEEK" or "WK" or "WW" => CultureInfo.InvariantCulture.Calendar.GetWeekOfYear(d, CalendarWeekRule.FirstDay, DayOfWeek.Sunday),
-            "WEEKDAY" or "DW" or "W" => (int)d.DayOfWeek + 1,
-            "HOUR" or "HH" => d.Hour,
-            "MINUTE" or "MI" or "N" => d.Minute,
-            "SECOND" or "SS" or "S" => d.Second,
-            "MILLISECOND" or "MS" => d.Millisecond,
-            _ => throw new SqlException($"'{parte}' is not a recognized datepart option.", 155, 15),
-        };
-
         [SqliteFunction(Name = "TSQL_DATEADD", Arguments = 3)] private sealed class FDateAdd : FS { protected override object? C(object[] a) => Nulo(a[1]) || Nulo(a[2]) ? null : TSqlTypes.TextoFecha(SumarParte(S(a[0]), L(a[1]), F(a[2]))); }
         [SqliteFunction(Name = "TSQL_DATEDIFF", Arguments = 3)] private sealed class FDateDiff : FS { protected override object? C(object[] a) => Nulo(a[1]) || Nulo(a[2]) ? null : Diferencia(S(a[0]), F(a[1]), F(a[2])); }
-        [SqliteFunction(Name = "TSQL_DATEPART", Arguments = 2)] private sealed class FDatePart : FS { protected override object? C(object[] a) => Nulo(a[1]) ? null : ParteDe(S(a[0]), F(a[1])); }
-        [SqliteFunction(Name = "TSQL_DATENAME", Arguments = 2)]
-        private sealed class FDateName : FS
-        {
-            protected override object? C(object[] a)
-            {
-                if (Nulo(a[1])) return null;
-                var d = F(a[1]);
-                var es = new CultureInfo("es-DO");
-                return S(a[0]) switch { "MONTH" or "MM" or "M" => es.DateTimeFormat.GetMonthName(d.Month), "WEEKDAY" or "DW" or "W" => es.DateTimeFormat.GetDayName(d.DayOfWeek), var p => ParteDe(p, d).ToString(Inv) };
-            }
-        }
-        [SqliteFunction(Name = "TSQL_EOMONTH", Arguments = -1)]
-        private sealed class FEoMonth : FS
-        {
-            protected override object? C(object[] a)
-            {
-                if (Nulo(a[0])) return null;
-                var d = F(a[0]).Date.AddMonths(a.Length > 1 && !Nulo(a[1]) ? (int)L(a[1]) : 0);
-                return TSqlTypes.TextoFecha(new DateTime(d.Year, d.Month, DateTime.DaysInMonth(d.Year, d.Month)));
-            }
-        }
-        [SqliteFunction(Name = "TSQL_DATEFROMPARTS", Arguments = 3)] private sealed class FDateFromParts : FS { protected override object? C(object[] a) => a.Any(Nulo) ? null : TSqlTypes.TextoFecha(new DateTime((int)L(a[0]), (int)L(a[1]), (int)L(a[2]))); }
-
         #endregion
 
         #region CONVERT / CAST
@@ -419,44 +307,21 @@ namespace Microsoft.Data.SqlClient
 
         [SqliteFunction(Name = "TSQL_CONVERT", Arguments = -1)] private sealed class FConvert : FS { protected override object? C(object[] a) => Convertir(S(a[0]), a[1], a.Length > 2 ? a[2] : null); }
 
-        [SqliteFunction(Name = "TSQL_TRYCONVERT", Arguments = -1)]
-        private sealed class FTryConvert : FS
-        {
-            protected override object? C(object[] a)
-            {
-                try { return Convertir(S(a[0]), a[1], a.Length > 2 ? a[2] : null); }
-                catch { return null; }
-            }
-        }
-
         #endregion
 
         #region Sistema
 
-        [SqliteFunction(Name = "NEWID", Arguments = 0)] private sealed class FNewId : FS { protected override object? C(object[] a) => Guid.NewGuid().ToString().ToUpperInvariant(); }
         [SqliteFunction(Name = "OBJECT_ID", Arguments = -1)] private sealed class FObjectId : FS { protected override object? C(object[] a) => Nulo(a[0]) ? null : Sesion().IdObjeto(S(a[0]), a.Length > 1 && !Nulo(a[1]) ? S(a[1]) : null); }
-        [SqliteFunction(Name = "OBJECT_NAME", Arguments = -1)] private sealed class FObjectName : FS { protected override object? C(object[] a) => Nulo(a[0]) ? null : Sesion().NombreObjeto(L(a[0])); }
-        [SqliteFunction(Name = "COL_LENGTH", Arguments = 2)] private sealed class FColLength : FS { protected override object? C(object[] a) => Nulo(a[0]) || Nulo(a[1]) ? null : Sesion().LargoColumna(S(a[0]), S(a[1])); }
-        [SqliteFunction(Name = "TSQL_IDENT_CURRENT", Arguments = 1)] private sealed class FIdentCurrent : FS { protected override object? C(object[] a) => Nulo(a[0]) ? null : Sesion().IdentidadActual(S(a[0])); }
-        [SqliteFunction(Name = "DB_NAME", Arguments = -1)] private sealed class FDbName : FS { protected override object? C(object[] a) => Sesion().NombreBase; }
-        [SqliteFunction(Name = "DB_ID", Arguments = -1)] private sealed class FDbId : FS { protected override object? C(object[] a) => 5L; }
-        [SqliteFunction(Name = "SUSER_SNAME", Arguments = -1)] private sealed class FSuser : FS { protected override object? C(object[] a) => Environment.UserName; }
-        [SqliteFunction(Name = "SUSER_NAME", Arguments = -1)] private sealed class FSuser2 : FS { protected override object? C(object[] a) => Environment.UserName; }
-        [SqliteFunction(Name = "USER_NAME", Arguments = -1)] private sealed class FUser : FS { protected override object? C(object[] a) => "dbo"; }
-        [SqliteFunction(Name = "HOST_NAME", Arguments = 0)] private sealed class FHost : FS { protected override object? C(object[] a) => Environment.MachineName; }
-        [SqliteFunction(Name = "APP_NAME", Arguments = 0)] private sealed class FApp : FS { protected override object? C(object[] a) => "VelreFenERP"; }
         [SqliteFunction(Name = "__udf", Arguments = -1)] private sealed class FUdf : FS { protected override object? C(object[] a) => Sesion().LlamarFuncion(S(a[0]), a.Skip(1).Select(x => Nulo(x) ? null : x).ToArray()); }
 
-        /// <summary>PWDENCRYPT: hash con sal (0x0200 + sal + SHA-512 de la clave en UTF-16 + sal).</summary>
-        internal static byte[] Cifrar(string clave, byte[]? sal = null)
+        /// <summary>Hash de PWDENCRYPT con la sal dada (0x0200 + sal + SHA-512 de la clave en UTF-16 + sal).</summary>
+        internal static byte[] Cifrar(string clave, byte[] sal)
         {
-            sal ??= Guid.NewGuid().ToByteArray().Take(4).ToArray();
             using var sha = SHA512.Create();
             var hash = sha.ComputeHash(Encoding.Unicode.GetBytes(clave).Concat(sal).ToArray());
             return new byte[] { 2, 0 }.Concat(sal).Concat(hash).ToArray();
         }
 
-        [SqliteFunction(Name = "TSQL_PWDENCRYPT", Arguments = 1)] private sealed class FPwdEnc : FS { protected override object? C(object[] a) => Nulo(a[0]) ? null : Cifrar(S(a[0])); }
 
         [SqliteFunction(Name = "TSQL_PWDCOMPARE", Arguments = -1)]
         private sealed class FPwdCmp : FS
@@ -466,21 +331,6 @@ namespace Microsoft.Data.SqlClient
                 if (Nulo(a[0]) || Nulo(a[1])) return null;
                 if (a[1] is not byte[] h || h.Length != 70 || h[0] != 2) return 0L;
                 return Cifrar(S(a[0]), h.Skip(2).Take(4).ToArray()).SequenceEqual(h) ? 1L : 0L;
-            }
-        }
-
-        [SqliteFunction(Name = "TSQL_HASHBYTES", Arguments = 2)]
-        private sealed class FHash : FS
-        {
-            protected override object? C(object[] a)
-            {
-                if (Nulo(a[0]) || Nulo(a[1])) return null;
-                var datos = a[1] is byte[] b ? b : Encoding.UTF8.GetBytes(S(a[1]));
-                using HashAlgorithm h = S(a[0]).ToUpperInvariant() switch
-                {
-                    "MD5" => MD5.Create(), "SHA1" or "SHA" => SHA1.Create(), "SHA2_512" => SHA512.Create(), _ => SHA256.Create(),
-                };
-                return h.ComputeHash(datos);
             }
         }
 

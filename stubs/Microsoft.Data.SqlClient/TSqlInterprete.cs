@@ -7,9 +7,9 @@ namespace Microsoft.Data.SqlClient
 {
     /// <summary>
     /// Intérprete del T-SQL que no es una sola sentencia de SQLite: lotes con varias sentencias,
-    /// DECLARE/SET/SELECT @v =, IF/ELSE, WHILE, BEGIN/END, TRY/CATCH, EXEC, RETURN, BEGIN TRAN/COMMIT/
-    /// ROLLBACK, RAISERROR/THROW, PRINT y CREATE PROCEDURE/FUNCTION (guardados en la tabla
-    /// __tsql_objects del mismo archivo). Cada sentencia de datos la traduce <see cref="Traductor"/>.
+    /// DECLARE/SET/SELECT @v =, IF/ELSE, WHILE, BEGIN/END, EXEC, RETURN, THROW y CREATE
+    /// PROCEDURE/FUNCTION (guardados en la tabla __tsql_objects del mismo archivo). Cada
+    /// sentencia de datos la traduce <see cref="Traductor"/>.
     /// </summary>
     internal sealed partial class TSqlSession
     {
@@ -22,14 +22,10 @@ namespace Microsoft.Data.SqlClient
         private sealed class SWhile : Sent { public List<Tok> Cond = new(); public Sent? Cuerpo; }
         private sealed class SDeclare : Sent { public List<(string nombre, string tipo, List<Tok>? valor, List<Tok>? tabla)> Vars = new(); }
         private sealed class SSet : Sent { public string Var = ""; public string Op = "="; public List<Tok> Expr = new(); }
-        private sealed class SOpcion : Sent { public List<Tok> T = new(); }
-        private sealed class SExec : Sent { public string? Retorno; public string Nombre = ""; public List<Tok>? Dinamico; public List<(string? nombre, List<Tok> valor, bool salida)> Args = new(); }
+        private sealed class SExec : Sent { public string? Retorno; public string Nombre = ""; public List<(string? nombre, List<Tok> valor, bool salida)> Args = new(); }
         private sealed class SReturn : Sent { public List<Tok>? Expr; }
         private sealed class SSalto : Sent { public bool Break; }
-        private sealed class STran : Sent { public string Tipo = ""; public string? Nombre; }
-        private sealed class SError : Sent { public bool Throw; public List<List<Tok>> Args = new(); }
-        private sealed class SPrint : Sent { public List<Tok> Expr = new(); }
-        private sealed class STry : Sent { public SBloque Try = new(); public SBloque Catch = new(); }
+        private sealed class SError : Sent { public List<List<Tok>> Args = new(); }
         private sealed class SRutina : Sent { public string Accion = "CREATE"; public string Tipo = "P"; public string Nombre = ""; public string Texto = ""; public bool SiExiste; }
         private sealed class SVista : Sent { public bool Reemplazar; public List<Tok> T = new(); }
 
@@ -39,8 +35,8 @@ namespace Microsoft.Data.SqlClient
 
         private static readonly HashSet<string> Inicios = new(StringComparer.OrdinalIgnoreCase)
         {
-            "SELECT","INSERT","UPDATE","DELETE","IF","WHILE","BEGIN","END","DECLARE","SET","EXEC","EXECUTE","RETURN","PRINT",
-            "RAISERROR","THROW","BREAK","CONTINUE","CREATE","DROP","ALTER","TRUNCATE","ELSE","GO","MERGE","USE","COMMIT","ROLLBACK","SAVE","WITH",
+            "SELECT","INSERT","UPDATE","DELETE","IF","WHILE","BEGIN","END","DECLARE","SET","EXEC","EXECUTE","RETURN",
+            "THROW","BREAK","CONTINUE","CREATE","DROP","ALTER","ELSE","GO","USE","WITH",
         };
 
         /// <summary>Separa un lote en sentencias y bloques.</summary>
@@ -147,26 +143,6 @@ namespace Microsoft.Data.SqlClient
                 return Tomar(j);
             }
 
-            private string? NombreTran()
-            {
-                if (i < t.Count && (t[i].K == TK.Var || (t[i].EsNombre && !Inicios.Contains(t[i].T) && !t[i].Is(";"))))
-                    return t[i++].T;
-                return null;
-            }
-
-            private SBloque BloqueHasta(string cierre)
-            {
-                var b = new SBloque();
-                while (Saltar() && !(Es("END") && Es(cierre, 1)))
-                {
-                    var s = Sentencia();
-                    if (s != null) b.L.Add(s);
-                }
-                Esperar("END");
-                Esperar(cierre);
-                return b;
-            }
-
             private string Nombre()
             {
                 var partes = new List<string>();
@@ -195,18 +171,6 @@ namespace Microsoft.Data.SqlClient
                         i += 2;
                         return null;
                     case "BEGIN":
-                        if (Es("TRAN", 1) || Es("TRANSACTION", 1)) { i += 2; return new STran { Tipo = "BEGIN", Nombre = NombreTran() }; }
-                        if (Es("DISTRIBUTED", 1)) { i += 3; return new STran { Tipo = "BEGIN", Nombre = NombreTran() }; }
-                        if (Es("TRY", 1))
-                        {
-                            i += 2;
-                            var tr = new STry { Try = BloqueHasta("TRY") };
-                            while (Es(";")) i++;
-                            Esperar("BEGIN");
-                            Esperar("CATCH");
-                            tr.Catch = BloqueHasta("CATCH");
-                            return tr;
-                        }
                         i++;
                         var b = new SBloque();
                         while (Saltar() && !Es("END"))
@@ -270,20 +234,13 @@ namespace Microsoft.Data.SqlClient
                             s.Expr = Tomar(FinExpr());
                             return s;
                         }
-                        return new SOpcion { T = Tomar(Fin(i)) };
+                        return new SSql { T = Tomar(Fin(i)) };
                     case "EXEC":
                     case "EXECUTE":
                     {
                         var e = new SExec();
                         int fin = Fin(i);
                         i++;
-                        if (Es("("))
-                        {
-                            int z = TSqlLexer.Cierre(t, i);
-                            e.Dinamico = t.GetRange(i + 1, z - i - 1);
-                            i = z + 1;
-                            return e;
-                        }
                         if (i + 1 < t.Count && t[i].K == TK.Var && t[i + 1].Is("=")) { e.Retorno = t[i].T; i += 2; }
                         e.Nombre = Nombre();
                         foreach (var a in TSqlLexer.Comas(Tomar(fin)).Where(a => a.Count > 0))
@@ -302,32 +259,9 @@ namespace Microsoft.Data.SqlClient
                         if (i >= t.Count || Es(";") || (t[i].K == TK.Word && Inicios.Contains(t[i].T))) return new SReturn();
                         return new SReturn { Expr = Tomar(FinExpr()) };
                     }
-                    case "COMMIT":
-                    case "ROLLBACK":
-                    case "SAVE":
-                    {
-                        i++;
-                        if (Es("TRAN") || Es("TRANSACTION") || Es("WORK")) i++;
-                        return new STran { Tipo = x.U, Nombre = NombreTran() };
-                    }
-                    case "RAISERROR":
-                    {
-                        i++;
-                        int z = TSqlLexer.Cierre(t, i);
-                        var r = new SError { Args = TSqlLexer.Comas(t.GetRange(i + 1, z - i - 1)) };
-                        i = z + 1;
-                        if (Es("WITH")) { i++; while (i < t.Count && (Es(",") || t[i].IsAny("NOWAIT", "LOG", "SETERROR"))) i++; }
-                        return r;
-                    }
                     case "THROW":
-                    {
                         i++;
-                        if (i >= t.Count || Es(";") || (t[i].K == TK.Word && Inicios.Contains(t[i].T))) return new SError { Throw = true };
-                        return new SError { Throw = true, Args = TSqlLexer.Comas(Tomar(FinExpr(false))) };
-                    }
-                    case "PRINT":
-                        i++;
-                        return new SPrint { Expr = Tomar(FinExpr()) };
+                        return new SError { Args = TSqlLexer.Comas(Tomar(FinExpr(false))) };
                     case "CREATE":
                     case "ALTER":
                     case "DROP":
@@ -336,7 +270,7 @@ namespace Microsoft.Data.SqlClient
                 return new SSql { T = Tomar(Fin(i)) };
             }
 
-            /// <summary>Fin de una expresión suelta (SET, DECLARE, RETURN, PRINT).</summary>
+            /// <summary>Fin de una expresión suelta (SET, DECLARE, RETURN, THROW).</summary>
             private int FinExpr(bool comas = true)
             {
                 int d = 0, cases = 0, j = i;
@@ -416,7 +350,6 @@ namespace Microsoft.Data.SqlClient
             public string? Rutina;
             public bool EsFuncion;
             public object? Retorno;
-            public SqlException? Error;
 
             public Marco(TSqlSession s, TSqlResult res) { S = s; Res = res; }
 
@@ -429,41 +362,18 @@ namespace Microsoft.Data.SqlClient
 
         private enum Flujo { Normal, Break, Continue, Return }
 
-        private long? _identidad;
-        private long _filas;
         private int _nivel;
-        private bool _noCount;
-        private readonly HashSet<string> _savepoints = new(StringComparer.OrdinalIgnoreCase);
         private static int _contadorTablas;
 
         /// <summary>Error lanzado dentro de una función registrada en SQLite (se lanza al terminar la sentencia).</summary>
         internal SqlException? ErrorPendiente;
 
-        /// <summary>Valores de las variables y de las @@variables para ligar a una sentencia.</summary>
-        private Dictionary<string, object?> Valores(Marco m)
+        /// <summary>Valores de las variables para ligar a una sentencia.</summary>
+        private static Dictionary<string, object?> Valores(Marco m)
         {
             var d = new Dictionary<string, object?>();
             foreach (var kv in m.Vars)
                 if (kv.Value.Tabla == null) d[kv.Key.ToLowerInvariant()] = kv.Value.Valor;
-            d["@__rowcount"] = _filas;
-            d["@__identity"] = _identidad;
-            d["@__trancount"] = (long)TranCount;
-            d["@__error"] = 0L;
-            d["@__nestlevel"] = (long)_nivel;
-            d["@__spid"] = (long)(GetHashCode() % 1000 + 51);
-            d["@__version"] = "Microsoft SQL Server (SQLite stand-in)";
-            d["@__servername"] = "localhost";
-            d["@__fetch_status"] = -1L;
-            d["@__language"] = "us_english";
-            d["@__datefirst"] = 7L;
-            d["@__xact_state"] = TranCount > 0 ? 1L : 0L;
-            var e = m.Error;
-            d["@__error_message"] = e?.Message;
-            d["@__error_number"] = e == null ? null : (long)e.Number;
-            d["@__error_severity"] = e == null ? null : (long)e.Class;
-            d["@__error_state"] = e == null ? null : (long)e.State;
-            d["@__error_line"] = e == null ? null : (long)e.LineNumber;
-            d["@__error_procedure"] = e?.Procedure;
             return d;
         }
 
@@ -490,7 +400,7 @@ namespace Microsoft.Data.SqlClient
         private static void Comprobar(List<Tok> t, Marco m)
         {
             foreach (var x in t)
-                if (x.K == TK.Var && !x.T.StartsWith("@@") && !m.Vars.ContainsKey(x.T))
+                if (x.K == TK.Var && !m.Vars.ContainsKey(x.T))
                     throw new SqlException($"Must declare the scalar variable \"{x.T}\".", 137, 15) { Procedure = m.Rutina ?? "" };
         }
 
@@ -571,7 +481,6 @@ namespace Microsoft.Data.SqlClient
             {
                 SqlDbType.Int => "INT", SqlDbType.BigInt => "BIGINT", SqlDbType.SmallInt => "SMALLINT", SqlDbType.TinyInt => "TINYINT",
                 // Sin escala declarada, SqlClient toma la del valor (61.25 no se trunca a 61).
-                SqlDbType.Decimal when p.Scale > 0 => $"DECIMAL(38,{p.Scale})",
                 SqlDbType.Decimal => p.Value is decimal d ? $"DECIMAL(38,{(decimal.GetBits(d)[3] >> 16) & 0xFF})" : "DECIMAL(38,10)",
                 SqlDbType.Bit => "BIT", SqlDbType.Money or SqlDbType.SmallMoney => "DECIMAL(19,4)", SqlDbType.Float => "FLOAT",
                 SqlDbType.Real => "REAL", SqlDbType.Date => "DATE", SqlDbType.DateTime or SqlDbType.DateTime2 or SqlDbType.SmallDateTime => "DATETIME",
@@ -662,38 +571,17 @@ namespace Microsoft.Data.SqlClient
                     }
                     if (!m.Vars.ContainsKey(set.Var)) throw new SqlException($"Must declare the scalar variable \"{set.Var}\".", 137, 15);
                     Asignar(m, set.Var, Evaluar(expr, m));
-                    _filas = 1;
                     return Flujo.Normal;
                 }
-                case SOpcion o:
-                    Opcion(o.T);
-                    return Flujo.Normal;
                 case SExec e:
                     EjecutarExec(e, m);
                     return Flujo.Normal;
                 case SReturn r:
                     if (r.Expr != null) m.Retorno = Evaluar(r.Expr, m);
                     return Flujo.Return;
-                case STran tr:
-                    Transaccion(tr);
-                    return Flujo.Normal;
                 case SError er:
                     Lanzar(er, m);
                     return Flujo.Normal;
-                case SPrint p:
-                    m.Res.Mensajes.Add(TSqlFunctions.AVarchar(Evaluar(p.Expr, m) ?? "", null));
-                    return Flujo.Normal;
-                case STry tc:
-                {
-                    try { return Ejecutar(tc.Try, m); }
-                    catch (SqlException ex)
-                    {
-                        var previo = m.Error;
-                        m.Error = ex;
-                        try { return Ejecutar(tc.Catch, m); }
-                        finally { m.Error = previo; }
-                    }
-                }
                 case SRutina ru:
                     GuardarRutina(ru);
                     return Flujo.Normal;
@@ -712,65 +600,12 @@ namespace Microsoft.Data.SqlClient
             return t[k].T;
         }
 
-        private void Opcion(List<Tok> t)
-        {
-            if (t.Count >= 3 && t[1].Is("NOCOUNT")) _noCount = t[2].Is("ON");
-            // IDENTITY_INSERT, XACT_ABORT, ANSI_NULLS, QUOTED_IDENTIFIER, DATEFORMAT, TRANSACTION ISOLATION
-            // LEVEL...: SQLite ya acepta valores explícitos en la identidad y no tiene el resto.
-        }
-
-        private void Transaccion(STran tr)
-        {
-            switch (tr.Tipo)
-            {
-                case "BEGIN":
-                    BeginTran();
-                    break;
-                case "COMMIT":
-                    CommitTran();
-                    if (TranCount == 0) _savepoints.Clear();
-                    break;
-                case "SAVE":
-                    if (tr.Nombre == null) throw new SqlException("Incorrect syntax near 'SAVE'.", 102, 15);
-                    if (TranCount == 0) throw new SqlException("Cannot use SAVE TRANSACTION within a distributed transaction.", 628);
-                    Nativo("SAVEPOINT " + Traductor.Ident(tr.Nombre));
-                    _savepoints.Add(tr.Nombre);
-                    break;
-                default:
-                    if (tr.Nombre != null && _savepoints.Contains(tr.Nombre))
-                    {
-                        Nativo("ROLLBACK TO " + Traductor.Ident(tr.Nombre));
-                        break;
-                    }
-                    if (TranCount == 0)
-                        throw new SqlException("The ROLLBACK TRANSACTION request has no corresponding BEGIN TRANSACTION.", 3903);
-                    RollbackAll();
-                    _savepoints.Clear();
-                    break;
-            }
-        }
-
-        /// <summary>RAISERROR (severidad 11 o más) y THROW: SqlException 50000 (o el número de THROW).</summary>
+        /// <summary>THROW número, mensaje, estado: SqlException con ese número.</summary>
         private void Lanzar(SError er, Marco m)
         {
-            if (er.Throw && er.Args.Count == 0)
-                throw m.Error ?? new SqlException("THROW without parameters should be executed inside a CATCH block.", 10704);
             var vals = er.Args.Select(a => Evaluar(a, m)).ToList();
-            if (er.Throw)
-                throw new SqlException(Convert.ToString(vals[1], CultureInfo.InvariantCulture) ?? "", (int)Convert.ToInt64(vals[0], CultureInfo.InvariantCulture), 16,
-                    (byte)Convert.ToInt64(vals.Count > 2 ? vals[2] ?? 1L : 1L, CultureInfo.InvariantCulture)) { Procedure = m.Rutina ?? "" };
-            var formato = vals[0] is string s ? s : $"Error {vals[0]}";
-            int sev = vals.Count > 1 && vals[1] != null ? (int)Convert.ToInt64(vals[1], CultureInfo.InvariantCulture) : 16;
-            int estado = vals.Count > 2 && vals[2] != null ? (int)Convert.ToInt64(vals[2], CultureInfo.InvariantCulture) : 1;
-            int k = 3;
-            var msg = Regex.Replace(formato, @"%[-+ 0#]*\d*(?:\.\d+)?(?:h|l|I64)?([sdiuxXo%])", mm =>
-            {
-                if (mm.Groups[1].Value == "%") return "%";
-                var v = k < vals.Count ? vals[k++] : null;
-                return v == null ? "(null)" : TSqlFunctions.AVarchar(v, null);
-            });
-            if (sev <= 10) { m.Res.Mensajes.Add(msg); return; }
-            throw new SqlException(msg, vals[0] is string ? 50000 : (int)Convert.ToInt64(vals[0], CultureInfo.InvariantCulture), (byte)Math.Min(sev, 25), (byte)estado) { Procedure = m.Rutina ?? "" };
+            throw new SqlException(Convert.ToString(vals[1], CultureInfo.InvariantCulture) ?? "", (int)Convert.ToInt64(vals[0], CultureInfo.InvariantCulture), 16,
+                (byte)Convert.ToInt64(vals.Count > 2 ? vals[2] ?? 1L : 1L, CultureInfo.InvariantCulture)) { Procedure = m.Rutina ?? "" };
         }
 
         /// <summary>Una sentencia de datos: SELECT (también SELECT @v = ...), INSERT, UPDATE, DELETE, CREATE, DROP...</summary>
@@ -779,81 +614,18 @@ namespace Microsoft.Data.SqlClient
             if (t.Count == 0) return;
             Comprobar(t, m);
             if (t[0].Is("SELECT") && AsignacionSelect(t, m)) return;
-            if (t[0].Is("UPDATE") && AsignacionUpdate(t, m)) return;
             var sql = Traductor.Sentencia(t, m, out var pistas, out var filas);
             if (sql.Length == 0) return;
             var k = t[0].U;
-            bool dml = k is "INSERT" or "UPDATE" or "DELETE" or "MERGE";
+            bool dml = k is "INSERT" or "UPDATE" or "DELETE";
             var (set, cambios) = Correr(sql, Valores(m), filas, pistas, dml: dml);
-            if (set != null)
-            {
-                _filas = set.Rows.Count;
-                if (dml && !_noCount) m.Res.SumarFilas(set.Rows.Count);
-                if (!m.EsFuncion) m.Res.Sets.Add(set);
-            }
-            else
-            {
-                _filas = dml ? cambios : 0;
-                if (dml && !_noCount) m.Res.SumarFilas(cambios);
-            }
-            if (k == "INSERT" && _filas > 0)
-                _identidad = Convert.ToInt64(Correr("SELECT last_insert_rowid()", new Dictionary<string, object?>(), true, crudo: true).set!.Rows[0][0], CultureInfo.InvariantCulture);
+            if (set != null && !m.EsFuncion) m.Res.Sets.Add(set);
+            else if (set == null && dml) m.Res.SumarFilas(cambios);
             if (k is "CREATE" or "DROP" or "ALTER")
             {
                 _columnas.Clear(); _tiposColumnas.Clear();
                 if (k == "CREATE" && t.Count > 2 && t[1].Is("TABLE") && t[2].T.StartsWith("#") && m.Rutina != null) m.Tablas.Add(t[2].T);
             }
-        }
-
-        /// <summary>
-        /// UPDATE T SET @v = col = expr, ... : la columna se actualiza y la variable recibe el valor nuevo
-        /// (de la última fila), leído con OUTPUT/RETURNING.
-        /// </summary>
-        private bool AsignacionUpdate(List<Tok> t, Marco m)
-        {
-            int set = -1, d = 0, fin = t.Count;
-            for (int j = 1; j < t.Count; j++)
-            {
-                if (t[j].Is("(")) d++;
-                else if (t[j].Is(")")) d--;
-                else if (d == 0 && set < 0 && t[j].Is("SET")) set = j;
-                else if (d == 0 && set > 0 && t[j].IsAny("FROM", "WHERE", "OUTPUT", "OPTION")) { fin = j; break; }
-            }
-            if (set < 0) return false;
-            var items = TSqlLexer.Comas(t.GetRange(set + 1, fin - set - 1));
-            if (!items.Any(it => it.Count > 2 && it[0].K == TK.Var && it[1].Is("="))) return false;
-            var vars = new List<string>();
-            var salida = new List<Tok>();
-            var nuevos = new List<List<Tok>>();
-            foreach (var it in items)
-            {
-                if (!(it.Count > 2 && it[0].K == TK.Var && it[1].Is("="))) { nuevos.Add(it); continue; }
-                vars.Add(it[0].T);
-                var resto = it.Skip(2).ToList();
-                if (salida.Count > 0) salida.Add(new Tok(TK.Op, ","));
-                if (resto.Count > 2 && resto[1].Is("=") && resto[0].EsNombre) { nuevos.Add(resto); salida.Add(resto[0]); }
-                else if (resto.Count > 4 && resto[1].Is(".") && resto[3].Is("=")) { nuevos.Add(resto); salida.Add(resto[2]); }
-                else salida.AddRange(resto.Where((x, k) => !(x.Is(".") || (k + 1 < resto.Count && resto[k + 1].Is(".")))));
-            }
-            var nueva = t.Take(set + 1).ToList();
-            for (int k = 0; k < nuevos.Count; k++)
-            {
-                if (k > 0) nueva.Add(new Tok(TK.Op, ","));
-                nueva.AddRange(nuevos[k]);
-            }
-            nueva.AddRange(t.Skip(fin));
-            nueva.Add(new Tok(TK.Word, "OUTPUT"));
-            nueva.AddRange(salida);
-            var sql = Traductor.Sentencia(nueva, m, out _, out _);
-            var (res, _) = Correr(sql, Valores(m), true, crudo: true, dml: true);
-            _filas = res!.Rows.Count;
-            if (!_noCount) m.Res.SumarFilas(res.Rows.Count);
-            if (res.Rows.Count > 0)
-            {
-                var fila = res.Rows[res.Rows.Count - 1];
-                for (int i = 0; i < vars.Count; i++) Asignar(m, vars[i], Nulo(fila[i]));
-            }
-            return true;
         }
 
         /// <summary>SELECT @a = expr, @b = expr FROM ...: asigna los valores de la última fila.</summary>
@@ -890,8 +662,7 @@ namespace Microsoft.Data.SqlClient
             nueva.AddRange(t.Skip(fin));
             var sql = Traductor.Sentencia(nueva, m, out _, out _);
             var (set, _) = Correr(sql, Valores(m), true, crudo: true);
-            _filas = set!.Rows.Count;
-            if (set.Rows.Count > 0)
+            if (set!.Rows.Count > 0)
             {
                 var fila = set.Rows[set.Rows.Count - 1];
                 for (int i = 0; i < vars.Count; i++) Asignar(m, vars[i], Nulo(fila[i]));
@@ -1077,15 +848,6 @@ namespace Microsoft.Data.SqlClient
 
         private void EjecutarExec(SExec e, Marco m)
         {
-            if (e.Dinamico != null)
-            {
-                var texto = TSqlFunctions.AVarchar(Evaluar(e.Dinamico, m) ?? "", null);
-                var md = new Marco(this, m.Res) { Rutina = m.Rutina };
-                foreach (var s in new Analizador(texto).Todo())
-                    if (Ejecutar(s, md) == Flujo.Return) break;
-                LimpiarMarco(md, true);
-                return;
-            }
             var args = e.Args.Select(a => new Argumento
             {
                 Nombre = a.nombre,
@@ -1107,17 +869,14 @@ namespace Microsoft.Data.SqlClient
         {
             switch (nombre.ToLowerInvariant())
             {
-                case "sp_executesql": return SpExecuteSql(args, res);
                 case "sp_getapplock": return SpGetAppLock(args);
                 case "sp_releaseapplock": return SpReleaseAppLock(args);
-                case "sp_addextendedproperty": case "sp_updateextendedproperty": case "sp_dropextendedproperty": return 0;
             }
             var r = BuscarRutina(nombre, "P")
                     ?? throw new SqlException($"Could not find stored procedure '{nombre}'.", 2812);
             var m = new Marco(this, res) { Rutina = r.Nombre };
             Ligar(r, args, m, true);
             if (_nivel >= 32) throw new SqlException("Maximum stored procedure, function, trigger, or view nesting level exceeded (limit 32).", 217);
-            bool noCount = _noCount;
             _nivel++;
             try
             {
@@ -1131,7 +890,6 @@ namespace Microsoft.Data.SqlClient
             finally
             {
                 _nivel--;
-                _noCount = noCount;
                 LimpiarMarco(m, true);
             }
             foreach (var a in args.Where(a => a.Salida))
@@ -1181,8 +939,6 @@ namespace Microsoft.Data.SqlClient
                     ?? throw new SqlException($"Cannot find either column \"dbo\" or the user-defined function or aggregate \"dbo.{nombre}\", or the name is ambiguous.", 4121);
             var m = new Marco(this, new TSqlResult()) { Rutina = r.Nombre, EsFuncion = true };
             Ligar(r, valores.Select(v => new Argumento { Valor = v }).ToList(), m, false);
-            var filas = _filas;
-            var identidad = _identidad;
             _nivel++;
             try
             {
@@ -1192,39 +948,9 @@ namespace Microsoft.Data.SqlClient
             finally
             {
                 _nivel--;
-                _filas = filas;
-                _identidad = identidad;
                 LimpiarMarco(m, true);
             }
             return TSqlTypes.AVariable(m.Retorno, r.Retorna);
-        }
-
-        private long SpExecuteSql(List<Argumento> args, TSqlResult res)
-        {
-            var texto = TSqlFunctions.AVarchar(args[0].Valor ?? "", null);
-            var m = new Marco(this, res);
-            var salidas = new List<(Argumento a, string nombre)>();
-            if (args.Count > 1 && args[1].Valor is string defs && defs.Trim().Length > 0)
-            {
-                var r = AnalizarRutina("CREATE PROCEDURE sp_executesql " + defs + " AS RETURN 0");
-                var resto = args.Skip(2).ToList();
-                Ligar(r, resto, m, true);
-                foreach (var a in resto.Where(a => a.Salida))
-                    salidas.Add((a, a.Nombre ?? r.Parametros[resto.IndexOf(a)].Nombre));
-            }
-            _nivel++;
-            try
-            {
-                foreach (var s in new Analizador(texto).Todo())
-                    if (Ejecutar(s, m) == Flujo.Return) break;
-            }
-            finally
-            {
-                _nivel--;
-                LimpiarMarco(m, true);
-            }
-            foreach (var (a, n) in salidas) a.Valor = m.Vars[n].Valor;
-            return 0;
         }
 
         private static string? ArgTexto(List<Argumento> args, string nombre, int pos)
@@ -1272,7 +998,7 @@ namespace Microsoft.Data.SqlClient
 
         #endregion
 
-        #region Catálogo (OBJECT_ID, COL_LENGTH, IDENT_CURRENT)
+        #region Catálogo (OBJECT_ID)
 
         private static string NombreSimple(string n)
         {
@@ -1295,35 +1021,6 @@ namespace Microsoft.Data.SqlClient
             var (obj, _) = Correr("SELECT id, type FROM __tsql_objects WHERE name = @n", ps, true, crudo: true);
             if (obj!.Rows.Count > 0 && (tp == null || tp == (string)obj.Rows[0][1])) return obj.Rows[0][0];
             return null;
-        }
-
-        internal object? NombreObjeto(long id)
-        {
-            var ps = new Dictionary<string, object?> { ["@i"] = id < 0 ? -id : id };
-            var sql = id < 0 ? "SELECT name FROM sqlite_temp_master WHERE rowid = @i"
-                : id > 1000000 ? "SELECT name FROM __tsql_objects WHERE id = @i" : "SELECT name FROM sqlite_master WHERE rowid = @i";
-            var (set, _) = Correr(sql, ps, true, crudo: true);
-            return set!.Rows.Count > 0 ? set.Rows[0][0] : null;
-        }
-
-        internal object? LargoColumna(string tabla, string columna)
-        {
-            var (set, _) = Correr($"SELECT type FROM pragma_table_info('{NombreSimple(tabla).Replace("'", "''")}') WHERE name = @c COLLATE NOCASE",
-                new Dictionary<string, object?> { ["@c"] = columna }, true, crudo: true);
-            if (set!.Rows.Count == 0) return null;
-            var tipo = ((string)set.Rows[0][0]).ToUpperInvariant();
-            var m = Regex.Match(tipo, @"\((\d+)");
-            if (m.Success) return long.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture) * (tipo.StartsWith("N") ? 2 : 1);
-            return tipo.Contains("CHAR") || tipo.Contains("BINARY") ? -1L : tipo switch
-            {
-                "BIGINT" or "DATETIME" or "FLOAT" => 8L, "BIT" or "TINYINT" => 1L, "SMALLINT" => 2L, "UNIQUEIDENTIFIER" => 16L, "DATE" => 3L, "DECIMAL" => 9L, _ => 4L,
-            };
-        }
-
-        internal object? IdentidadActual(string tabla)
-        {
-            var (set, _) = Correr("SELECT seq FROM sqlite_sequence WHERE name = @n COLLATE NOCASE", new Dictionary<string, object?> { ["@n"] = NombreSimple(tabla) }, true, crudo: true);
-            return set!.Rows.Count > 0 ? set.Rows[0][0] : null;
         }
 
         #endregion

@@ -7,7 +7,7 @@ namespace Microsoft.Data.SqlClient
 {
     /// <summary>
     /// Sesión de "SQL Server" sobre un archivo SQLite: ejecuta las sentencias ya traducidas,
-    /// lleva las transacciones (@@TRANCOUNT) y convierte los errores de SQLite en
+    /// lleva las transacciones y convierte los errores de SQLite en
     /// <see cref="SqlException"/> con los números de SQL Server.
     /// </summary>
     internal sealed partial class TSqlSession : IDisposable
@@ -256,7 +256,7 @@ namespace Microsoft.Data.SqlClient
         #region Copia masiva
 
         /// <summary>SqlBulkCopy: un INSERT por fila, dentro de la transacción abierta o de una propia.</summary>
-        internal void BulkInsert(string tabla, List<(string origen, string destino)> columnas, DataTable datos, bool transaccionPropia)
+        internal void BulkInsert(string tabla, List<(string origen, string destino)> columnas, DataTable datos)
         {
             var nombre = Traductor.NombreTabla(tabla);
             var sql = $"INSERT INTO {nombre} ({string.Join(", ", columnas.Select(c => Traductor.Ident(c.destino)))}) VALUES ({string.Join(", ", columnas.Select((c, i) => "@p" + i))})";

@@ -23,7 +23,7 @@ namespace Microsoft.Data.SqlClient
     /// Traduce una sentencia T-SQL (ya separada por el intérprete) al SQL de SQLite: quita dbo.,
     /// [corchetes], WITH (NOLOCK) y COLLATE; TOP → LIMIT; ISNULL, LEN, CONVERT/CAST, DATEADD...
     /// a funciones registradas; '+' a TSQL_ADD (concatena si ambos lados son texto); UPDATE/DELETE
-    /// con FROM, OUTER APPLY, SELECT INTO, OUTPUT INSERTED y CREATE TABLE con IDENTITY.
+    /// con FROM, OUTER APPLY y CREATE TABLE con IDENTITY.
     /// </summary>
     internal static partial class Traductor
     {
@@ -75,27 +75,14 @@ namespace Microsoft.Data.SqlClient
                     break;
                 case "DROP":
                     return Borrar(t);
-                case "ALTER":
-                    return AlterarTabla(t, c);
-                case "TRUNCATE":
-                    var nt = Texto(t[2]);
-                    return $"DELETE FROM {nt}; DELETE FROM sqlite_sequence WHERE name = '{t[2].T.Replace("'", "''")}'";
                 case "INSERT":
-                    return Insertar(t, c, out filas);
+                    return Insertar(t, c);
                 case "UPDATE":
-                    return Actualizar(t, c, out filas);
+                    return Actualizar(t, c);
                 case "DELETE":
-                    return Eliminar(t, c, out filas);
+                    return Eliminar(t, c);
                 case "SELECT":
                 case "WITH":
-                    int into = IndiceNivel0(t, "INTO");
-                    if (k == "SELECT" && into > 0 && into + 1 < t.Count)
-                    {
-                        var destino = t[into + 1];
-                        var resto = t.Take(into).Concat(t.Skip(into + 2)).ToList();
-                        var temp = destino.T.StartsWith("#");
-                        return (temp ? "CREATE TEMP TABLE " : "CREATE TABLE ") + Texto(destino) + " AS " + Consulta(resto, c, out _);
-                    }
                     filas = true;
                     pistas = PistasSelect(t, c);
                     return Consulta(k == "SELECT" ? Alias(t) : t, c, out _);
@@ -130,7 +117,7 @@ namespace Microsoft.Data.SqlClient
         }
 
         /// <summary>
-        /// Primera pasada: nombres (dbo., base..tabla, sys.*, variables de tabla), pistas de bloqueo,
+        /// Primera pasada: nombres (dbo., base..tabla, sys.indexes, variables de tabla), pistas de bloqueo,
         /// COLLATE y OPTION(...).
         /// </summary>
         private static List<Tok> Preparar(List<Tok> t, IContextoTraduccion c)
@@ -144,8 +131,8 @@ namespace Microsoft.Data.SqlClient
                 if (x.EsNombre && i + 3 < t.Count && t[i + 1].Is(".") && t[i + 2].EsNombre && t[i + 3].Is(".") && t[i + 2].T.Equals("dbo", StringComparison.OrdinalIgnoreCase)
                     && (i == 0 || !t[i - 1].Is("."))) { i += 3; continue; }
                 if (x.EsNombre && x.T.Equals("dbo", StringComparison.OrdinalIgnoreCase) && i + 1 < t.Count && t[i + 1].Is(".")) { i++; continue; }
-                if (x.EsNombre && (x.T.Equals("sys", StringComparison.OrdinalIgnoreCase) || x.T.Equals("INFORMATION_SCHEMA", StringComparison.OrdinalIgnoreCase))
-                    && i + 2 < t.Count && t[i + 1].Is(".") && VistaSistema(x.T, t[i + 2].T) is string vs)
+                if (x.EsNombre && x.T.Equals("sys", StringComparison.OrdinalIgnoreCase)
+                    && i + 2 < t.Count && t[i + 1].Is(".") && VistaSistema(t[i + 2].T) is string vs)
                 {
                     r.Add(Raw("(" + vs + ")"));
                     bool conAlias = i + 3 < t.Count && (t[i + 3].Is("AS") || (t[i + 3].K == TK.Word && !Reservadas.Contains(t[i + 3].T)));
@@ -179,40 +166,12 @@ namespace Microsoft.Data.SqlClient
             return r;
         }
 
-        /// <summary>Vistas de catálogo de SQL Server leídas de sqlite_master y del catálogo de procedimientos.</summary>
-        private static string? VistaSistema(string esquema, string vista)
-        {
-            const string obj = "SELECT name, rowid AS object_id, CASE type WHEN 'table' THEN 'U' WHEN 'view' THEN 'V' ELSE type END AS type, " +
-                               "CASE type WHEN 'table' THEN 'USER_TABLE' WHEN 'view' THEN 'VIEW' ELSE type END AS type_desc, 1 AS schema_id FROM sqlite_master " +
-                               "WHERE type IN ('table','view') AND name NOT LIKE 'sqlite%' AND name NOT LIKE '__tsql%' " +
-                               "UNION ALL SELECT name, id, type, CASE type WHEN 'P' THEN 'SQL_STORED_PROCEDURE' ELSE 'SQL_SCALAR_FUNCTION' END, 1 FROM __tsql_objects";
-            var v = vista.ToUpperInvariant();
-            if (esquema.Equals("sys", StringComparison.OrdinalIgnoreCase))
-                return v switch
-                {
-                    "OBJECTS" or "ALL_OBJECTS" => obj,
-                    "TABLES" => "SELECT * FROM (" + obj + ") WHERE type = 'U'",
-                    "VIEWS" => "SELECT * FROM (" + obj + ") WHERE type = 'V'",
-                    "PROCEDURES" => "SELECT * FROM (" + obj + ") WHERE type = 'P'",
-                    "COLUMNS" or "ALL_COLUMNS" => "SELECT p.name AS name, m.rowid AS object_id, p.cid + 1 AS column_id, p.type AS type_name, " +
-                                   "CASE WHEN p.\"notnull\" THEN 0 ELSE 1 END AS is_nullable FROM sqlite_master m JOIN pragma_table_info(m.name) p " +
-                                   "WHERE m.type IN ('table','view')",
-                    "INDEXES" => "SELECT m.name AS name, (SELECT t.rowid FROM sqlite_master t WHERE t.name = m.tbl_name AND t.type = 'table') AS object_id, " +
-                                 "2 AS type FROM sqlite_master m WHERE m.type = 'index'",
-                    "SCHEMAS" => "SELECT 'dbo' AS name, 1 AS schema_id",
-                    _ => null,
-                };
-            return v switch
-            {
-                "TABLES" => "SELECT 'dbo' AS TABLE_SCHEMA, name AS TABLE_NAME, CASE type WHEN 'table' THEN 'BASE TABLE' ELSE 'VIEW' END AS TABLE_TYPE " +
-                            "FROM sqlite_master WHERE type IN ('table','view') AND name NOT LIKE 'sqlite%' AND name NOT LIKE '__tsql%'",
-                "COLUMNS" => "SELECT 'dbo' AS TABLE_SCHEMA, m.name AS TABLE_NAME, p.name AS COLUMN_NAME, p.cid + 1 AS ORDINAL_POSITION, " +
-                             "lower(CASE WHEN instr(p.type, '(') > 0 THEN substr(p.type, 1, instr(p.type, '(') - 1) ELSE p.type END) AS DATA_TYPE, " +
-                             "CASE WHEN p.\"notnull\" THEN 'NO' ELSE 'YES' END AS IS_NULLABLE FROM sqlite_master m JOIN pragma_table_info(m.name) p WHERE m.type IN ('table','view')",
-                "ROUTINES" => "SELECT 'dbo' AS ROUTINE_SCHEMA, name AS ROUTINE_NAME, CASE type WHEN 'P' THEN 'PROCEDURE' ELSE 'FUNCTION' END AS ROUTINE_TYPE FROM __tsql_objects",
-                _ => null,
-            };
-        }
+        /// <summary>La vista de catálogo sys.indexes leída de sqlite_master (otras: null).</summary>
+        private static string? VistaSistema(string vista) =>
+            vista.Equals("indexes", StringComparison.OrdinalIgnoreCase)
+                ? "SELECT m.name AS name, (SELECT t.rowid FROM sqlite_master t WHERE t.name = m.tbl_name AND t.type = 'table') AS object_id, " +
+                  "2 AS type FROM sqlite_master m WHERE m.type = 'index'"
+                : null;
 
         /// <summary>
         /// Nombres de columna como los da SQL Server: una expresión sin alias queda sin nombre (AS "")
@@ -225,8 +184,6 @@ namespace Microsoft.Data.SqlClient
             int ini = 1;
             if (ini < t.Count && t[ini].IsAny("DISTINCT", "ALL")) ini++;
             if (ini < t.Count && t[ini].Is("TOP")) ini = t[ini + 1].Is("(") ? TSqlLexer.Cierre(t, ini + 1) + 1 : ini + 2;
-            if (ini < t.Count && t[ini].Is("PERCENT")) ini++;
-            if (ini + 1 < t.Count && t[ini].Is("WITH") && t[ini + 1].Is("TIES")) ini += 2;
             var r = t.Take(ini).ToList();
             foreach (var it in TSqlLexer.Comas(t.GetRange(ini, fin - ini)))
             {
@@ -264,19 +221,18 @@ namespace Microsoft.Data.SqlClient
                 {
                     var f = it[0].U;
                     var args = it.Skip(2).Take(it.Count - 3).ToList();
-                    if (f is "CAST" or "TRY_CAST")
+                    if (f == "CAST")
                     {
                         int a = IndiceNivel0(args, "AS");
                         if (a > 0) r[i] = TSqlTypes.TipoDeclarado(Texto(args.Skip(a + 1)));
                     }
-                    else if (f is "CONVERT" or "TRY_CONVERT")
+                    else if (f == "CONVERT")
                         r[i] = TSqlTypes.TipoDeclarado(Texto(TSqlLexer.Comas(args)[0]));
                     else if (f == "COUNT") r[i] = typeof(int);
                     // ISNULL/COALESCE toman el tipo de su primer argumento cuando es una columna (un BIT sigue siendo bool).
                     else if (f is "ISNULL" or "COALESCE" && TSqlLexer.Comas(args)[0] is { } col && col.Count is 1 or 3
                              && col[col.Count - 1].EsNombre && (col.Count == 1 || col[1].Is(".")))
                         r[i] = TipoDeColumnaEnFrom(t, from, col.Count == 3 ? col[0].T : null, col[col.Count - 1].T, c);
-                    else if (f == "COUNT_BIG") r[i] = typeof(long);
                 }
                 else if (it.Count == 1 && it[0].K == TK.Var && c.TipoDeVariable(it[0].T) is string tv)
                     r[i] = TSqlTypes.TipoDeclarado(tv);
@@ -308,51 +264,20 @@ namespace Microsoft.Data.SqlClient
 
         #region DML
 
-        private static string Insertar(List<Tok> t, IContextoTraduccion c, out bool filas)
+        private static string Insertar(List<Tok> t, IContextoTraduccion c)
         {
             var l = new List<Tok>(t);
             if (!l[1].Is("INTO")) l.Insert(1, W("INTO"));
-            var ret = SacarOutput(l);
-            filas = ret != null;
             int sel = IndiceNivel0(l, "SELECT");
             if (sel < 0) sel = IndiceNivel0(l, "WITH");
-            string sql = sel > 0
+            return sel > 0
                 ? Texto(Nivel(l.Take(sel).ToList(), c)) + " " + Consulta(l.Skip(sel).ToList(), c, out _)
                 : Texto(Nivel(l, c));
-            return sql + ret;
         }
 
-        /// <summary>Quita "OUTPUT INSERTED.x, ..." y devuelve el " RETURNING x, ..." de SQLite.</summary>
-        private static string? SacarOutput(List<Tok> l)
-        {
-            int o = IndiceNivel0(l, "OUTPUT");
-            if (o < 0) return null;
-            int fin = o + 1;
-            int d = 0;
-            for (; fin < l.Count; fin++)
-            {
-                if (l[fin].Is("(")) d++;
-                else if (l[fin].Is(")")) d--;
-                else if (d == 0 && l[fin].IsAny("VALUES", "SELECT", "FROM", "WHERE", "DEFAULT", "INTO")) break;
-            }
-            var items = l.Skip(o + 1).Take(fin - o - 1).Where((x, i) => true).ToList();
-            var limpios = new List<Tok>();
-            for (int i = 0; i < items.Count; i++)
-            {
-                if (items[i].IsAny("INSERTED", "DELETED") && i + 1 < items.Count && items[i + 1].Is(".")) { i++; continue; }
-                limpios.Add(items[i]);
-            }
-            l.RemoveRange(o, fin - o);
-            return " RETURNING " + Texto(limpios);
-        }
-
-        private static string Actualizar(List<Tok> t, IContextoTraduccion c, out bool filas)
+        private static string Actualizar(List<Tok> t, IContextoTraduccion c)
         {
             var l = new List<Tok>(t);
-            string? limite = null;
-            if (l[1].Is("TOP")) { int j = l[2].Is("(") ? TSqlLexer.Cierre(l, 2) : 2; limite = Texto(Nivel(l.Skip(2).Take(j - 1).ToList(), c)); l.RemoveRange(1, j); }
-            var ret = SacarOutput(l);
-            filas = ret != null;
             int set = IndiceNivel0(l, "SET");
             int from = IndiceNivel0(l, "FROM", set);
             int where = IndiceNivel0(l, "WHERE", set);
@@ -363,21 +288,20 @@ namespace Microsoft.Data.SqlClient
             if (from < 0)
             {
                 var s = "UPDATE " + Texto(objetivo) + " SET " + Texto(Nivel(asign, c));
-                if (limite != null) cond = CondicionLimite(objetivo, cond, limite);
                 if (cond.Count > 0) s += " WHERE " + Texto(Nivel(cond, c));
-                return s + ret;
+                return s;
             }
             var desde = l.Skip(from + 1).Take((where > 0 ? where : l.Count) - from - 1).ToList();
             var (tabla, alias, solo) = BuscarObjetivo(desde, objetivo);
             if (tabla == null)
             {
                 var s0 = "UPDATE " + Texto(objetivo) + " SET " + Texto(Nivel(asign, c)) + " FROM " + Texto(Nivel(Aplicar(desde), c));
-                return s0 + (cond.Count > 0 ? " WHERE " + Texto(Nivel(cond, c)) : "") + ret;
+                return s0 + (cond.Count > 0 ? " WHERE " + Texto(Nivel(cond, c)) : "");
             }
             if (solo)
             {
                 var s1 = $"UPDATE {Texto(tabla)} AS {Texto(alias!)} SET {Texto(Nivel(asign, c))}";
-                return s1 + (cond.Count > 0 ? " WHERE " + Texto(Nivel(cond, c)) : "") + ret;
+                return s1 + (cond.Count > 0 ? " WHERE " + Texto(Nivel(cond, c)) : "");
             }
             // El destino también está en el FROM: se actualiza la fila cuyo rowid coincide.
             var cols = c.Columnas(tabla.T);
@@ -390,7 +314,7 @@ namespace Microsoft.Data.SqlClient
             if (ReferenceEquals(alias, tabla)) desde.Insert(pos + 1, new Tok(TK.QIdent, tabla.T));
             var sql = $"UPDATE {Texto(tabla)} AS __upd SET {Texto(Nivel(asign, c))} FROM {Texto(Nivel(Aplicar(desde), c))} WHERE __upd.rowid = {Texto(alias!)}.__rid";
             if (cond.Count > 0) sql += " AND (" + Texto(Nivel(cond, c)) + ")";
-            return sql + ret;
+            return sql;
         }
 
         /// <summary>SET de un UPDATE: quita el calificador de la columna y expande col += x.</summary>
@@ -470,47 +394,33 @@ namespace Microsoft.Data.SqlClient
             return r;
         }
 
-        private static List<Tok> CondicionLimite(List<Tok> objetivo, List<Tok> cond, string limite)
-        {
-            var s = "rowid IN (SELECT rowid FROM " + Texto(objetivo) + (cond.Count > 0 ? " WHERE " + Texto(cond) : "") + " LIMIT " + limite + ")";
-            return TSqlLexer.Leer(s);
-        }
-
-        private static string Eliminar(List<Tok> t, IContextoTraduccion c, out bool filas)
+        private static string Eliminar(List<Tok> t, IContextoTraduccion c)
         {
             var l = new List<Tok>(t);
-            string? limite = null;
-            if (l[1].Is("TOP")) { int j = l[2].Is("(") ? TSqlLexer.Cierre(l, 2) : 2; limite = Texto(l.Skip(2).Take(j - 1)); l.RemoveRange(1, j); }
-            var ret = SacarOutput(l);
-            filas = ret != null;
             if (l[1].Is("FROM")) l.RemoveAt(1);
             var objetivo = new List<Tok> { l[1] };
             int from = IndiceNivel0(l, "FROM", 2);
             int where = IndiceNivel0(l, "WHERE", 2);
             var cond = where > 0 ? l.Skip(where + 1).ToList() : new List<Tok>();
             if (from < 0)
-            {
-                if (limite != null) cond = CondicionLimite(objetivo, cond, limite);
-                return "DELETE FROM " + Texto(objetivo) + (cond.Count > 0 ? " WHERE " + Texto(Nivel(cond, c)) : "") + ret;
-            }
+                return "DELETE FROM " + Texto(objetivo) + (cond.Count > 0 ? " WHERE " + Texto(Nivel(cond, c)) : "");
             var desde = l.Skip(from + 1).Take((where > 0 ? where : l.Count) - from - 1).ToList();
             var (tabla, alias, _) = BuscarObjetivo(desde, objetivo);
             var real = tabla ?? objetivo[0];
             var ali = alias ?? objetivo[0];
-            var sub = $"SELECT {Texto(ali)}.rowid FROM {Texto(Nivel(Aplicar(desde), c))}" + (cond.Count > 0 ? " WHERE " + Texto(Nivel(cond, c)) : "") + (limite != null ? " LIMIT " + limite : "");
-            return $"DELETE FROM {Texto(real)} WHERE rowid IN ({sub})" + ret;
+            var sub = $"SELECT {Texto(ali)}.rowid FROM {Texto(Nivel(Aplicar(desde), c))}" + (cond.Count > 0 ? " WHERE " + Texto(Nivel(cond, c)) : "");
+            return $"DELETE FROM {Texto(real)} WHERE rowid IN ({sub})";
         }
 
         /// <summary>
-        /// OUTER/CROSS APPLY (SELECT [TOP 1] ... ) A: cada A.col se vuelve una subconsulta correlacionada
+        /// OUTER APPLY (SELECT [TOP 1] ... ) A: cada A.col se vuelve una subconsulta correlacionada
         /// que devuelve la primera fila (SQLite no tiene LATERAL).
         /// </summary>
         private static List<Tok> Aplicar(List<Tok> t)
         {
             for (int i = 0; i + 2 < t.Count; i++)
             {
-                if (!(t[i].IsAny("OUTER", "CROSS") && t[i + 1].Is("APPLY") && t[i + 2].Is("("))) continue;
-                bool cross = t[i].Is("CROSS");
+                if (!(t[i].Is("OUTER") && t[i + 1].Is("APPLY") && t[i + 2].Is("("))) continue;
                 int cierre = TSqlLexer.Cierre(t, i + 2);
                 int fin = cierre + 1;
                 if (fin < t.Count && t[fin].Is("AS")) fin++;
@@ -551,18 +461,6 @@ namespace Microsoft.Data.SqlClient
                         continue;
                     }
                     r.Add(combinado[k]);
-                }
-                if (cross)
-                {
-                    var existe = TSqlLexer.Leer($"EXISTS (SELECT 1 {resto})");
-                    int w = IndiceNivel0(r, "WHERE");
-                    if (w >= 0) { existe.Add(W("AND")); r.InsertRange(w + 1, existe); }
-                    else
-                    {
-                        int pos = new[] { IndiceNivel0(r, "GROUP"), IndiceNivel0(r, "ORDER"), IndiceNivel0(r, "HAVING"), IndiceNivel0(r, "UNION") }.Where(x => x >= 0).DefaultIfEmpty(r.Count).Min();
-                        existe.Insert(0, W("WHERE"));
-                        r.InsertRange(pos, existe);
-                    }
                 }
                 return Aplicar(r);
             }
@@ -774,22 +672,6 @@ namespace Microsoft.Data.SqlClient
             }
             var objetos = TSqlLexer.Comas(t.Skip(i).ToList()).Where(x => x.Count > 0).Select(x => Texto(x[x.Count - 1]));
             return string.Join("; ", objetos.Select(o => $"DROP {tipo} {(siExiste ? "IF EXISTS " : "")}{o}"));
-        }
-
-        /// <summary>ALTER TABLE: ADD columnas (una a una), DROP COLUMN; las demás formas no cambian nada en SQLite.</summary>
-        private static string AlterarTabla(List<Tok> t, IContextoTraduccion c)
-        {
-            if (!t[1].Is("TABLE")) return "";
-            var tabla = Texto(t[2]);
-            var k = t[3];
-            if (k.Is("ADD") && !(t.Count > 4 && t[4].IsAny("CONSTRAINT", "PRIMARY", "FOREIGN", "UNIQUE", "CHECK", "DEFAULT", "INDEX")))
-            {
-                var partes = TSqlLexer.Comas(t.Skip(4).ToList()).Where(x => x.Count > 0 && !x[0].IsAny("CONSTRAINT", "PRIMARY", "FOREIGN", "UNIQUE", "CHECK"));
-                return string.Join("; ", partes.Select(p => $"ALTER TABLE {tabla} ADD COLUMN " + Columna(p, c).sql.Replace(" PRIMARY KEY AUTOINCREMENT", "")));
-            }
-            if (k.Is("DROP") && t.Count > 4 && t[4].Is("COLUMN"))
-                return string.Join("; ", TSqlLexer.Comas(t.Skip(5).ToList()).Where(x => x.Count > 0).Select(x => $"ALTER TABLE {tabla} DROP COLUMN {Texto(x[x.Count - 1])}"));
-            return "";
         }
 
         #endregion

@@ -18,8 +18,6 @@ namespace Microsoft.Data.SqlClient
     {
         public List<TSqlResultSet> Sets = new();
         public int RecordsAffected = -1;
-        /// <summary>Mensajes de PRINT y RAISERROR de severidad 10 o menos (sqlcmd los muestra).</summary>
-        public List<string> Mensajes = new();
 
         public void SumarFilas(int n) => RecordsAffected = RecordsAffected < 0 ? n : RecordsAffected + n;
     }

@@ -10,18 +10,15 @@ using System.Xml.Linq;
 
 namespace Microsoft.Reporting.WinForms
 {
-    /// <summary>Modo de proceso del visor (solo Local tiene efecto).</summary>
+    /// <summary>Modo de proceso del visor (solo Local).</summary>
     public enum ProcessingMode
     {
-        Local,
-        Remote
+        Local
     }
 
     /// <summary>Origen de datos con nombre (el DataSet del .rdlc) y su tabla.</summary>
     public sealed class ReportDataSource
     {
-        public ReportDataSource() { }
-
         public ReportDataSource(string name, object value)
         {
             Name = name;
@@ -39,8 +36,6 @@ namespace Microsoft.Reporting.WinForms
     /// <summary>Valor de un parámetro del reporte.</summary>
     public sealed class ReportParameter
     {
-        public ReportParameter() { }
-
         public ReportParameter(string name, string value)
         {
             Name = name;
@@ -54,14 +49,9 @@ namespace Microsoft.Reporting.WinForms
     /// <summary>Parámetro declarado en el .rdlc.</summary>
     public sealed class ReportParameterInfo
     {
-        internal ReportParameterInfo(string name, string prompt)
-        {
-            Name = name;
-            Prompt = prompt;
-        }
+        internal ReportParameterInfo(string name) { Name = name; }
 
         public string Name { get; }
-        public string Prompt { get; }
     }
 
     public sealed class ReportParameterInfoCollection : ReadOnlyCollection<ReportParameterInfo>
@@ -104,7 +94,7 @@ namespace Microsoft.Reporting.WinForms
             Elementos("DataSet").Select(d => (string?)d.Attribute("Name") ?? "").Where(n => n != "").ToList();
 
         public ReportParameterInfoCollection GetParameters() =>
-            new ReportParameterInfoCollection(Elementos("ReportParameter").Select(p => new ReportParameterInfo((string?)p.Attribute("Name") ?? "", Hijo(p, "Prompt"))).ToList());
+            new ReportParameterInfoCollection(Elementos("ReportParameter").Select(p => new ReportParameterInfo((string?)p.Attribute("Name") ?? "")).ToList());
 
         public void SetParameters(System.Collections.Generic.IEnumerable<ReportParameter> parametros)
         {
@@ -113,8 +103,6 @@ namespace Microsoft.Reporting.WinForms
                 _parametros[p.Name] = p.Values.Count > 0 ? p.Values[0] ?? "" : "";
             }
         }
-
-        public void SetParameters(ReportParameter parametro) => SetParameters(new[] { parametro });
 
         /// <summary>
         /// Título: DisplayName, o el parámetro Titulo, o el primer cuadro de texto fijo del
@@ -139,68 +127,20 @@ namespace Microsoft.Reporting.WinForms
         /// </summary>
         internal DataTable Datos()
         {
-            object? valor = DataSources.Count > 0 ? DataSources[0].Value : null;
-            DataTable tabla = valor switch
-            {
-                DataTable dt => dt,
-                DataView dv => dv.ToTable(),
-                System.Collections.IEnumerable lista => DesdeLista(lista),
-                _ => new DataTable()
-            };
+            DataTable tabla = DataSources.Count > 0 && DataSources[0].Value is DataTable dt ? dt : new DataTable();
             var campos = Elementos("Field").Select(f => Hijo(f, "DataField")).Where(c => c != "" && tabla.Columns.Contains(c)).Distinct().ToArray();
             return campos.Length == 0 ? tabla : tabla.DefaultView.ToTable(false, campos);
-        }
-
-        private static DataTable DesdeLista(System.Collections.IEnumerable lista)
-        {
-            var dt = new DataTable();
-            foreach (object item in lista)
-            {
-                var props = item.GetType().GetProperties();
-                if (dt.Columns.Count == 0) foreach (var p in props) dt.Columns.Add(p.Name);
-                dt.Rows.Add(props.Select(p => p.GetValue(item)).ToArray());
-            }
-            return dt;
         }
 
         /// <summary>Páginas del reporte dibujadas a 96 ppp en tamaño carta.</summary>
         internal System.Collections.Generic.List<Bitmap> Paginas() => RenderizadorTabla.Dibujar(Titulo(), LineasParametros().ToList(), Datos());
 
-        /// <summary>
-        /// El reporte en el formato pedido: "IMAGE" (PNG con las páginas una debajo de otra) o
-        /// "CSV" (las filas de la tabla) o "PDF" (una página por imagen).
-        /// </summary>
+        /// <summary>El reporte en el formato pedido: solo "PDF" (una página por imagen).</summary>
         public byte[] Render(string format)
         {
-            switch ((format ?? "").Trim().ToUpperInvariant())
-            {
-                case "CSV":
-                    DataTable dt = Datos();
-                    var sb = new System.Text.StringBuilder();
-                    sb.AppendLine(string.Join(",", dt.Columns.Cast<DataColumn>().Select(c => Csv(c.ColumnName))));
-                    foreach (DataRow r in dt.Rows) sb.AppendLine(string.Join(",", r.ItemArray.Select(v => Csv(System.Convert.ToString(v) ?? ""))));
-                    return new System.Text.UTF8Encoding(true).GetBytes(sb.ToString());
-                case "IMAGE":
-                    var paginas = Paginas();
-                    using (var todo = new Bitmap(paginas[0].Width, paginas.Sum(p => p.Height)))
-                    using (var g = Graphics.FromImage(todo))
-                    using (var ms = new MemoryStream())
-                    {
-                        int y = 0;
-                        foreach (Bitmap p in paginas)
-                        {
-                            g.DrawImage(p, 0, y);
-                            y += p.Height;
-                            p.Dispose();
-                        }
-                        todo.Save(ms, ImageFormat.Png);
-                        return ms.ToArray();
-                    }
-                case "PDF":
-                    return PdfDePaginas(Paginas());
-                default:
-                    throw new System.NotSupportedException("Formato de reporte no disponible: " + format + " (PDF, IMAGE o CSV).");
-            }
+            if (!string.Equals((format ?? "").Trim(), "PDF", System.StringComparison.OrdinalIgnoreCase))
+                throw new System.NotSupportedException("Formato de reporte no disponible: " + format + " (PDF).");
+            return PdfDePaginas(Paginas());
         }
 
         /// <summary>PDF con cada página como imagen JPEG a tamaño carta (612 × 792 puntos).</summary>
@@ -241,7 +181,5 @@ namespace Microsoft.Reporting.WinForms
             Escribir(sb.ToString());
             return ms.ToArray();
         }
-
-        private static string Csv(string s) => s.IndexOfAny(new[] { ',', '"', '\n' }) >= 0 ? "\"" + s.Replace("\"", "\"\"") + "\"" : s;
     }
 }

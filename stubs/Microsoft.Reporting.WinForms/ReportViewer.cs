@@ -7,7 +7,7 @@ namespace Microsoft.Reporting.WinForms
 {
     /// <summary>
     /// Visor de reportes: muestra las páginas de LocalReport una debajo de otra, con una barra
-    /// para imprimir y para guardar como imagen o CSV.
+    /// para imprimir y para guardar como PDF.
     /// </summary>
     public class ReportViewer : UserControl
     {
@@ -31,9 +31,6 @@ namespace Microsoft.Reporting.WinForms
         public LocalReport LocalReport { get; } = new LocalReport();
 
         public ProcessingMode ProcessingMode { get; set; } = ProcessingMode.Local;
-
-        /// <summary>Páginas dibujadas en el último RefreshReport.</summary>
-        public int PageCount => _paginas.Count;
 
         /// <summary>Vuelve a dibujar el reporte con sus datos y parámetros actuales.</summary>
         public void RefreshReport()
@@ -74,9 +71,9 @@ namespace Microsoft.Reporting.WinForms
 
         private void GuardarComo()
         {
-            using var dialogo = new SaveFileDialog { Filter = "Imagen PNG (*.png)|*.png|CSV (*.csv)|*.csv", FileName = LocalReport.Titulo() };
+            using var dialogo = new SaveFileDialog { Filter = "PDF (*.pdf)|*.pdf", FileName = LocalReport.Titulo() };
             if (dialogo.ShowDialog(this) != DialogResult.OK) return;
-            File.WriteAllBytes(dialogo.FileName, LocalReport.Render(dialogo.FilterIndex == 2 ? "CSV" : "IMAGE"));
+            File.WriteAllBytes(dialogo.FileName, LocalReport.Render("PDF"));
         }
 
         private void LiberarPaginas()

@@ -1,16 +1,13 @@
 // Stand-in de sqlcmd (la herramienta de línea de comandos de SQL Server): ejecuta scripts T-SQL
 // (lotes separados por GO) o una consulta con el stand-in de Microsoft.Data.SqlClient sobre SQLite.
-using System.Data;
 using System.Globalization;
-using System.Text;
-using System.Text.RegularExpressions;
 using Microsoft.Data.SqlClient;
 
 namespace SqlCmd
 {
     /// <summary>
-    /// sqlcmd -S servidor -d BASE [-E | -U usuario -P clave] (-i script.sql[,otro.sql] | -Q "consulta")
-    /// [-v VAR=valor]. Imprime los resultados como texto; ante un error lo escribe en stderr y sale con 1.
+    /// sqlcmd -S servidor -d BASE [-E | -U usuario -P clave] (-i script.sql[,otro.sql] | -Q "consulta").
+    /// Imprime los resultados como texto; ante un error lo escribe en stderr y sale con 1.
     /// </summary>
     internal static class Program
     {
@@ -19,7 +16,6 @@ namespace SqlCmd
             string servidor = "localhost", baseDatos = "master";
             var scripts = new List<string>();
             string? consulta = null;
-            var variables = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
             for (int i = 0; i < args.Length; i++)
             {
                 var a = args[i];
@@ -30,13 +26,8 @@ namespace SqlCmd
                     case "-d": baseDatos = Valor(); break;
                     case "-i": scripts.AddRange(Valor().Split(',').Where(x => x.Length > 0)); break;
                     case "-Q": case "-q": consulta = Valor(); break;
-                    case "-v":
-                        var kv = Valor();
-                        int eq = kv.IndexOf('=');
-                        if (eq > 0) variables[kv.Substring(0, eq)] = kv.Substring(eq + 1).Trim('"');
-                        break;
-                    case "-U": case "-P": case "-h": case "-s": case "-w": case "-o": case "-t": case "-l": case "-f": Valor(); break;
-                    case "-?": Console.WriteLine("uso: sqlcmd -S servidor -d BASE [-E|-U u -P p] (-i script.sql | -Q \"consulta\") [-v VAR=valor]"); return 0;
+                    case "-U": case "-P": case "-h": case "-s": case "-w": case "-o": case "-t": case "-l": case "-f": case "-v": Valor(); break;
+                    case "-?": Console.WriteLine("uso: sqlcmd -S servidor -d BASE [-E|-U u -P p] (-i script.sql | -Q \"consulta\")"); return 0;
                     default: break; // -E, -b, -W, -I, -C, -N...: aceptados sin efecto.
                 }
             }
@@ -52,7 +43,7 @@ namespace SqlCmd
                 var textos = scripts.Select(File.ReadAllText).ToList();
                 if (consulta != null) textos.Add(consulta);
                 foreach (var texto in textos)
-                    foreach (var lote in Lotes(Sustituir(texto, variables)))
+                    foreach (var lote in TSqlSession.Lotes(texto))
                         Ejecutar(conn, lote);
                 return 0;
             }
@@ -60,7 +51,7 @@ namespace SqlCmd
             {
                 Console.Out.Flush();
                 Console.Error.WriteLine($"Msg {ex.Number}, Level {ex.Class}, State {ex.State}, Server {servidor}" +
-                                        (string.IsNullOrEmpty(ex.Procedure) ? "" : $", Procedure {ex.Procedure}") + $", Line {Math.Max(1, ex.LineNumber)}");
+                                        (string.IsNullOrEmpty(ex.Procedure) ? "" : $", Procedure {ex.Procedure}"));
                 Console.Error.WriteLine(ex.Message);
                 return 1;
             }
@@ -71,35 +62,10 @@ namespace SqlCmd
             }
         }
 
-        /// <summary>Variables de sqlcmd: $(NOMBRE) → el valor dado con -v.</summary>
-        private static string Sustituir(string texto, Dictionary<string, string> variables)
-            => Regex.Replace(texto, @"\$\((\w+)\)", m => variables.TryGetValue(m.Groups[1].Value, out var v) ? v : m.Value);
-
-        /// <summary>Lotes separados por líneas GO.</summary>
-        private static IEnumerable<string> Lotes(string texto)
-        {
-            var sb = new StringBuilder();
-            foreach (var linea in texto.Replace("\r\n", "\n").Split('\n'))
-            {
-                var m = Regex.Match(linea, @"^\s*GO\s*(\d+)?\s*;?\s*$", RegexOptions.IgnoreCase);
-                if (m.Success)
-                {
-                    int veces = m.Groups[1].Success ? int.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture) : 1;
-                    if (sb.ToString().Trim().Length > 0)
-                        for (int k = 0; k < veces; k++) yield return sb.ToString();
-                    sb.Clear();
-                    continue;
-                }
-                sb.Append(linea).Append('\n');
-            }
-            if (sb.ToString().Trim().Length > 0) yield return sb.ToString();
-        }
-
         private static void Ejecutar(SqlConnection conn, string lote)
         {
             using var cmd = new SqlCommand(lote, conn) { CommandTimeout = 0 };
             using var r = cmd.ExecuteReader();
-            foreach (var m in r.Mensajes) Console.WriteLine(m);
             do
             {
                 if (r.FieldCount > 0) Imprimir(r);
