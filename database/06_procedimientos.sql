@@ -1,7 +1,7 @@
 -- Procedimientos comunes: siguiente identificador de los maestros y registro de variables.
 -- Se ejecuta con sqlcmd sobre una base de datos nueva (ver README).
 
--- Siguiente valor de @campoId en @tabla para la empresa (y la oficina si @porOficina = 1).
+-- Siguiente valor de @campoId en @tabla para la empresa.
 -- Devuelve el identificador en RETURN; -1 si la tabla no es un maestro conocido.
 CREATE PROCEDURE dbo.SP_GET_SGUIENTE_ID
     @empresaId INT,
@@ -23,8 +23,6 @@ BEGIN
         SELECT @id = ISNULL(MAX(UMedida_Id), 0) + 1 FROM TCLASIFICADOR_PRODUCTOS_UNIDADES_MEDIDAS WHERE Empresa_Id = @empresaId;
     ELSE IF @tabla = 'TCLASIFICADOR_PRODUCTOS_CATEGORIAS'
         SELECT @id = ISNULL(MAX(Categoria_Id), 0) + 1 FROM TCLASIFICADOR_PRODUCTOS_CATEGORIAS WHERE Empresa_Id = @empresaId;
-    ELSE IF @tabla = 'TRRHH_EMPLEADOS'
-        SELECT @id = ISNULL(MAX(Empleado_Id), 0) + 1 FROM TRRHH_EMPLEADOS WHERE Empresa_Id = @empresaId;
 
     IF @id < 0
     BEGIN

@@ -1,6 +1,6 @@
 -- Facturas de venta: tablas temporales donde el llamador prepara la factura (encabezado y
 -- detalle por IdentificadorTemp) y SP_VENTAS_GRABA_FACTURA, que la graba en TVENTAS /
--- TVENTAS_DETALLES.
+-- TVENTAS_DETALLES con el siguiente comprobante de su secuencia (SP_OPERACION_SIGUIENTE_NCF).
 -- Se ejecuta con sqlcmd sobre una base de datos nueva (ver README).
 
 CREATE TABLE dbo.TTEMPORAL_VENTAS
@@ -115,9 +115,55 @@ CREATE TABLE dbo.TTEMPORAL_VENTAS_DETALLES
 );
 GO
 
+-- Siguiente comprobante de la secuencia del tipo (TEMPRESAS_NCF_X_OFICINAS, la oficina indicada
+-- primero): Prefijo + número (10 dígitos en e-NCF, 8 en NCF), sin pasar Numero_Maximo ni la fecha
+-- Valido_Hasta a @fecha (hoy si no se da); avanza el contador. RETURN 1 con @NCF; -1 con el motivo
+-- en TSISTEMA_MENSAJES_ERRORES.
+CREATE PROCEDURE dbo.SP_OPERACION_SIGUIENTE_NCF
+    @oficinaId INT,
+    @tipoNCF INT,
+    @NCF NVARCHAR(20) = NULL OUTPUT,
+    @IdentificadorTemp NVARCHAR(100) = '',
+    @empresaId INT,
+    @fecha DATETIME = NULL
+AS
+BEGIN
+    DECLARE @oficinaNcf INT, @secuencia INT, @maximo INT, @prefijo NVARCHAR(100), @validoHasta DATETIME, @error NVARCHAR(500);
+    SET @NCF = 'N/A';
+    SET @error = '';
+
+    SELECT TOP 1 @oficinaNcf = Oficina_Id, @secuencia = ISNULL(Numeroncf, 0) + 1, @maximo = ISNULL(Numero_Maximo, 0),
+           @prefijo = UPPER(LTRIM(RTRIM(ISNULL(Prefijo, '')))), @validoHasta = Valido_Hasta
+    FROM TEMPRESAS_NCF_X_OFICINAS
+    WHERE Empresa_Id = @empresaId AND Tipo_Ncf = @tipoNCF AND Fecha_Deleted IS NULL
+    ORDER BY CASE WHEN Oficina_Id = @oficinaId THEN 0 ELSE 1 END, Oficina_Id;
+
+    IF @secuencia IS NULL
+        SET @error = 'No existe una secuencia de NCF del tipo ' + CAST(@tipoNCF AS NVARCHAR(10)) + ' en la empresa.';
+    ELSE IF @maximo > 0 AND @secuencia > @maximo
+        SET @error = 'La secuencia de NCF del tipo ' + CAST(@tipoNCF AS NVARCHAR(10)) + ' está agotada.';
+    ELSE IF @validoHasta IS NOT NULL AND CAST(@validoHasta AS DATE) < CAST(ISNULL(@fecha, dbo.GetFechaHora()) AS DATE)
+        SET @error = 'La secuencia de NCF del tipo ' + CAST(@tipoNCF AS NVARCHAR(10)) + ' está vencida.';
+
+    IF @error <> ''
+    BEGIN
+        INSERT INTO TSISTEMA_MENSAJES_ERRORES (Identificadortemp, Tipo_Error, Nombre_Sp, Mensaje, Fecha_Adicionado, Empresa_Id)
+        VALUES (@IdentificadorTemp, 1, 'SP_OPERACION_SIGUIENTE_NCF', @error, dbo.GetFechaHora(), @empresaId);
+        RETURN -1;
+    END
+
+    UPDATE TEMPRESAS_NCF_X_OFICINAS SET Numeroncf = @secuencia, Fecha_Modificado = dbo.GetFechaHora()
+    WHERE Empresa_Id = @empresaId AND Oficina_Id = @oficinaNcf AND Tipo_Ncf = @tipoNCF;
+    IF @prefijo = ''
+        SET @prefijo = CASE WHEN @tipoNCF >= 31 THEN 'E' ELSE 'B' END + RIGHT('0' + CAST(@tipoNCF AS NVARCHAR(10)), 2);
+    SET @NCF = @prefijo + RIGHT(REPLICATE('0', 10) + CAST(@secuencia AS NVARCHAR(20)), CASE WHEN LEFT(@prefijo, 1) = 'E' THEN 10 ELSE 8 END);
+    RETURN 1;
+END
+GO
+
 -- Graba la factura preparada con @IdentificadorTemp: le da Identificador_Id y el número siguiente
--- de la empresa, toma el siguiente NCF de su tipo (TEMPRESAS_NCF_X_OFICINAS, la oficina de la
--- factura primero) cuando la temporal no lo trae, vence a los días de crédito, suma lo vendido a
+-- de la empresa, toma el siguiente NCF de su tipo (SP_OPERACION_SIGUIENTE_NCF, a la fecha de la
+-- factura) cuando la temporal no lo trae, vence a los días de crédito, suma lo vendido a
 -- crédito al balance del cliente (con @editaEntidad = 1 también le copia dirección y teléfono) y
 -- borra las temporales. El indicador de facturación de cada línea sale de su ITBIS (1 = 18 %,
 -- 2 = 16 %, 4 = exento). RETURN: Identificador_Id de TVENTAS; -1 con el motivo en
@@ -128,8 +174,7 @@ CREATE PROCEDURE dbo.SP_VENTAS_GRABA_FACTURA
     @empresaId INT
 AS
 BEGIN
-    DECLARE @id BIGINT, @numero INT, @oficinaId INT, @oficinaNcf INT, @tipoNcf INT, @ncf NVARCHAR(100), @fecha DATETIME;
-    DECLARE @secuencia INT, @maximo INT, @prefijo NVARCHAR(100), @validoHasta DATETIME, @error NVARCHAR(500);
+    DECLARE @id BIGINT, @numero INT, @oficinaId INT, @tipoNcf INT, @ncf NVARCHAR(100), @fecha DATETIME, @validoHasta DATETIME, @r INT, @error NVARCHAR(500);
     DECLARE @entidadId INT, @credito DECIMAL(18,2), @direccion NVARCHAR(500), @telefonos NVARCHAR(100);
     SET @error = '';
 
@@ -141,35 +186,21 @@ BEGIN
         SET @error = 'No hay una factura preparada para grabar.';
     ELSE IF NOT EXISTS (SELECT 1 FROM TTEMPORAL_VENTAS_DETALLES WHERE IdentificadorTemp = @IdentificadorTemp AND Empresa_Id = @empresaId)
         SET @error = 'La factura no tiene detalle.';
-    ELSE IF @ncf = '' AND @tipoNcf > 0
-    BEGIN
-        SELECT TOP 1 @oficinaNcf = Oficina_Id, @secuencia = ISNULL(Numeroncf, 0) + 1, @maximo = ISNULL(Numero_Maximo, 0),
-               @prefijo = UPPER(LTRIM(RTRIM(ISNULL(Prefijo, '')))), @validoHasta = Valido_Hasta
-        FROM TEMPRESAS_NCF_X_OFICINAS
-        WHERE Empresa_Id = @empresaId AND Tipo_Ncf = @tipoNcf AND Fecha_Deleted IS NULL
-        ORDER BY CASE WHEN Oficina_Id = @oficinaId THEN 0 ELSE 1 END, Oficina_Id;
-
-        IF @secuencia IS NULL
-            SET @error = 'No existe una secuencia de NCF del tipo ' + CAST(@tipoNcf AS NVARCHAR(10)) + ' en la empresa.';
-        ELSE IF @maximo > 0 AND @secuencia > @maximo
-            SET @error = 'La secuencia de NCF del tipo ' + CAST(@tipoNcf AS NVARCHAR(10)) + ' está agotada.';
-        ELSE IF @validoHasta IS NOT NULL AND CAST(@validoHasta AS DATE) < CAST(@fecha AS DATE)
-            SET @error = 'La secuencia de NCF del tipo ' + CAST(@tipoNcf AS NVARCHAR(10)) + ' está vencida.';
-        ELSE
-        BEGIN
-            UPDATE TEMPRESAS_NCF_X_OFICINAS SET Numeroncf = @secuencia, Fecha_Modificado = dbo.GetFechaHora()
-            WHERE Empresa_Id = @empresaId AND Oficina_Id = @oficinaNcf AND Tipo_Ncf = @tipoNcf;
-            IF @prefijo = ''
-                SET @prefijo = CASE WHEN @tipoNcf >= 31 THEN 'E' ELSE 'B' END + RIGHT('0' + CAST(@tipoNcf AS NVARCHAR(10)), 2);
-            SET @ncf = @prefijo + RIGHT(REPLICATE('0', 10) + CAST(@secuencia AS NVARCHAR(20)), CASE WHEN LEFT(@prefijo, 1) = 'E' THEN 10 ELSE 8 END);
-        END
-    END
 
     IF @error <> ''
     BEGIN
         INSERT INTO TSISTEMA_MENSAJES_ERRORES (Identificadortemp, Tipo_Error, Nombre_Sp, Mensaje, Fecha_Adicionado, Empresa_Id)
         VALUES (@IdentificadorTemp, 1, 'SP_VENTAS_GRABA_FACTURA', @error, dbo.GetFechaHora(), @empresaId);
         RETURN -1;
+    END
+
+    IF @ncf = '' AND @tipoNcf > 0
+    BEGIN
+        EXEC @r = dbo.SP_OPERACION_SIGUIENTE_NCF @oficinaId, @tipoNcf, @ncf OUTPUT, @IdentificadorTemp, @empresaId, @fecha;
+        IF @r <> 1 RETURN -1;
+        SELECT TOP 1 @validoHasta = Valido_Hasta FROM TEMPRESAS_NCF_X_OFICINAS
+        WHERE Empresa_Id = @empresaId AND Tipo_Ncf = @tipoNcf AND Fecha_Deleted IS NULL
+        ORDER BY CASE WHEN Oficina_Id = @oficinaId THEN 0 ELSE 1 END, Oficina_Id;
     END
 
     SELECT @id = ISNULL(MAX(Identificador_Id), 0) + 1 FROM TVENTAS;

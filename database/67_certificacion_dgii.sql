@@ -1,8 +1,7 @@
 -- Certificación DGII Paso 4 (e-CF emitidos desde documentos del ERP): lotes importados del archivo
 -- DGII, sus casos, intentos, evidencias y vínculos de terceros y productos (TDGII_CERT_*); las
--- temporales de compras y notas de crédito con los procedimientos que las graban, el siguiente
--- e-NCF de una secuencia, la vista de detalle de compras que lee el e-CF de compras, y la opción de
--- menú de la pantalla.
+-- temporales de compras y notas de crédito con los procedimientos que las graban, la vista de
+-- detalle de compras que lee el e-CF de compras, y la opción de menú de la pantalla.
 -- Se ejecuta con sqlcmd sobre una base de datos nueva (ver README).
 
 CREATE TABLE dbo.TDGII_CERT_LOTES
@@ -350,50 +349,6 @@ SELECT C.*, D.Categoria_Id, D.Producto_Id, D.Descripcion, D.Cantidad, D.Precio, 
     D.Codigo_dgii AS Codigo_Dgii, D.Esservicio
 FROM dbo.TCXP C
 INNER JOIN dbo.TCXP_DETALLES D ON D.Identificador_Id = C.Cxp_Id AND ISNULL(D.Esnulo, 0) = 0;
-GO
-
--- Siguiente comprobante de la secuencia del tipo (TEMPRESAS_NCF_X_OFICINAS, la oficina indicada
--- primero): Prefijo + número (10 dígitos en e-NCF, 8 en NCF), sin pasar Numero_Maximo ni la fecha
--- Valido_Hasta; avanza el contador. RETURN 1 con @NCF; -1 con el motivo en TSISTEMA_MENSAJES_ERRORES.
-CREATE PROCEDURE dbo.SP_OPERACION_SIGUIENTE_NCF
-    @oficinaId INT,
-    @tipoNCF INT,
-    @NCF NVARCHAR(20) = NULL OUTPUT,
-    @IdentificadorTemp NVARCHAR(100) = '',
-    @empresaId INT
-AS
-BEGIN
-    DECLARE @oficinaNcf INT, @secuencia INT, @maximo INT, @prefijo NVARCHAR(100), @validoHasta DATETIME, @error NVARCHAR(500);
-    SET @NCF = 'N/A';
-    SET @error = '';
-
-    SELECT TOP 1 @oficinaNcf = Oficina_Id, @secuencia = ISNULL(Numeroncf, 0) + 1, @maximo = ISNULL(Numero_Maximo, 0),
-           @prefijo = UPPER(LTRIM(RTRIM(ISNULL(Prefijo, '')))), @validoHasta = Valido_Hasta
-    FROM TEMPRESAS_NCF_X_OFICINAS
-    WHERE Empresa_Id = @empresaId AND Tipo_Ncf = @tipoNCF AND Fecha_Deleted IS NULL
-    ORDER BY CASE WHEN Oficina_Id = @oficinaId THEN 0 ELSE 1 END, Oficina_Id;
-
-    IF @secuencia IS NULL
-        SET @error = 'No existe una secuencia de NCF del tipo ' + CAST(@tipoNCF AS NVARCHAR(10)) + ' en la empresa.';
-    ELSE IF @maximo > 0 AND @secuencia > @maximo
-        SET @error = 'La secuencia de NCF del tipo ' + CAST(@tipoNCF AS NVARCHAR(10)) + ' está agotada.';
-    ELSE IF @validoHasta IS NOT NULL AND CAST(@validoHasta AS DATE) < CAST(dbo.GetFechaHora() AS DATE)
-        SET @error = 'La secuencia de NCF del tipo ' + CAST(@tipoNCF AS NVARCHAR(10)) + ' está vencida.';
-
-    IF @error <> ''
-    BEGIN
-        INSERT INTO TSISTEMA_MENSAJES_ERRORES (Identificadortemp, Tipo_Error, Nombre_Sp, Mensaje, Fecha_Adicionado, Empresa_Id)
-        VALUES (@IdentificadorTemp, 1, 'SP_OPERACION_SIGUIENTE_NCF', @error, dbo.GetFechaHora(), @empresaId);
-        RETURN -1;
-    END
-
-    UPDATE TEMPRESAS_NCF_X_OFICINAS SET Numeroncf = @secuencia, Fecha_Modificado = dbo.GetFechaHora()
-    WHERE Empresa_Id = @empresaId AND Oficina_Id = @oficinaNcf AND Tipo_Ncf = @tipoNCF;
-    IF @prefijo = ''
-        SET @prefijo = CASE WHEN @tipoNCF >= 31 THEN 'E' ELSE 'B' END + RIGHT('0' + CAST(@tipoNCF AS NVARCHAR(10)), 2);
-    SET @NCF = @prefijo + RIGHT(REPLICATE('0', 10) + CAST(@secuencia AS NVARCHAR(20)), CASE WHEN LEFT(@prefijo, 1) = 'E' THEN 10 ELSE 8 END);
-    RETURN 1;
-END
 GO
 
 -- Graba la compra preparada con @IdentificadorTemp en TCXP / TCXP_DETALLES: CXP_Id y número
