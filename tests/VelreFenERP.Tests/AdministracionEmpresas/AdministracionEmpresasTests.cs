@@ -7,10 +7,11 @@ using DralaZo.Forms;
 using IxteTro.AdministracionEmpresas;
 using MireRio.AdministracionEmpresas;
 using VelreFenDAL;
-using VelreFenERP.Tests.DralaZo;
 using VelreFenERP.Tests.ECF;
+using VelreFenERP.Tests.Infra;
 using VelreFenERP.Tests.Servicios;
 using Xunit;
+using static VelreFenERP.Tests.Infra.Ventanas;
 
 namespace VelreFenERP.Tests.AdministracionEmpresas
 {
@@ -19,7 +20,7 @@ namespace VelreFenERP.Tests.AdministracionEmpresas
     /// sembrada (3) por el bus fiscal y le avisa por correo (stubs/SmtpReceptor). Las pantallas las usa un usuario del rol administrador que no es ADMIN, con
     /// los derechos ADMIN_EMPRESAS_* de la opción de menú.
     /// </summary>
-    [Collection(Infra.DatabaseFixture.Coleccion)]
+    [Collection(DatabaseFixture.Coleccion)]
     public class AdministracionEmpresasTests : IClassFixture<FacturacionElectronicaFixture>
     {
         private const string Usuario = "ADMINISTRATIVO";
@@ -57,7 +58,6 @@ namespace VelreFenERP.Tests.AdministracionEmpresas
         }
 
         private static VelreFenNumericUpdDown Num(Form f, string nombre) => Ventanas.Control<VelreFenNumericUpdDown>(f, nombre);
-        private static void Clic(Form f, string boton) => Ventanas.Control<Button>(f, boton).PerformClick();
         private ConfiguracionFacturacionDTO Configuracion() => EmpresaAdminBLL.ObtenerConfiguracion(_db, 3)!;
 
         #endregion

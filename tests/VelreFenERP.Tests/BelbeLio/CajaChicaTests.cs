@@ -4,10 +4,10 @@ using DralaZo.Forms;
 using IxteTro;
 using System.Data;
 using System.Windows.Forms;
-using VelreFenERP.Tests.DralaZo;
 using VelreFenERP.Tests.Infra;
 using WelneRa;
 using Xunit;
+using static VelreFenERP.Tests.Infra.Ventanas;
 
 namespace VelreFenERP.Tests.BelbeLio
 {
@@ -37,16 +37,6 @@ namespace VelreFenERP.Tests.BelbeLio
         /// <summary>La empleada 7, responsable o auditora.</summary>
         private void Empleada() => _db.Db.EjecutarSQL("INSERT INTO TRRHH_EMPLEADOS (Empleado_Id, Empresa_Id, Nombres, Apellidos, Cedularnc) SELECT 7, 1, 'ANA', 'GOMEZ', '001-1234567-8' WHERE NOT EXISTS (SELECT 1 FROM TRRHH_EMPLEADOS WHERE Empleado_Id = 7)");
 
-        private static T Abrir<T>(string tipo) where T : Form
-        {
-            var frm = (T)ERPFromSuperBase.CrearFormulario(tipo);
-            frm.Show();
-            Application.DoEvents();
-            return frm;
-        }
-
-        private static TControl C<TControl>(Form frm, string nombre) where TControl : Control => Ventanas.Control<TControl>(frm, nombre);
-
         [Fact]
         public async Task Job29_Caja_SeCreaCerradaYSeEdita()
         {
@@ -56,11 +46,11 @@ namespace VelreFenERP.Tests.BelbeLio
             {
                 Assert.Equal(-1, await frm.GrabarDatos());
                 Assert.Equal("Debe indicar el nombre de la Caja Chica.", dlg.Ultimo);
-                C<VelreFenTextBox>(frm, "txtNombre").Text = "CAJA OFICINA";
-                C<VelreFenTextBox>(frm, "txtResponsableId").Text = "7";
+                Control<VelreFenTextBox>(frm, "txtNombre").Text = "CAJA OFICINA";
+                Control<VelreFenTextBox>(frm, "txtResponsableId").Text = "7";
                 Assert.Equal(-1, await frm.GrabarDatos());
                 Assert.Equal("El monto autorizado debe ser mayor a cero.", dlg.Ultimo);
-                C<VelreFenNumericUpDown>(frm, "numMontoAutorizado").Value = 10000m;
+                Control<VelreFenNumericUpDown>(frm, "numMontoAutorizado").Value = 10000m;
                 Assert.True(await frm.GrabarDatos() > 0);
             }
             using var lista = Abrir<FormCajaChicas>("BelbeLio.FormCajaChicas");
@@ -72,8 +62,8 @@ namespace VelreFenERP.Tests.BelbeLio
             using (edicion)
             {
                 edicion.Show();
-                Assert.Equal("ANA GOMEZ", C<VelreFenTextBox>(edicion, "txtResponsableNombre").Text);
-                C<VelreFenNumericUpDown>(edicion, "numMontoAutorizado").Value = 12000m;
+                Assert.Equal("ANA GOMEZ", Control<VelreFenTextBox>(edicion, "txtResponsableNombre").Text);
+                Control<VelreFenNumericUpDown>(edicion, "numMontoAutorizado").Value = 12000m;
                 Assert.True(await edicion.GrabarDatos() > 0);
             }
             Assert.Equal(12000m, (decimal)Caja(Convert.ToInt32(caja["Caja_Chica_Id"]))["Monto_Autorizado"]);
@@ -87,15 +77,15 @@ namespace VelreFenERP.Tests.BelbeLio
             using var dlg = new Dialogos();
             using (var frm = Abrir<FormCajaChicaArqueoR>("BelbeLio.FormCajaChicaArqueoR"))
             {
-                var combo = C<VelreFenCombobox>(frm, "cboCajaChica");
+                var combo = Control<VelreFenCombobox>(frm, "cboCajaChica");
                 combo.SelectedIndex = -1;
                 Assert.Equal(-1, await frm.GrabarDatos());
                 Assert.Equal("Debe aperturar una caja antes de realizar un arqueo.", dlg.Ultimo);
                 combo.SelectedValue = id;
-                Assert.Equal("3,000.00", C<Label>(frm, "lblSaldoEsperadoValue").Text);
-                C<VelreFenTextBox>(frm, "txtAuditorId").Text = "7";
-                C<VelreFenNumericUpDown>(frm, "numSaldoFisico").Value = 2950m;
-                Assert.Equal("FALTANTE", C<Label>(frm, "lblTipoDiferenciaValue").Text);
+                Assert.Equal("3,000.00", Control<Label>(frm, "lblSaldoEsperadoValue").Text);
+                Control<VelreFenTextBox>(frm, "txtAuditorId").Text = "7";
+                Control<VelreFenNumericUpDown>(frm, "numSaldoFisico").Value = 2950m;
+                Assert.Equal("FALTANTE", Control<Label>(frm, "lblTipoDiferenciaValue").Text);
                 Assert.True(await frm.GrabarDatos() > 0);
             }
             Assert.Equal(3000m, (decimal)Caja(id)["Balance"]);
@@ -104,7 +94,7 @@ namespace VelreFenERP.Tests.BelbeLio
 
             dlg.Reportes.Clear();
             using var consulta = Abrir<FormCajaChicaArqueoConsultas>("BelbeLio.FormCajaChicaArqueoConsultas");
-            var resultado = C<VelreFenCombobox>(consulta, "cboFiltroResultado");
+            var resultado = Control<VelreFenCombobox>(consulta, "cboFiltroResultado");
             resultado.SelectedIndex = 1;
             consulta.Imprimir();
             Assert.Equal("Seleccione un registro de arqueo para imprimir su acta correspondiente.", dlg.Ultimo);
@@ -120,8 +110,8 @@ namespace VelreFenERP.Tests.BelbeLio
             int id = CrearCaja("CAJA APERTURA", 5000m, abrir: false);
             using var dlg = new Dialogos();
             using var frm = Abrir<FormCajaChicaApertura>("BelbeLio.FormCajaChicaApertura");
-            var combo = C<VelreFenCombobox>(frm, "cboCajaChica");
-            var monto = C<VelreFenNumericUpDown>(frm, "numMontoInicial");
+            var combo = Control<VelreFenCombobox>(frm, "cboCajaChica");
+            var monto = Control<VelreFenNumericUpDown>(frm, "numMontoInicial");
 
             combo.SelectedIndex = -1;
             Assert.Equal(-1, await frm.GrabarDatos());
@@ -145,8 +135,8 @@ namespace VelreFenERP.Tests.BelbeLio
             {
                 Assert.Equal(-1, await frm.GrabarDatos());
                 Assert.Equal("Ingrese el nombre del concepto.", dlg.Ultimo);
-                C<VelreFenTextBox>(frm, "txtNombre").Text = "PAPELERIA";
-                C<VelreFenCheckBox>(frm, "chkReqNCF").Checked = true;
+                Control<VelreFenTextBox>(frm, "txtNombre").Text = "PAPELERIA";
+                Control<VelreFenCheckBox>(frm, "chkReqNCF").Checked = true;
                 Assert.True(await frm.GrabarDatos() > 0);
             }
             using var lista = Abrir<FormCajaChicaConceptos>("BelbeLio.FormCajaChicaConceptos");
@@ -163,12 +153,12 @@ namespace VelreFenERP.Tests.BelbeLio
             using var dlg = new Dialogos();
             using (var frm = Abrir<FormCajaChicaGastosR>("BelbeLio.FormCajaChicaGastosR"))
             {
-                C<VelreFenCombobox>(frm, "cboCajaChica").SelectedValue = id;
-                C<VelreFenCombobox>(frm, "cboConcepto").SelectedValue = concepto;
+                Control<VelreFenCombobox>(frm, "cboCajaChica").SelectedValue = id;
+                Control<VelreFenCombobox>(frm, "cboConcepto").SelectedValue = concepto;
                 Assert.Equal(-1, await frm.GrabarDatos());
                 Assert.Equal("El monto del gasto debe ser mayor a cero.", dlg.Ultimo);
-                C<VelreFenNumericUpDown>(frm, "numMonto").Value = 1000m;
-                C<VelreFenNumericUpDown>(frm, "numItbis").Value = 180m;
+                Control<VelreFenNumericUpDown>(frm, "numMonto").Value = 1000m;
+                Control<VelreFenNumericUpDown>(frm, "numItbis").Value = 180m;
                 Assert.True(await frm.GrabarDatos() > 0);
             }
             Assert.Equal(3820m, (decimal)Caja(id)["Balance"]);
@@ -178,9 +168,9 @@ namespace VelreFenERP.Tests.BelbeLio
             // La caja se cierra después de elegirla: el gasto se rechaza con la razón de la regla.
             using (var frm = Abrir<FormCajaChicaGastosR>("BelbeLio.FormCajaChicaGastosR"))
             {
-                C<VelreFenCombobox>(frm, "cboCajaChica").SelectedValue = id;
-                C<VelreFenCombobox>(frm, "cboConcepto").SelectedValue = concepto;
-                C<VelreFenNumericUpDown>(frm, "numMonto").Value = 100m;
+                Control<VelreFenCombobox>(frm, "cboCajaChica").SelectedValue = id;
+                Control<VelreFenCombobox>(frm, "cboConcepto").SelectedValue = concepto;
+                Control<VelreFenNumericUpDown>(frm, "numMonto").Value = 100m;
                 Assert.True(_bll.RegistrarCierreCaja(id, 3820m, 3820m, "", ref msg, 1, 1) > 0);
                 Assert.Equal(-1, await frm.GrabarDatos());
                 Assert.Equal("La Caja Chica 'CAJA GASTOS' no está abierta. Debe aperturarla primero.", dlg.Ultimo);
@@ -188,9 +178,9 @@ namespace VelreFenERP.Tests.BelbeLio
 
             dlg.Reportes.Clear();
             using var consulta = Abrir<FormCajaChicaConsultas>("BelbeLio.FormCajaChicaConsultas");
-            C<VelreFenCombobox>(consulta, "cboFiltroCaja").SelectedValue = id;
+            Control<VelreFenCombobox>(consulta, "cboFiltroCaja").SelectedValue = id;
             Assert.Equal(new[] { "EGRESO", "INGRESO" }, consulta.MyData.Rows.Cast<DataRow>().Select(r => (string)r["Tipo_Movimiento"]));
-            var menu = (ContextMenuStrip)typeof(FormCajaChicaConsultas).GetField("mnuReportes", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)!.GetValue(consulta)!;
+            var menu = Campo<ContextMenuStrip>(consulta, "mnuReportes");
             foreach (ToolStripItem item in menu.Items) item.PerformClick();
             Assert.Equal(new[] { "RptCajaChicaTransListado.rdlc", "RptCajaChicaGastosPorConcepto.rdlc", "RptCajaChicaGastosPorProveedor.rdlc", "RptCajaChicaLibroCaja.rdlc" }, dlg.Reportes.Select(r => r.Reporte));
             DataRow gasto = dlg.Reportes[3].Datos.Rows[0];
@@ -206,7 +196,7 @@ namespace VelreFenERP.Tests.BelbeLio
             using var dlg = new Dialogos();
             using (var frm = Abrir<FormCajaChicaCierre>("BelbeLio.FormCajaChicaCierre"))
             {
-                var combo = C<VelreFenCombobox>(frm, "cboCajaChica");
+                var combo = Control<VelreFenCombobox>(frm, "cboCajaChica");
                 combo.SelectedIndex = -1;
                 Assert.Equal(-1, await frm.GrabarDatos());
                 Assert.Equal("No hay caja disponible para realizar el cierre.", dlg.Ultimo);
@@ -214,14 +204,14 @@ namespace VelreFenERP.Tests.BelbeLio
                 combo.SelectedValue = id;
                 // Otro gasto entra después de elegir la caja: el cierre usa el saldo cargado.
                 Assert.True(_bll.RegistrarGasto(id, concepto, DateTime.Now, 0, "", "", 500m, 0m, "", ref msg, 1, 1) > 0, msg);
-                C<VelreFenNumericUpDown>(frm, "numSaldoFisico").Value = 1990m;
+                Control<VelreFenNumericUpDown>(frm, "numSaldoFisico").Value = 1990m;
                 Assert.True(await frm.GrabarDatos() > 0);
             }
             Assert.Equal(("CERRADA", 0m), ((string)Caja(id)["Estatus"], (decimal)Caja(id)["Balance"]));
             Assert.Equal("RptCajaChicaCierre.rdlc", Assert.Single(dlg.Reportes).Reporte);
 
             using var consulta = Abrir<FormCajaChicaCierreConsultas>("BelbeLio.FormCajaChicaCierreConsultas");
-            C<VelreFenCombobox>(consulta, "cboFiltroResultado").SelectedIndex = 2;
+            Control<VelreFenCombobox>(consulta, "cboFiltroResultado").SelectedIndex = 2;
             DataRow cierre = Assert.Single(consulta.MyData.Select("Caja_Chica_Id = " + id));
             Assert.Equal((2000m, 1990m, -10m, "FALTANTE"), ((decimal)cierre["Monto_Esperado"], (decimal)cierre["Monto_Fisico"], (decimal)cierre["Diferencia"], (string)cierre["Estatus"]));
         }
@@ -237,7 +227,7 @@ namespace VelreFenERP.Tests.BelbeLio
             using (var frm = new FormCajaChicaReposicionR(id))
             {
                 frm.Show();
-                var monto = C<VelreFenNumericUpDown>(frm, "numMontoReposicion");
+                var monto = Control<VelreFenNumericUpDown>(frm, "numMontoReposicion");
                 Assert.Equal(1200m, monto.Value);
                 monto.Value = 0m;
                 Assert.Equal(-1, await frm.GrabarDatos());
@@ -260,8 +250,8 @@ namespace VelreFenERP.Tests.BelbeLio
             using var dlg = new Dialogos();
             using var frm = Abrir<FormCajaChicaDashboard>("BelbeLio.FormCajaChicaDashboard");
             Assert.Equal((autorizado.ToString("N2"), balance.ToString("N2"), (autorizado - balance).ToString("N2"), abiertas.ToString()),
-                (C<Label>(frm, "lblTotalAutorizadoVal").Text, C<Label>(frm, "lblBalanceDisponibleVal").Text, C<Label>(frm, "lblTotalGastadoVal").Text, C<Label>(frm, "lblCajasAbiertasVal").Text));
-            Assert.Equal("CAJA DASHBOARD", C<DataGridView>(frm, "dgvUltimosMovimientos").Rows[0].Cells["Caja_Chica_Nombre"].Value);
+                (Control<Label>(frm, "lblTotalAutorizadoVal").Text, Control<Label>(frm, "lblBalanceDisponibleVal").Text, Control<Label>(frm, "lblTotalGastadoVal").Text, Control<Label>(frm, "lblCajasAbiertasVal").Text));
+            Assert.Equal("CAJA DASHBOARD", Control<DataGridView>(frm, "dgvUltimosMovimientos").Rows[0].Cells["Caja_Chica_Nombre"].Value);
         }
     }
 }

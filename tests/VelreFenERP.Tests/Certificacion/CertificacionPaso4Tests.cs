@@ -13,6 +13,7 @@ using VelreFenDAL;
 using VelreFenERP.Tests.ECF;
 using VelreFenERP.Tests.Infra;
 using Xunit;
+using static VelreFenERP.Tests.Infra.Ventanas;
 using static VelreFenERP.Tests.SetPruebas.SetPruebasDGIITests;
 
 namespace VelreFenERP.Tests.Certificacion
@@ -81,7 +82,7 @@ namespace VelreFenERP.Tests.Certificacion
             marshal.CreateControl();
             typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic)?.SetValue(null, marshal);
             using var form = (FormCertificacionSimulacionDGII)ERPFromSuperBase.CrearFormulario(menu);
-            using var dialogos = new DialogosPaso4();
+            using var dialogos = new Dialogos();
             form.Show();
             Func<List<CertificacionCasoEstadoDto>> casos = () => Campo<List<CertificacionCasoEstadoDto>>(form, "_casosLote");
             Esperar(() => Campo<Label>(form, "_lblVinculacionBadge").Text == "WEB #1: Vinculada");
@@ -169,42 +170,6 @@ namespace VelreFenERP.Tests.Certificacion
             Campo<TabControl>(form, "_tabs").SelectedIndex = pestana;
             Todos(form).OfType<Button>().Single(b => b.Text == boton).PerformClick();
             Esperar(() => listo() && !Campo<Button>(form, "_btnCancelar").Enabled);
-        }
-
-        private static IEnumerable<Control> Todos(Control c) => c.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(Todos(x)));
-
-        /// <summary>
-        /// Atiende los diálogos modales de Mono mientras dura: el de archivo recibe la ruta de Archivo;
-        /// un MessageBox se anota y se contesta Sí.
-        /// </summary>
-        private sealed class DialogosPaso4 : IDisposable
-        {
-            private readonly System.Windows.Forms.Timer _timer = new System.Windows.Forms.Timer { Interval = 50 };
-            public string Archivo = "";
-            public readonly List<string> Mensajes = new List<string>();
-
-            public DialogosPaso4()
-            {
-                _timer.Tick += (s, e) =>
-                {
-                    foreach (var f in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible && f.Tag == null).ToList())
-                    {
-                        f.Tag = this;
-                        if (f.GetType().DeclaringType == typeof(CommonDialog))
-                        {
-                            var archivo = Campo<FileDialog>(f, "owner");
-                            Campo<ComboBox>(archivo, "fileNameComboBox").Text = Archivo;
-                            Campo<Button>(archivo, "openSaveButton").PerformClick();
-                            continue;
-                        }
-                        Mensajes.Add(f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(f) as string ?? f.Text);
-                        f.DialogResult = DialogResult.Yes;
-                    }
-                };
-                _timer.Start();
-            }
-
-            public void Dispose() => _timer.Dispose();
         }
     }
 }

@@ -1,40 +1,17 @@
 using DorsaNex;
 using VelreFenTextBox = DralaZo.Controles.VelreFenTextBox;
 using VelreFenCombobox = DralaZo.Controles.VelreFenCombobox;
-using DralaZo.Forms;
 using DralaZo.UserControls;
 using IxteTro;
 using System.Data;
 using System.Windows.Forms;
 using VelreFenDAL;
-using VelreFenERP.Tests.BelbeLio;
-using VelreFenERP.Tests.DralaZo;
 using VelreFenERP.Tests.Infra;
 using Xunit;
+using static VelreFenERP.Tests.Infra.Ventanas;
 
 namespace VelreFenERP.Tests.DorsaNex
 {
-    /// <summary>Pantallas de casos como las abre el menú (por el nombre del tipo).</summary>
-    internal static class Pantallas
-    {
-        public static T Abrir<T>(string tipo) where T : Form
-        {
-            var frm = (T)ERPFromSuperBase.CrearFormulario(tipo);
-            frm.Show();
-            Application.DoEvents();
-            return frm;
-        }
-
-        public static TControl C<TControl>(Form frm, string nombre) where TControl : Control => Ventanas.Control<TControl>(frm, nombre);
-
-        public static void Clic(Form frm, string boton) => C<Button>(frm, boton).PerformClick();
-
-        /// <summary>Una factura de la empresa 1 con lo que falta por cobrar.</summary>
-        public static void Factura(DataDB db, long id, decimal monto, decimal cobrado) =>
-            db.EjecutarSQL("INSERT INTO TVENTAS (Identificador_Id, Empresa_Id, Oficina_Id, Numero, Fecha, Nombre, NCF, Monto, Monto_Alcontado, Adicionado_Por) VALUES (@Id, 1, 1, @Id, GETDATE(), 'CLIENTE', 'B01' + CAST(@Id AS NVARCHAR(10)), @Monto, @Cobrado, 'ADMIN')",
-                new List<Parametro> { new Parametro("@Id", id), new Parametro("@Monto", monto), new Parametro("@Cobrado", cobrado) });
-    }
-
     /// <summary>Job 37: el expediente del ticket, su bitácora, su estado y sus facturas, y la lista.</summary>
     [Collection(DatabaseFixture.Coleccion)]
     public class CasosTests : IClassFixture<DatabaseFixture>
@@ -43,56 +20,61 @@ namespace VelreFenERP.Tests.DorsaNex
 
         public CasosTests(DatabaseFixture db) => _db = db;
 
+        /// <summary>Una factura de la empresa 1 con lo que falta por cobrar.</summary>
+        private void Factura(long id, decimal monto, decimal cobrado) =>
+            _db.Db.EjecutarSQL("INSERT INTO TVENTAS (Identificador_Id, Empresa_Id, Oficina_Id, Numero, Fecha, Nombre, NCF, Monto, Monto_Alcontado, Adicionado_Por) VALUES (@Id, 1, 1, @Id, GETDATE(), 'CLIENTE', 'B01' + CAST(@Id AS NVARCHAR(10)), @Monto, @Cobrado, 'ADMIN')",
+                new List<Parametro> { new Parametro("@Id", id), new Parametro("@Monto", monto), new Parametro("@Cobrado", cobrado) });
+
         [Fact]
         public async Task Job37_Ticket_ComentariosEstadoYFacturaSeVenEnLaLista()
         {
-            Pantallas.Factura(_db.Db, 900, 1000m, 400m);
+            Factura(900, 1000m, 400m);
             using var dlg = new Dialogos();
             long casoId;
-            using (var frm = Pantallas.Abrir<FormGestionCasosR>("DorsaNex.FormGestionCasosR"))
+            using (var frm = Abrir<FormGestionCasosR>("DorsaNex.FormGestionCasosR"))
             {
                 Assert.Equal(0, await frm.GrabarDatos());
                 Assert.StartsWith("Titulo_Caso, No Puede Estar", dlg.Ultimo);
 
-                Pantallas.C<VelreFenTextBox>(frm, "txtTituloCaso").Text = "IMPRESORA NO IMPRIME";
-                Pantallas.C<VelreFenCombobox>(frm, "cmbPrioridad").SelectedValue = "Alta";
-                Pantallas.Clic(frm, "btnVincularFactura");
-                Assert.Equal("RD$ 600.00", Pantallas.C<Label>(frm, "lblBalancePendiente").Text);
+                Control<VelreFenTextBox>(frm, "txtTituloCaso").Text = "IMPRESORA NO IMPRIME";
+                Control<VelreFenCombobox>(frm, "cmbPrioridad").SelectedValue = "Alta";
+                Clic(frm, "btnVincularFactura");
+                Assert.Equal("RD$ 600.00", Control<Label>(frm, "lblBalancePendiente").Text);
                 casoId = await frm.GrabarDatos();
                 Assert.True(casoId > 0);
 
-                var pestanas = Pantallas.C<TabControl>(frm, "tabControlMain");
-                pestanas.SelectedTab = Pantallas.C<TabPage>(frm, "tabComentarios");
-                var comentario = Pantallas.C<TextBox>(frm, "txtComentarioNuevo");
-                Pantallas.Clic(frm, "btnAgregarComentario");
+                var pestanas = Control<TabControl>(frm, "tabControlMain");
+                pestanas.SelectedTab = Control<TabPage>(frm, "tabComentarios");
+                var comentario = Control<TextBox>(frm, "txtComentarioNuevo");
+                Clic(frm, "btnAgregarComentario");
                 Assert.Equal("Escriba un comentario antes de guardar.", dlg.Ultimo);
                 foreach (string texto in new[] { "Se revisa el cable", "Se cambia el tóner" })
                 {
                     comentario.Text = texto;
-                    Pantallas.Clic(frm, "btnAgregarComentario");
+                    Clic(frm, "btnAgregarComentario");
                 }
 
-                var estado = Pantallas.C<ComboBox>(frm, "cmbNuevoEstado");
+                var estado = Control<ComboBox>(frm, "cmbNuevoEstado");
                 estado.SelectedValue = 1;
-                Pantallas.Clic(frm, "btnCambiarEstado");
+                Clic(frm, "btnCambiarEstado");
                 Assert.Equal("El expediente ya se encuentra en el estado seleccionado.", dlg.Ultimo);
-                Pantallas.C<TextBox>(frm, "txtComentarioCambioEstado").Text = "Asignado a soporte";
+                Control<TextBox>(frm, "txtComentarioCambioEstado").Text = "Asignado a soporte";
                 estado.SelectedValue = 2;
-                Pantallas.Clic(frm, "btnCambiarEstado");
+                Clic(frm, "btnCambiarEstado");
                 estado.SelectedValue = 6;
-                Pantallas.Clic(frm, "btnCambiarEstado");
+                Clic(frm, "btnCambiarEstado");
                 Assert.Equal("No se puede cerrar el caso: tiene facturas vinculadas con balance pendiente.", dlg.Ultimo);
-                Assert.Equal(new[] { "Se cambia el tóner", "Se revisa el cable" }, Pantallas.C<DataGridView>(frm, "dgvComentarios").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Comentario"].Value));
+                Assert.Equal(new[] { "Se cambia el tóner", "Se revisa el cable" }, Control<DataGridView>(frm, "dgvComentarios").Rows.Cast<DataGridViewRow>().Select(r => r.Cells["Comentario"].Value));
             }
 
             // Otro ticket no puede tomar la factura mientras el primero siga abierto.
-            using (var otro = Pantallas.Abrir<FormGestionCasosR>("DorsaNex.FormGestionCasosR"))
+            using (var otro = Abrir<FormGestionCasosR>("DorsaNex.FormGestionCasosR"))
             {
-                Pantallas.Clic(otro, "btnVincularFactura");
+                Clic(otro, "btnVincularFactura");
                 Assert.StartsWith("La factura seleccionada ya posee el expediente de caso abierto [TK-", dlg.Ultimo);
             }
 
-            using var lista = Pantallas.Abrir<FormGestionCasosList>("DorsaNex.FormGestionCasosList");
+            using var lista = Abrir<FormGestionCasosList>("DorsaNex.FormGestionCasosList");
             DataRow fila = Assert.Single(lista.MyData.Select("Caso_Id = " + casoId));
             Assert.Equal(("IMPRESORA NO IMPRIME", "En Proceso", "Alta", 1, 600m, "EN_TIEMPO"),
                 ((string)fila["Titulo_Caso"], (string)fila["NombreEstado"], (string)fila["Prioridad"], Convert.ToInt32(fila["CantidadFacturasVinculadas"]), Convert.ToDecimal(fila["TotalBalancePendiente"]), (string)fila["Estado_SLA"]));
@@ -127,12 +109,12 @@ namespace VelreFenERP.Tests.DorsaNex
             bll.CambiarEstadoCaso(Caso("RESUELTO", "Media", 20), 1, 5, "ADMIN", "Listo");
 
             using var dlg = new Dialogos();
-            using var frm = Pantallas.Abrir<FormCasoDashboard>("DorsaNex.FormCasoDashboard");
-            var kpi = new[] { "kpiActivos", "kpiCerrados", "kpiPausa", "kpiEscalados", "kpiHoy", "kpiMes" }.Select(k => Pantallas.C<VelreFenCardKPI>(frm, k).Valor);
+            using var frm = Abrir<FormCasoDashboard>("DorsaNex.FormCasoDashboard");
+            var kpi = new[] { "kpiActivos", "kpiCerrados", "kpiPausa", "kpiEscalados", "kpiHoy", "kpiMes" }.Select(k => Control<VelreFenCardKPI>(frm, k).Valor);
             Assert.Equal(new[] { "2", "1", "1", "0", "3", "3" }, kpi);
-            Assert.Equal("🚨 1 SLA Vencidos | 1 En Riesgo", Pantallas.C<VelreFenCardKPI>(frm, "kpiActivos").TextoTendencia);
-            Assert.Equal("1 Resueltos en SLA", Pantallas.C<VelreFenCardKPI>(frm, "kpiCerrados").TextoTendencia);
-            var prioridades = Pantallas.C<DataGridView>(frm, "dgvDesglosePrioridad").Rows.Cast<DataGridViewRow>().ToDictionary(r => (string)r.Cells["Prioridad"].Value, r => (int)r.Cells["Cantidad"].Value);
+            Assert.Equal("🚨 1 SLA Vencidos | 1 En Riesgo", Control<VelreFenCardKPI>(frm, "kpiActivos").TextoTendencia);
+            Assert.Equal("1 Resueltos en SLA", Control<VelreFenCardKPI>(frm, "kpiCerrados").TextoTendencia);
+            var prioridades = Control<DataGridView>(frm, "dgvDesglosePrioridad").Rows.Cast<DataGridViewRow>().ToDictionary(r => (string)r.Cells["Prioridad"].Value, r => (int)r.Cells["Cantidad"].Value);
             Assert.Equal(2, prioridades["Media"]);
         }
     }
@@ -149,15 +131,15 @@ namespace VelreFenERP.Tests.DorsaNex
         public void Job39_EstadoCaso_SeGrabaConCodigoYNombre()
         {
             using var dlg = new Dialogos();
-            using var frm = Pantallas.Abrir<FormMantenimientoEstadosCaso>("DorsaNex.FormMantenimientoEstadosCaso");
-            Pantallas.Clic(frm, "btnGrabar");
+            using var frm = Abrir<FormMantenimientoEstadosCaso>("DorsaNex.FormMantenimientoEstadosCaso");
+            Clic(frm, "btnGrabar");
             Assert.Equal("Debe ingresar un código para el estado.", dlg.Ultimo);
-            Pantallas.C<TextBox>(frm, "txtCodigo").Text = "en_revision";
-            Pantallas.Clic(frm, "btnGrabar");
+            Control<TextBox>(frm, "txtCodigo").Text = "en_revision";
+            Clic(frm, "btnGrabar");
             Assert.Equal("Debe ingresar un nombre para el estado.", dlg.Ultimo);
-            Pantallas.C<TextBox>(frm, "txtNombre").Text = "En Revisión";
-            Pantallas.C<ComboBox>(frm, "cmbTipoEstado").SelectedValue = 2;
-            Pantallas.Clic(frm, "btnGrabar");
+            Control<TextBox>(frm, "txtNombre").Text = "En Revisión";
+            Control<ComboBox>(frm, "cmbTipoEstado").SelectedValue = 2;
+            Clic(frm, "btnGrabar");
             var estado = Assert.Single(new CasosBLL(_db.Db).ObtenerEstadosCaso(1, false), e => e.Codigo == "EN_REVISION");
             Assert.Equal(("En Revisión", 2), (estado.Nombre, estado.Tipo_Estado_Id));
         }
@@ -166,27 +148,27 @@ namespace VelreFenERP.Tests.DorsaNex
         public void Job40_PrioridadCaso_SeGrabaConCodigoYNombre()
         {
             using var dlg = new Dialogos();
-            using var frm = Pantallas.Abrir<FormMantenimientoPrioridadesCaso>("DorsaNex.FormMantenimientoPrioridadesCaso");
-            Pantallas.Clic(frm, "btnGrabar");
+            using var frm = Abrir<FormMantenimientoPrioridadesCaso>("DorsaNex.FormMantenimientoPrioridadesCaso");
+            Clic(frm, "btnGrabar");
             Assert.Equal("Debe ingresar un código para la prioridad.", dlg.Ultimo);
-            Pantallas.C<TextBox>(frm, "txtCodigo").Text = "CRITICA";
-            Pantallas.C<TextBox>(frm, "txtNombre").Text = "Crítica";
-            Pantallas.Clic(frm, "btnGrabar");
+            Control<TextBox>(frm, "txtCodigo").Text = "CRITICA";
+            Control<TextBox>(frm, "txtNombre").Text = "Crítica";
+            Clic(frm, "btnGrabar");
             Assert.Equal("Prioridad 'Crítica' guardada exitosamente.", dlg.Ultimo);
-            Assert.Contains("Crítica", Pantallas.C<DataGridView>(frm, "dgvPrioridades").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["Nombre"].Value));
+            Assert.Contains("Crítica", Control<DataGridView>(frm, "dgvPrioridades").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["Nombre"].Value));
         }
 
         [Fact]
         public void Job41_SLA_SeGrabaPorPrioridad()
         {
             using var dlg = new Dialogos();
-            using var frm = Pantallas.Abrir<FormMantenimientoSLA>("DorsaNex.FormMantenimientoSLA");
-            Pantallas.Clic(frm, "btnGuardarSLA");
+            using var frm = Abrir<FormMantenimientoSLA>("DorsaNex.FormMantenimientoSLA");
+            Clic(frm, "btnGuardarSLA");
             Assert.StartsWith("Por favor seleccione el nombre de la prioridad", dlg.Ultimo);
-            Pantallas.C<ComboBox>(frm, "cmbPrioridadSLA").SelectedValue = 2;
-            Pantallas.C<NumericUpDown>(frm, "numHorasRespuesta").Value = 3;
-            Pantallas.C<NumericUpDown>(frm, "numHorasResolucion").Value = 10;
-            Pantallas.Clic(frm, "btnGuardarSLA");
+            Control<ComboBox>(frm, "cmbPrioridadSLA").SelectedValue = 2;
+            Control<NumericUpDown>(frm, "numHorasRespuesta").Value = 3;
+            Control<NumericUpDown>(frm, "numHorasResolucion").Value = 10;
+            Clic(frm, "btnGuardarSLA");
             Assert.Equal("Configuración de SLA para la prioridad 'Alta' guardada con éxito.", dlg.Ultimo);
             var sla = Assert.Single(new CasosBLL(_db.Db).ObtenerSLAConfigs(1), s => s.Prioridad == "Alta");
             Assert.Equal((3, 10), (sla.Horas_Respuesta, sla.Horas_Resolucion));

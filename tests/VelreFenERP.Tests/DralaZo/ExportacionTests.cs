@@ -4,6 +4,7 @@ using DralaZo.Servicios;
 using System.Data;
 using System.IO;
 using System.Windows.Forms;
+using VelreFenERP.Tests.Infra;
 using Xunit;
 
 namespace VelreFenERP.Tests.DralaZo

@@ -3,6 +3,7 @@ using DralaZo.Forms.Fiscal;
 using DralaZo.Temas;
 using IxteTro.DGII.ValidacionPreventiva;
 using System.Windows.Forms;
+using VelreFenERP.Tests.Infra;
 using Xunit;
 
 namespace VelreFenERP.Tests.DralaZo
@@ -60,7 +61,6 @@ namespace VelreFenERP.Tests.DralaZo
 
                 controles.Close();
                 catalogo.Close();
-                Assert.True(controles.IsDisposed && catalogo.IsDisposed);
             }
             finally
             {

@@ -2,6 +2,7 @@ using DralaZo.Enums;
 using DralaZo.Utilidades;
 using System.Data;
 using System.Windows.Forms;
+using VelreFenERP.Tests.Infra;
 using Xunit;
 
 namespace VelreFenERP.Tests.DralaZo

@@ -10,7 +10,6 @@ using IxteTro.DGII.Centro;
 using IxteTro.ModelsTest;
 using MireRio.FacturacionElectronica;
 using VelreFenDAL;
-using VelreFenERP.Tests.DralaZo;
 using VelreFenERP.Tests.Infra;
 using VelreFenERP.Tests.Servicios;
 using Xunit;

@@ -9,6 +9,7 @@ using VelreFenERPFacturas;
 using VelreFenERP.Tests.Infra;
 using WelneRa;
 using Xunit;
+using static VelreFenERP.Tests.Infra.Ventanas;
 
 namespace VelreFenERP.Tests.GalraVio
 {
@@ -36,10 +37,11 @@ namespace VelreFenERP.Tests.GalraVio
         #region Apoyo
 
         private void Sql(string sql) => _db.EjecutarSQL(sql, new List<Parametro> { new Parametro("@Hoy", DateTime.Today) });
-        private decimal Valor(string sql) => Convert.ToDecimal(_db.GetSQL(sql, new List<Parametro>()).Rows[0][0]);
+        private decimal Valor(string sql, params Parametro[] parametros) => Convert.ToDecimal(_db.GetSQL(sql, parametros.ToList()).Rows[0][0]);
 
         private void CrearUnidad(int id, string codigo) =>
-            Sql($"INSERT INTO TALQUILERES_UNIDADES (Unidad_Id, Empresa_Id, Oficina_Id, Producto_Id, Codigo_Interno, Estado_Disponibilidad, Deposito_Default, EsActivo) VALUES ({id}, 1, 1, 1, '{codigo}', 'Disponible', 0, 1)");
+            _db.EjecutarSQL("INSERT INTO TALQUILERES_UNIDADES (Unidad_Id, Empresa_Id, Oficina_Id, Producto_Id, Codigo_Interno, Estado_Disponibilidad, Deposito_Default, EsActivo) VALUES (@Id, 1, 1, 1, @Codigo, 'Disponible', 0, 1)",
+                new List<Parametro> { new Parametro("@Id", id), new Parametro("@Codigo", codigo) });
 
         /// <summary>Alquiler de la unidad por <paramref name="dias"/> días desde <paramref name="inicio"/>, como lo arma la ficha.</summary>
         private (Talquileres Alquiler, List<Talquileres_Detalles> Lineas) Contrato(int unidadId, DateTime inicio, int dias, int clienteId = 7)
@@ -77,7 +79,6 @@ namespace VelreFenERP.Tests.GalraVio
             return frm;
         }
 
-        private static T Campo<T>(object frm, string nombre) => (T)frm.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
         private static void Fijar(object frm, string nombre, object valor) => frm.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, valor);
         private static object Llamar(object frm, string metodo, params object[] args) => frm.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, args);
 
@@ -219,7 +220,7 @@ namespace VelreFenERP.Tests.GalraVio
             Assert.Equal((800m, 1200m, 9440m + 4720m, 1200m, 0m, 9440m + 4720m - 1200m),
                 (liq.TotalDeducciones, liq.DepositoDisponible, liq.SaldoCXCPendiente, liq.MontoAplicadoAFactura, liq.DepositoADevolver, liq.SaldoAdicionalCobrar));
             Assert.True(_bll.LiquidacionService.ProcesarCierreLiquidacion(1, id, 0, liq.TotalDeducciones, liq.MontoAplicadoAFactura, 0, "ADMIN", "Cierre", true, 1, 0, false, ref err), err);
-            Assert.Equal(9440m - 1200m, Valor($"SELECT Saldo FROM VCXC_FACTURAS_SALDO WHERE Empresa_Id = 1 AND Numero = {factura}"));
+            Assert.Equal(9440m - 1200m, Valor("SELECT Saldo FROM VCXC_FACTURAS_SALDO WHERE Empresa_Id = 1 AND Numero = @Numero", new Parametro("@Numero", factura)));
             Assert.Equal(9440m + 4720m - 1200m, _bll.ObtenerAlquiler(1, id).Saldo_Pendiente);
         }
 

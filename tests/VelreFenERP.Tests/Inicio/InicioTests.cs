@@ -1,4 +1,3 @@
-using System.Data;
 using System.Windows.Forms;
 using DralaZo;
 using DralaZo.Forms;
@@ -8,7 +7,7 @@ using Xunit;
 
 namespace VelreFenERP.Tests.Inicio
 {
-    /// <summary>Issue 7: la entrada al sistema, la licencia y el menú de la ventana principal.</summary>
+    /// <summary>El inicio: la entrada al sistema, la licencia y el menú de la ventana principal.</summary>
     [Collection(DatabaseFixture.Coleccion)]
     public class InicioTests : IClassFixture<DatabaseFixture>
     {
@@ -17,37 +16,6 @@ namespace VelreFenERP.Tests.Inicio
         public InicioTests(DatabaseFixture fixture)
         {
             _db = fixture.Db;
-        }
-
-        /// <summary>
-        /// Corre la acción con un temporizador que atiende las ventanas que ella abre: anota y
-        /// cierra cada mensaje (ERPDialogoMensaje); cualquier otra ventana nueva pasa una vez por
-        /// alAbrir (fuera del Tick: Mono no lo repite mientras corre) y se cierra en otra vuelta.
-        /// </summary>
-        private static List<string> Atender(Action accion, Action<Form>? alAbrir = null)
-        {
-            var mensajes = new List<string>();
-            var previas = new HashSet<Form>(Application.OpenForms.Cast<Form>());
-            var vistas = new HashSet<Form>();
-            using var timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                var nuevas = Application.OpenForms.Cast<Form>().Where(f => !previas.Contains(f) && f.Visible).ToList();
-                if (nuevas.OfType<ERPDialogoMensaje>().FirstOrDefault() is { } dialogo)
-                {
-                    mensajes.Add(dialogo.MensajePrincipal);
-                    dialogo.Close();
-                }
-                else if (nuevas.FirstOrDefault(f => !vistas.Contains(f)) is { } nueva)
-                {
-                    vistas.Add(nueva);
-                    if (alAbrir != null) nueva.BeginInvoke((MethodInvoker)(() => alAbrir(nueva)));
-                }
-                else nuevas.FirstOrDefault()?.Close();
-            };
-            timer.Start();
-            accion();
-            return mensajes;
         }
 
         private int Licencias() => Convert.ToInt32(_db.GetSQL("SELECT COUNT(*) FROM TSISTEMA_LICENCIAS").Rows[0][0]);
@@ -76,10 +44,9 @@ namespace VelreFenERP.Tests.Inicio
         public void Entrada_ClaveIncorrectaOUsuarioVacio_SeRechazaConSuMensaje(string usuario, string clave, string mensaje)
         {
             using var login = new FormLogin();
-            bool entro = true;
-            var mensajes = Atender(() => entro = login.IniciarSesion(usuario, clave));
-            Assert.False(entro);
-            Assert.Equal(new[] { mensaje }, mensajes);
+            using var dialogos = new Dialogos();
+            Assert.False(login.IniciarSesion(usuario, clave));
+            Assert.Equal(new[] { mensaje }, dialogos.Mensajes);
         }
 
         [Fact]
@@ -88,16 +55,21 @@ namespace VelreFenERP.Tests.Inicio
             using var login = new FormLogin();
             Assert.True(login.IniciarSesion("ADMIN", "admin"));
 
-            Form? registro = null;
-            var mensajes = Atender(login.VerificarLicencia, f =>
+            bool abierto = false;
+            using var dialogos = new Dialogos();
+            using (Ventanas.AlAbrir<FormRegistrarLicencia>(f =>
             {
-                registro = f;
-                f.Controls.Find("txtCodigoActivacion", true)[0].Text = "QUJDREVGR0hJSktMTU5PUA==";
-                ((Button)f.Controls.Find("btnRegistrar", true)[0]).PerformClick();
-            });
+                abierto = true;
+                Ventanas.Control<Control>(f, "txtCodigoActivacion").Text = "QUJDREVGR0hJSktMTU5PUA==";
+                Ventanas.Clic(f, "btnRegistrar");
+                f.Close();
+            }))
+            {
+                login.VerificarLicencia();
+            }
 
-            Assert.IsType<FormRegistrarLicencia>(registro);
-            Assert.Equal(new[] { "Código de Activación Invalido ..." }, mensajes);
+            Assert.True(abierto);
+            Assert.Equal(new[] { "Código de Activación Invalido ..." }, dialogos.Mensajes);
             Assert.False(ErpInfoSistema.ES_LICENCIA_ACTIVA);
             Assert.Equal(0, Licencias());
         }

@@ -6,16 +6,8 @@ namespace VelreFenERP.Tests.IxteTro
     /// <summary>Job 60: verificación de cédula y RNC, y monto en letras.</summary>
     public class FiscalUtilsTests
     {
-        [Fact]
-        public void ValidaDocumentosYEscribeMontoEnLetras()
-        {
-            Assert.True(FiscalUtils.ValidarRncCedulaDGII("131-00000-2"));
-            Assert.True(FiscalUtils.ValidarRncCedulaDGII("001-1391820-5"));
-            Assert.False(FiscalUtils.ValidarRncCedulaDGII("001-1391820-4"));
-            Assert.Equal("MIL DOSCIENTOS CINCUENTA PESOS CON 50/100", FiscalUtils.NumeroALetras(1250.50m));
-        }
-
         [Theory]
+        [InlineData("131-00000-2", true)]  // residuo 9 -> dígito 11 - 9
         [InlineData("000000002", true)]    // residuo 0 -> dígito 2
         [InlineData("000000401", true)]    // residuo 1 -> dígito 1
         [InlineData("000000400", false)]
@@ -25,11 +17,13 @@ namespace VelreFenERP.Tests.IxteTro
 
         [Theory]
         [InlineData("0011391820", false)]  // 10 dígitos: ni RNC ni cédula
-        [InlineData("00113918205", true)]
+        [InlineData("001-1391820-5", true)]
+        [InlineData("001-1391820-4", false)]
         [InlineData("  ", false)]
         public void Documento_SeEligePorLongitud(string documento, bool valido) => Assert.Equal(valido, FiscalUtils.ValidarRncCedulaDGII(documento));
 
         [Theory]
+        [InlineData(1250.50, "MIL DOSCIENTOS CINCUENTA PESOS CON 50/100")]
         [InlineData(100, "CIEN PESOS CON 00/100")]
         [InlineData(101, "CIENTO UN PESOS CON 00/100")]
         [InlineData(23, "VEINTITRÉS PESOS CON 00/100")]

@@ -3,9 +3,7 @@ using MireRio;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using VelreFenERP.Tests.DralaZo;
 using VelreFenERP.Tests.Infra;
-using VelreFenERP.Tests.Nomina;
 using Xunit;
 
 namespace VelreFenERP.Tests.MireRio

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using TeldaRio;
 using VelraVio;
 using VelreFenDAL;
-using VelreFenERP.Tests.DralaZo;
 using VelreFenERP.Tests.Infra;
 using Xunit;
 

@@ -1,12 +1,12 @@
-using System.Windows.Forms;
 using ElvaLix;
 using VelreFenDAL;
 using VelreFenERP.Tests.Infra;
 using Xunit;
+using static VelreFenERP.Tests.Infra.Ventanas;
 
 namespace VelreFenERP.Tests.Reportes
 {
-    /// <summary>Job 1: journal lines not yet posted, their totals and the balance check.</summary>
+    /// <summary>Job 1: líneas de asientos sin pasar al mayor, sus totales y si cuadran.</summary>
     [Collection(DatabaseFixture.Coleccion)]
     public class ContaMovimientosPendientesTests : IClassFixture<DatabaseFixture>
     {
@@ -22,10 +22,8 @@ namespace VelreFenERP.Tests.Reportes
               VALUES (@a, 1, @f, @a, @c, @d, @cr, @p)",
             new List<Parametro> { new("a", asiento), new("f", fecha), new("c", cuenta), new("d", debito), new("cr", credito), new("p", posteado ? 1 : 0) });
 
-        private static List<string> Textos(Control c) => c.Controls.Cast<Control>().SelectMany(h => new[] { h.Text }.Concat(Textos(h))).ToList();
-
         [Fact]
-        public void Lista_los_pendientes_con_sus_totales_y_marca_el_descuadre()
+        public void ListaLosPendientesConSusTotales_YMarcaElDescuadre()
         {
             fx.Db.EjecutarSQL("INSERT INTO TCONTA_CATALOGO (Empresa_Id, Cuenta_Contable, Descripcion) VALUES (1, '1101', 'CAJA'), (1, '4101', 'VENTAS')");
             Linea(1, new DateTime(2024, 12, 20), "1101", 500m, 0m, posteado: true);
@@ -36,7 +34,7 @@ namespace VelreFenERP.Tests.Reportes
 
             using var frm = new FormContaMovimientosPendientes { objDB = fx.Db, EmpresaId = 1 };
             frm.CargarDatos();
-            var textos = Textos(frm);
+            var textos = Todos(frm).Select(c => c.Text).ToList();
             Assert.Contains("Pendientes: 2 asientos (4 líneas)", textos);
             Assert.Contains($"Total Débito: RD$ {150d:N2}", textos);
             Assert.Contains($"Total Crédito: RD$ {150d:N2}", textos);
@@ -45,7 +43,7 @@ namespace VelreFenERP.Tests.Reportes
 
             Linea(3, new DateTime(2025, 2, 10), "1101", 10m, 0m);
             frm.CargarDatos();
-            Assert.Contains($"⚠ Descuadrado (Diferencia: RD$ {10d:N2})", Textos(frm));
+            Assert.Contains($"⚠ Descuadrado (Diferencia: RD$ {10d:N2})", Todos(frm).Select(c => c.Text));
         }
     }
 }

@@ -5,10 +5,11 @@ using VelreFenDAL;
 using VelreFenERP.Tests.Infra;
 using WelviLia;
 using Xunit;
+using static VelreFenERP.Tests.Infra.Ventanas;
 
 namespace VelreFenERP.Tests.Reportes
 {
-    /// <summary>Job 12: discount indicators, detail, top products and rejected attempts.</summary>
+    /// <summary>Job 12: indicadores de descuentos, detalle, productos más descontados e intentos rechazados.</summary>
     [Collection(DatabaseFixture.Coleccion)]
     public class ReporteDescuentosTests : IClassFixture<DatabaseFixture>
     {
@@ -24,10 +25,8 @@ namespace VelreFenERP.Tests.Reportes
             new List<Parametro> { new("id", factura), new("f", DateTime.Today), new("nulo", anulada ? 1 : 0), new("p", producto), new("c", cantidad),
                 new("precio", precio), new("d", descuento), new("dg", descuentoGeneral), new("s", servicio ? 1 : 0) });
 
-        private static IEnumerable<Control> Todos(Control c) => c.Controls.Cast<Control>().SelectMany(h => new[] { h }.Concat(Todos(h)));
-
         [Fact]
-        public void Muestra_indicadores_detalle_top_y_rechazos()
+        public void MuestraIndicadoresDetalleTopYRechazos()
         {
             fx.Db.EjecutarSQL(@"INSERT INTO TCLASIFICADOR_PRODUCTOS (Producto_Id, Descripcion, Costo_Ultima_Compra, Precio_Regular, Precio_Minimo, Esservicio, Empresa_Id)
                 VALUES (1, 'MOUSE', 50, 100, 80, 0, 1), (2, 'INSTALACION', 0, 300, NULL, 1, 1)");

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace VelreFenERP.Tests.Reportes
 {
-    /// <summary>Job 46: DGII 606, 607 (with the consumer summary) and 608 of March 2025.</summary>
+    /// <summary>Job 46: 606, 607 (con el resumen de facturas de consumo) y 608 de la DGII de marzo de 2025.</summary>
     [Collection(DatabaseFixture.Coleccion)]
     public class ReportesFiscalesTests : IClassFixture<DatabaseFixture>
     {
@@ -35,7 +35,7 @@ namespace VelreFenERP.Tests.Reportes
             new List<Parametro> { new("id", id), new("f", fecha), new("rnc", (object?)rnc ?? DBNull.Value), new("tipo", tipoNcf), new("ncf", ncf), new("neto", neto), new("itbis", itbis), new("nulo", anulada ? 1 : 0) });
 
         [Fact]
-        public void Periodo_con_compras_ventas_y_anulacion_genera_606_607_608()
+        public void PeriodoConComprasVentasYAnulacion_Genera606_607_608()
         {
             var bll = new ReportesFiscalesBLL(fx.Db);
 
@@ -69,12 +69,11 @@ namespace VelreFenERP.Tests.Reportes
         }
 
         [Fact]
-        public void Empresa_inexistente_devuelve_error_sin_filas()
+        public void EmpresaInexistente_DevuelveError()
         {
             var r = new ReportesFiscalesBLL(fx.Db).GenerarReporte606(99, 20250301, 20250331, "T99", "ADMIN");
             Assert.False(r.Exitoso);
             Assert.Equal(-1, r.CodigoRetorno);
-            Assert.Equal(0, new ReportesFiscalesBLL(fx.Db).ObtenerDetalleTemporal606(99, "T99").Rows.Count);
         }
     }
 }

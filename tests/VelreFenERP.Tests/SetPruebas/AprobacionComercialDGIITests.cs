@@ -6,6 +6,7 @@ using MireRio.AdministracionEmpresas;
 using VelreFenERP.Tests.ECF;
 using VelreFenERP.Tests.Infra;
 using Xunit;
+using static VelreFenERP.Tests.Infra.Ventanas;
 using static VelreFenERP.Tests.SetPruebas.SetPruebasDGIITests;
 
 namespace VelreFenERP.Tests.SetPruebas
@@ -50,7 +51,7 @@ namespace VelreFenERP.Tests.SetPruebas
                 Assert.Contains("requiere DetalleMotivoRechazo", Celda(2, "colMensaje"));
 
                 string csv = Path.Combine(carpeta, "resultados.csv");
-                GuardarComo(Campo<VelreFenButton>(uc, "btnExportarResultados"), csv);
+                using (new Dialogos { Archivo = csv }) Campo<VelreFenButton>(uc, "btnExportarResultados").PerformClick();
                 var lineas = File.ReadAllLines(csv);
                 Assert.Equal(4, lineas.Length);
                 Assert.Contains("\"2 - Rechazado\",\"MERCANCIA NO RECIBIDA\"", lineas[2]);

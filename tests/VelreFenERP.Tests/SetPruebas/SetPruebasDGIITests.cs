@@ -13,6 +13,7 @@ using VelreFenDAL;
 using VelreFenERP.Tests.ECF;
 using VelreFenERP.Tests.Infra;
 using Xunit;
+using static VelreFenERP.Tests.Infra.Ventanas;
 
 namespace VelreFenERP.Tests.SetPruebas
 {
@@ -50,44 +51,6 @@ namespace VelreFenERP.Tests.SetPruebas
             return ruta;
         }
 
-        /// <summary>Campo privado de la pantalla (o de sus clases base).</summary>
-        internal static T Campo<T>(object objeto, string nombre)
-        {
-            for (var t = objeto.GetType(); t != null; t = t.BaseType)
-                if (t.GetField(nombre, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.DeclaredOnly) is FieldInfo f) return (T)f.GetValue(objeto)!;
-            throw new MissingFieldException(objeto.GetType().Name, nombre);
-        }
-
-        /// <summary>Procesa mensajes hasta que se cumpla la condición (o venza el plazo).</summary>
-        internal static void Esperar(Func<bool> condicion, int segundos = 60)
-        {
-            var limite = DateTime.Now.AddSeconds(segundos);
-            while (!condicion() && DateTime.Now < limite)
-            {
-                Application.DoEvents();
-                Thread.Sleep(20);
-            }
-            Assert.True(condicion(), "La pantalla no terminó a tiempo.");
-        }
-
-        /// <summary>Pulsa el botón y responde el cuadro de guardar de Mono con la ruta dada.</summary>
-        internal static void GuardarComo(Button boton, string ruta)
-        {
-            var timer = new System.Windows.Forms.Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                var dialogo = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.GetType().DeclaringType == typeof(CommonDialog));
-                if (dialogo == null) return;
-                timer.Stop();
-                var archivo = Campo<FileDialog>(dialogo, "owner");
-                Campo<ComboBox>(archivo, "fileNameComboBox").Text = ruta;
-                Campo<Button>(archivo, "openSaveButton").PerformClick();
-            };
-            timer.Start();
-            boton.PerformClick();
-            timer.Dispose();
-        }
-
         [Fact]
         public void SetPruebas_SeEnviaEnOrdenYSeExportanTrackIdYEstado()
         {
@@ -112,7 +75,7 @@ namespace VelreFenERP.Tests.SetPruebas
             Assert.Contains("no cuadra", (string)grilla.Rows[1].Cells["colMensaje"].Value);
 
             string resultados = Path.Combine(_carpeta, "resultados.xlsx");
-            GuardarComo(Campo<VelreFenButton>(form, "btnExportarResultados"), resultados);
+            using (new Dialogos { Archivo = resultados }) Campo<VelreFenButton>(form, "btnExportarResultados").PerformClick();
             using (var hoja = new XLWorkbook(resultados))
             {
                 var h = hoja.Worksheet("Resultados");
@@ -126,7 +89,7 @@ namespace VelreFenERP.Tests.SetPruebas
 
             string xml = Path.Combine(_carpeta, "E310000000001.xml");
             grilla.CurrentCell = grilla.Rows[0].Cells[0];
-            GuardarComo(Campo<VelreFenButton>(form, "btnExportarXml"), xml);
+            using (new Dialogos { Archivo = xml }) Campo<VelreFenButton>(form, "btnExportarXml").PerformClick();
             Assert.Equal("E310000000001", XDocument.Load(xml).Root!.Element("Encabezado")!.Element("IdDoc")!.Element("eNCF")!.Value);
         }
 

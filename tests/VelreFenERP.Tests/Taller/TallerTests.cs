@@ -3,10 +3,9 @@ using System.Data;
 using System.Windows.Forms;
 using TallerRep;
 using VelreFenDAL;
-using VelreFenERP.Tests.DralaZo;
 using VelreFenERP.Tests.Infra;
-using VelreFenERP.Tests.Nomina;
 using Xunit;
+using static VelreFenERP.Tests.Infra.Ventanas;
 
 namespace VelreFenERP.Tests.Taller
 {
@@ -26,8 +25,6 @@ namespace VelreFenERP.Tests.Taller
                 " INSERT INTO TTALLER_CATEGORIAS (Categoria_Id, Nombre) SELECT 1, 'COMPUTADORAS' WHERE NOT EXISTS (SELECT 1 FROM TTALLER_CATEGORIAS);" +
                 " INSERT INTO TCLASIFICADOR_MARCAS (Marca_Id, Nombre) SELECT 1, 'DELL' WHERE NOT EXISTS (SELECT 1 FROM TCLASIFICADOR_MARCAS);", new List<Parametro>());
         }
-
-        private static T Control<T>(Form f, string nombre) where T : Control => Ventanas.Control<T>(f, nombre);
 
         [Fact]
         public async Task Recepcion_ConBitacoraYGasto_YSinGastosAlFacturarse()
@@ -53,7 +50,7 @@ namespace VelreFenERP.Tests.Taller
             Assert.Equal(("Equipo recibido sin cargador", "ADMIN"), (bitacora.Rows[0][0].ToString(), bitacora.Rows[0][1].ToString()));
 
             int sinConcepto = -2, gastoId = -2;
-            using (Ventanas.AlAbrir<FormTallerGastosR>(g =>
+            using (AlAbrir<FormTallerGastosR>(g =>
             {
                 sinConcepto = g.GrabarDatos().GetAwaiter().GetResult();
                 Control<VelreFenTextBox>(g, "txtConcepto").Text = "PANTALLA 14 PULGADAS";
