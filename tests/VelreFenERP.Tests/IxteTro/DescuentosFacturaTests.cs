@@ -67,7 +67,7 @@ namespace VelreFenERP.Tests.IxteTro
         }
 
         [Fact]
-        public void Permisos_HijoSinPadreYCodigosNoAsignadosSeNiegan()
+        public void Permisos_HijoSinTopeHeredaElGeneralYLosNoAsignadosSeNiegan()
         {
             var permisos = Cajero();
             Assert.True(permisos.TienePermiso("DESC_APLICAR"));
