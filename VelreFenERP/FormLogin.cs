@@ -145,7 +145,7 @@ namespace VelreFenERP
         /// true si TSISTEMA_LICENCIAS tiene la licencia de este equipo (su serial) o de la
         /// empresa (RNC + "DESKTOP"), guardadas cifradas como las guarda FormRegistrarLicencia.
         /// </summary>
-        public bool LicenciaRegistrada()
+        private bool LicenciaRegistrada()
         {
             ErpInfoSistema.SERIAL_NUMERO = objUtil.GetSerialNumber();
             string rnc = (ErpInfoSistema.RNC_EMPRESA ?? "").Replace("-", "").Trim();

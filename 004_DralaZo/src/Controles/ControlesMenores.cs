@@ -11,19 +11,6 @@ namespace DralaZo.Controles
     {
         private readonly MonthCalendar _calendario = new MonthCalendar { Dock = DockStyle.Fill, MaxSelectionCount = 1 };
 
-        /// <summary>Fecha elegida.</summary>
-        public DateTime FechaSeleccionada
-        {
-            get => _calendario.SelectionStart;
-            set => _calendario.SetDate(value);
-        }
-
-        public event DateRangeEventHandler FechaCambiada
-        {
-            add => _calendario.DateChanged += value;
-            remove => _calendario.DateChanged -= value;
-        }
-
         public VelreFenCalendario()
         {
             Controls.Add(_calendario);

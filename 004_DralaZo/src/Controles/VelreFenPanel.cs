@@ -57,13 +57,7 @@ namespace DralaZo.Controles
             base.OnPaint(e);
             if (BorderRadius <= 0 || Width <= 1 || Height <= 1) return;
             e.Graphics.SmoothingMode = SmoothingMode.AntiAlias;
-            int d = Math.Min(BorderRadius * 2, Math.Min(Width - 1, Height - 1));
-            using var path = new GraphicsPath();
-            path.AddArc(0, 0, d, d, 180, 90);
-            path.AddArc(Width - 1 - d, 0, d, d, 270, 90);
-            path.AddArc(Width - 1 - d, Height - 1 - d, d, d, 0, 90);
-            path.AddArc(0, Height - 1 - d, d, d, 90, 90);
-            path.CloseFigure();
+            using var path = ControlExtensions.DibujarRectanguloRedondeado(new RectangleF(0, 0, Width - 1, Height - 1), BorderRadius);
             using var pluma = new Pen(BorderColor.IsEmpty ? ColorTokens.Border : BorderColor);
             e.Graphics.DrawPath(pluma, path);
         }

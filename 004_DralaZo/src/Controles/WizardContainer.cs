@@ -20,13 +20,6 @@ namespace DralaZo.Controles
         /// <summary>Antes de cambiar de paso; Cancel = true lo impide.</summary>
         public event EventHandler<StepChangeEventArgs> StepChanging;
 
-        /// <summary>Después de cambiar de paso.</summary>
-        public event EventHandler StepChanged;
-
-        public int CurrentStepIndex => _indice;
-
-        public int StepCount => _pasos.Count;
-
         public WizardContainer()
         {
             Controls.Add(_contenido);
@@ -64,7 +57,6 @@ namespace DralaZo.Controles
             _indice = destino;
             _pasos[_indice].Pagina.Visible = true;
             ActualizarCabecera();
-            StepChanged?.Invoke(this, EventArgs.Empty);
             return true;
         }
 

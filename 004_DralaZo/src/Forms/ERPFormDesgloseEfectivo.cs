@@ -1,6 +1,5 @@
 using DralaZo.Controles;
 using DralaZo.Enums;
-using DralaZo.Temas;
 using System;
 using System.Globalization;
 using System.Linq;
@@ -68,7 +67,7 @@ namespace DralaZo.Forms
         }
 
         /// <summary>Monto de cada fila (denominación × cantidad) y el total.</summary>
-        public decimal Calcular()
+        private decimal Calcular()
         {
             decimal total = 0;
             foreach (DataGridViewRow fila in dtgDesglose.Rows)

@@ -1,4 +1,3 @@
-using DralaZo.Temas;
 using DralaZo.Utilidades;
 using System;
 using System.Collections.Generic;

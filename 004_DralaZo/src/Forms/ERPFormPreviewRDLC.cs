@@ -23,9 +23,6 @@ namespace DralaZo.Forms
         public string pathReporte { get; set; } = "";
         public string montoLetras { get; set; } = "";
 
-        /// <summary>El visor del reporte.</summary>
-        public ReportViewer Visor => reportViewer1;
-
         public ERPFormPreviewRDLC()
         {
             Text = "Vista Previa";
@@ -49,7 +46,7 @@ namespace DralaZo.Forms
         }
 
         /// <summary>Pasa la definición, los datos y los parámetros al visor y lo dibuja.</summary>
-        public void CargarReporte()
+        private void CargarReporte()
         {
             Text = string.IsNullOrWhiteSpace(titulo) ? "Vista Previa" : titulo;
             LocalReport reporte = reportViewer1.LocalReport;

@@ -602,7 +602,7 @@ namespace DralaZo.Forms
             try
             {
                 string sql = "SELECT " + NombreCampoID + " FROM " + TablaEncabezado + " WHERE 1 = 1";
-                var parametros = new List<Parametro> { new Parametro("@empresaId", EmpresaId) };
+                var parametros = new List<Parametro>();
                 if (!esNuevo)
                 {
                     sql += " AND " + NombreCampoID + (siguiente ? " > " : " < ") + "@id";

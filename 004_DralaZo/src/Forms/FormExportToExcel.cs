@@ -1,6 +1,6 @@
-using ClosedXML.Excel;
 using DralaZo.Controles;
 using DralaZo.Enums;
+using DralaZo.Servicios;
 using DralaZo.Utilidades;
 using System;
 using System.Collections.Generic;
@@ -80,7 +80,10 @@ namespace DralaZo.Forms
             if (dialogo.ShowDialog(this) == DialogResult.OK) txtArchivo.Text = dialogo.FileName;
         }
 
-        /// <summary>Escribe el archivo con las columnas marcadas.</summary>
+        /// <summary>
+        /// Escribe el archivo con las columnas marcadas, en su orden y con su título como
+        /// encabezado (ExportService.ExportToExcelCleanAsync).
+        /// </summary>
         public void Exportar()
         {
             try
@@ -92,36 +95,17 @@ namespace DralaZo.Forms
                     return;
                 }
                 PathArchivo = txtArchivo.Text.Trim();
-                string dir = Path.GetDirectoryName(PathArchivo);
-                if (!string.IsNullOrEmpty(dir) && !Directory.Exists(dir)) Directory.CreateDirectory(dir);
 
-                using (var libro = new XLWorkbook())
+                DataTable datos = new DataView(DTData).ToTable(false, elegidas.Select(c => Convert.ToString(c.Value)).Distinct().ToArray());
+                foreach (ComboboxItem c in elegidas)
                 {
-                    var hoja = libro.Worksheets.Add("Datos");
-                    int fila = 1;
-                    if (!string.IsNullOrWhiteSpace(titulo))
-                    {
-                        hoja.Cell(fila, 1).Value = titulo;
-                        hoja.Cell(fila, 1).Style.Font.Bold = true;
-                        hoja.Cell(fila, 1).Style.Font.FontSize = 14;
-                        fila += 2;
-                    }
-                    for (int c = 0; c < elegidas.Count; c++)
-                    {
-                        hoja.Cell(fila, c + 1).Value = elegidas[c].Text;
-                        hoja.Cell(fila, c + 1).Style.Font.Bold = true;
-                    }
-                    foreach (DataRow registro in DTData.Rows)
-                    {
-                        fila++;
-                        for (int c = 0; c < elegidas.Count; c++)
-                        {
-                            hoja.Cell(fila, c + 1).Value = ValorCelda(registro[Convert.ToString(elegidas[c].Value)]);
-                        }
-                    }
-                    hoja.Columns().AdjustToContents();
-                    libro.SaveAs(PathArchivo);
+                    // El título pasa a ser el encabezado, salvo que esté en blanco o ya lo tenga otra columna.
+                    DataColumn? columna = datos.Columns[Convert.ToString(c.Value)];
+                    if (columna != null && !string.IsNullOrWhiteSpace(c.Text) && (datos.Columns[c.Text] ?? columna) == columna) columna.ColumnName = c.Text;
                 }
+                IExportService exportar = new ExportService();
+                exportar.ExportToExcelCleanAsync(datos, titulo, PathArchivo).GetAwaiter().GetResult();
+
                 lOK = true;
                 DialogResult = DialogResult.OK;
                 Close();
@@ -131,21 +115,5 @@ namespace DralaZo.Forms
                 ERPDialogoMensaje.MostrarError("No se pudo exportar: " + ex.Message, "¡Error Inesperado!", "Exportar", 0, null, this);
             }
         }
-
-        private static XLCellValue ValorCelda(object valor) => valor switch
-        {
-            null => Blank.Value,
-            DBNull => Blank.Value,
-            bool b => b,
-            DateTime f => f,
-            decimal d => d,
-            double d => d,
-            float f => f,
-            int i => i,
-            long l => l,
-            short s => s,
-            byte b => b,
-            _ => Convert.ToString(valor) ?? ""
-        };
     }
 }

@@ -239,7 +239,7 @@ namespace DralaZo.Forms
             }
             catch (Exception ex)
             {
-                ERPLoggerSeguro(ex);
+                VelreFenDAL.Logging.ERPLogger.LogError(ex, "FormPlantillaIndex.CargarOpcionesBusqueda");
             }
             if (_dataGridConsulta == null) return;
             var campos = new DataTable();
@@ -252,11 +252,6 @@ namespace DralaZo.Forms
             cboCondicion.DisplayMember = "Titulo";
             cboCondicion.ValueMember = "Campo";
             cboCondicion.DataSource = campos;
-        }
-
-        private static void ERPLoggerSeguro(Exception ex)
-        {
-            try { VelreFenDAL.Logging.ERPLogger.LogError(ex, "FormPlantillaIndex"); } catch (Exception) { }
         }
 
         /// <summary>Columnas de la tabla o vista (consultadas una vez).</summary>

@@ -349,7 +349,7 @@ namespace DralaZo.Utilidades
             panel.Invalidate();
         }
 
-        private static System.Drawing.Drawing2D.GraphicsPath DibujarRectanguloRedondeado(System.Drawing.RectangleF bounds, int radius)
+        internal static System.Drawing.Drawing2D.GraphicsPath DibujarRectanguloRedondeado(System.Drawing.RectangleF bounds, int radius)
         {
             float diameter = radius * 2f;
             System.Drawing.Drawing2D.GraphicsPath path = new System.Drawing.Drawing2D.GraphicsPath();
