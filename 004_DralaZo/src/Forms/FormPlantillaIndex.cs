@@ -515,7 +515,7 @@ namespace DralaZo.Forms
             return campos.Length == 0 ? MyData : MyData.DefaultView.ToTable(false, campos);
         }
 
-        /// <summary>Vista previa del reporte con las filas de vista cuyo campoId es id.</summary>
+        /// <summary>Vista previa del reporte con las filas de vista (de la empresa) cuyo campoId es id.</summary>
         public void ImprimirPreviewRDLC(string nombreReporte, string vista, string id, string campoId, string titulo)
         {
             IDataBD db = ObtenerDbOperativo();
@@ -527,9 +527,12 @@ namespace DralaZo.Forms
                     objUtil.MostrarMensajeError("No se encontró el archivo del reporte '" + nombreReporte + ".rdlc'.", "¡Error Inesperado!", "¡Error!", "ImprimirPreviewRDLC");
                     return;
                 }
-                DataTable dt = db.GetSQL("SELECT * FROM " + vista + " WHERE " + campoId + " = @id", new List<Parametro> { new Parametro("@id", id) });
+                // El id se repite entre empresas: solo la fila de la empresa de la sesión.
+                var parametros = new List<Parametro> { new Parametro("@id", id), new Parametro("@empresaId", EmpresaId) };
+                string sql = "SELECT * FROM " + vista + " WHERE " + campoId + " = @id";
+                if (!EsDatoEmpresaGlobal && ColumnasDe(db, vista).Contains("Empresa_Id")) sql += " AND Empresa_Id = @empresaId";
                 IReportService reportes = new WinFormsReportService();
-                reportes.ImprimirPreviewRDLC(nombreReporte, pathReporte, titulo, "", dt);
+                reportes.ImprimirPreviewRDLC(nombreReporte, pathReporte, titulo, "", db.GetSQL(sql, parametros));
             }
             catch (Exception ex)
             {

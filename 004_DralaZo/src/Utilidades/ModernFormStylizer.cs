@@ -5,8 +5,14 @@ using System.Runtime.CompilerServices;
 using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
+using WelneRa;
+using VelreFenDAL;
+using IxteTro;
+using BarcodeStandard;
 using DralaZo.Controles;
 using DralaZo.Temas;
+using SkiaSharp;
+using System.Net.Mail;
 
 namespace DralaZo.Utilidades
 {
