@@ -210,7 +210,7 @@ SELECT (SELECT ISNULL(MAX(Menu_Id), 0) + 1 FROM TACCESOS_OPCIONES_MENU), 'Arqueo
 INSERT INTO TACCESOS_OPCIONES_MENU (Menu_Id, Nombre, Codigo, Titulo, Formulario_Aejecutar, Menu_Madre_Id, Modulo_Id, Ordenno, Esmodal, Esactivo, Adicionado_Por)
 SELECT (SELECT ISNULL(MAX(Menu_Id), 0) + 1 FROM TACCESOS_OPCIONES_MENU), 'Cierres de Caja Chica', 'CAJA_CHICA_CIERRES', 'Cierres de Caja Chica', 'BelbeLio.FormCajaChicaCierreConsultas', (SELECT Menu_Id FROM TACCESOS_OPCIONES_MENU WHERE Codigo = 'MOD_CAJA_CHICA'), 10, 6, 0, 1, 'SISTEMA';
 INSERT INTO TACCESOS_OPCIONES_MENU (Menu_Id, Nombre, Codigo, Titulo, Formulario_Aejecutar, Menu_Madre_Id, Modulo_Id, Ordenno, Esmodal, Esactivo, Adicionado_Por)
-SELECT (SELECT ISNULL(MAX(Menu_Id), 0) + 1 FROM TACCESOS_OPCIONES_MENU), 'Reposición de Caja Chica', 'CAJA_CHICA_REPOSICION', 'Solicitud de reposición de Caja Chica', 'BelbeLio.FormCajaChicaReposicionR', (SELECT Menu_Id FROM TACCESOS_OPCIONES_MENU WHERE Codigo = 'MOD_CAJA_CHICA'), 10, 7, 1, 1, 'SISTEMA';
+SELECT (SELECT ISNULL(MAX(Menu_Id), 0) + 1 FROM TACCESOS_OPCIONES_MENU), 'Reposición de Caja Chica', 'CAJA_CHICA_REPOSICION', 'Solicitud de reposición de Caja Chica', 'BelbeLio.FormCajaChicaReposicion', (SELECT Menu_Id FROM TACCESOS_OPCIONES_MENU WHERE Codigo = 'MOD_CAJA_CHICA'), 10, 7, 0, 1, 'SISTEMA';
 INSERT INTO TACCESOS_OPCIONES_MENU (Menu_Id, Nombre, Codigo, Titulo, Formulario_Aejecutar, Menu_Madre_Id, Modulo_Id, Ordenno, Esmodal, Esactivo, Adicionado_Por)
 SELECT (SELECT ISNULL(MAX(Menu_Id), 0) + 1 FROM TACCESOS_OPCIONES_MENU), 'Dashboard de Caja Chica', 'CAJA_CHICA_DASHBOARD', 'Dashboard resumen de Caja Chica', 'BelbeLio.FormCajaChicaDashboard', (SELECT Menu_Id FROM TACCESOS_OPCIONES_MENU WHERE Codigo = 'MOD_CAJA_CHICA'), 10, 8, 0, 1, 'SISTEMA';
 GO

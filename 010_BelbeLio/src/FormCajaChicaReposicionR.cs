@@ -36,7 +36,9 @@ namespace BelbeLio
         public override bool GetData()
         {
             // The base result is returned even when loading here fails, because errors in this
-            // block are only shown to the user.
+            // block are only shown to the user. The replenishment is always new: VALOR_ID names the
+            // box chosen in the list, not a replenishment to load.
+            esNuevo = true;
             bool result = base.GetData();
 
             try

@@ -217,24 +217,33 @@ namespace VelreFenERP.Tests.BelbeLio
         }
 
         [Fact]
-        public async Task Job35_Reposicion_RestauraElBalance()
+        public void Job35_Reposicion_RestauraElBalance()
         {
+            // La opción del menú lista las cajas; la que se repone está abierta y no es la primera.
+            CrearCaja("CAJA A REPONER CERRADA", 5000m, abrir: false);
             int id = CrearCaja("CAJA REPOSICION", 5000m, abrir: true);
             string msg = "";
             int concepto = _bll.GuardarConcepto(new Tcajas_Chicas_Conceptos { Empresa_Id = 1, Nombre = "MENSAJERIA", Tipo = "GASTO", EsActivo = true }, ref msg);
             Assert.True(_bll.RegistrarGasto(id, concepto, DateTime.Now, 0, "", "", 1200m, 0m, "", ref msg, 1, 1) > 0, msg);
             using var dlg = new Dialogos();
-            using (var frm = new FormCajaChicaReposicionR(id))
+            using var lista = Abrir<FormPlantillaIndex>((string)_db.Db.GetSQL("SELECT Formulario_Aejecutar FROM TACCESOS_OPCIONES_MENU WHERE Codigo = 'CAJA_CHICA_REPOSICION'").Rows[0][0]);
+            lista.DataGridConsulta.CurrentCell = lista.DataGridConsulta.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells[0].Value) == id).Cells[1];
+            var resultados = new List<decimal>();
+            using (AlAbrir<FormCajaChicaReposicionR>(frm =>
             {
-                frm.Show();
                 var monto = Control<VelreFenNumericUpDown>(frm, "numMontoReposicion");
-                Assert.Equal(1200m, monto.Value);
+                resultados.Add(monto.Value);
                 monto.Value = 0m;
-                Assert.Equal(-1, await frm.GrabarDatos());
-                Assert.Equal("El monto a reponer debe ser mayor a cero.", dlg.Ultimo);
+                resultados.Add(frm.GrabarDatos().Result);
                 monto.Value = 1200m;
-                Assert.True(await frm.GrabarDatos() > 0);
+                resultados.Add(frm.GrabarDatos().Result);
+            }))
+            {
+                lista.Modificar();
             }
+            Assert.Equal((1200m, -1m), (resultados[0], resultados[1]));
+            Assert.Equal("El monto a reponer debe ser mayor a cero.", dlg.Mensajes[0]);
+            Assert.True(resultados[2] > 0, string.Join(" | ", dlg.Mensajes));
             Assert.Equal(5000m, (decimal)Caja(id)["Balance"]);
             Assert.Equal("RptCajaChicaReposicion.rdlc", Assert.Single(dlg.Reportes).Reporte);
         }
