@@ -22,7 +22,7 @@ GO
 /* Pantallas: (Nombre, Codigo, formulario, módulo madre, orden). */
 INSERT INTO dbo.TACCESOS_OPCIONES_MENU (Menu_Id, Nombre, Codigo, Titulo, Formulario_Aejecutar, Menu_Madre_Id, Modulo_Id, Ordenno, Esmodal, Esactivo, Adicionado_Por)
 SELECT (SELECT ISNULL(MAX(Menu_Id), 0) + 1 FROM dbo.TACCESOS_OPCIONES_MENU), 'Formato de Cheques', 'BANCOS_FORMATO_CHEQUES', 'Formato de impresión de cheques',
-    'TeldaRio.FormBancosFormatoChequesR', (SELECT Menu_Id FROM dbo.TACCESOS_OPCIONES_MENU WHERE Codigo = 'MOD_BANCOS'), 9, 1, 0, 1, 'SISTEMA'
+    'TeldaRio.FormBancosFormatoCheques', (SELECT Menu_Id FROM dbo.TACCESOS_OPCIONES_MENU WHERE Codigo = 'MOD_BANCOS'), 9, 1, 0, 1, 'SISTEMA'
 WHERE NOT EXISTS (SELECT 1 FROM dbo.TACCESOS_OPCIONES_MENU WHERE Codigo = 'BANCOS_FORMATO_CHEQUES')
 GO
 INSERT INTO dbo.TACCESOS_OPCIONES_MENU (Menu_Id, Nombre, Codigo, Titulo, Formulario_Aejecutar, Menu_Madre_Id, Modulo_Id, Ordenno, Esmodal, Esactivo, Adicionado_Por)

@@ -1,4 +1,5 @@
 using DralaZo.Controles;
+using DralaZo.Forms;
 using System.Data;
 using System.IO;
 using System.Text;
@@ -25,22 +26,29 @@ namespace VelreFenERP.Tests.Nomina
         private void Sql(string sql) => _db.Db.EjecutarSQL(sql, new List<Parametro>());
 
         [Fact]
-        public async Task FormatoCheque_SeGrabaYSeVuelveALeer()
+        public void FormatoCheque_SeGrabaYSeVuelveALeer()
         {
             Sql("INSERT INTO TBANCOS_CUENTAS_BANCARIAS (Cuenta_Id, Banco_Id, Numero, Nombre, Empresa_Id) VALUES (1, 2, '200-1234567-8', 'NOMINA BHD', 1)");
             var posiciones = new Dictionary<string, string> { ["txtDiasPosX"] = "120", ["txtFechaPosY"] = "12", ["txtNombrePosX"] = "25", ["txtMontoLetraMaxCar"] = "60", ["txtColetillaPosY"] = "55" };
-            using (var frm = new FormBancosFormatoChequesR { VALOR_ID = "1" })
+            // La opción del menú lista las cuentas; Modificar abre el formato de la cuenta elegida.
+            using var dialogos = new Dialogos();
+            using var lista = Ventanas.Abrir<FormPlantillaIndex>((string)_db.Db.GetSQL("SELECT Formulario_Aejecutar FROM TACCESOS_OPCIONES_MENU WHERE Codigo = 'BANCOS_FORMATO_CHEQUES'").Rows[0][0]);
+            var leidos = new List<string>();
+            void AbrirCuenta(Action<FormBancosFormatoChequesR> accion)
             {
-                frm.objUtil.ModoSilencioso = true;
-                Assert.True(frm.GetData());
-                foreach (var p in posiciones) Ventanas.Control<VelreFenTextBox>(frm, p.Key).Text = p.Value;
-                Assert.Equal(1, await frm.GrabarDatos());
+                lista.DataGridConsulta.CurrentCell = lista.DataGridConsulta.Rows.Cast<DataGridViewRow>().First(r => Convert.ToInt32(r.Cells[0].Value) == 1).Cells[1];
+                using (Ventanas.AlAbrir<FormBancosFormatoChequesR>(f => { accion(f); f.Close(); })) lista.Modificar();
             }
 
-            using var leido = new FormBancosFormatoChequesR { VALOR_ID = "1" };
-            Assert.True(leido.GetData());
-            Assert.Equal(posiciones.Values, posiciones.Keys.Select(k => Ventanas.Control<VelreFenTextBox>(leido, k).Text));
-            Assert.Equal("NOMINA BHD", Ventanas.Control<VelreFenTextBox>(leido, "txtDescripcionCuenta").Text);
+            AbrirCuenta(f =>
+            {
+                foreach (var p in posiciones) Ventanas.Control<VelreFenTextBox>(f, p.Key).Text = p.Value;
+                var grabar = f.GrabarDatos();
+                Ventanas.Esperar(grabar);
+                leidos.Add(grabar.Result.ToString());
+            });
+            AbrirCuenta(f => leidos.AddRange(posiciones.Keys.Append("txtDescripcionCuenta").Select(k => Ventanas.Control<VelreFenTextBox>(f, k).Text)));
+            Assert.Equal(posiciones.Values.Prepend("1").Append("NOMINA BHD"), leidos);
         }
 
         [Fact]
