@@ -264,7 +264,7 @@ public partial class FormCentroFacturacionElectronica : ERPFromSuperBase
             int? tipo = _cboCompTipo.SelectedItem != null && int.TryParse(_cboCompTipo.SelectedItem.ToString(), out int t) ? t : null;
             _ultimoMonitoreo = FacturacionElectronicaMonitorService.ConsultarComprobantes(
                 _dbOperativo, _ctxActual, _ctxActual.EmpresaId,
-                _dtpCompDesde.Value.Date, _dtpCompHasta.Value.Date,
+                _dtpCompDesde.Value.Date, _dtpCompHasta.Value.Date.AddDays(1).AddTicks(-1),
                 _cboCompOrigen.SelectedItem?.ToString() ?? "Todos",
                 tipo, _cboCompEstado.SelectedItem?.ToString() ?? "Todos",
                 _txtCompBuscar.Text?.Trim() ?? string.Empty);

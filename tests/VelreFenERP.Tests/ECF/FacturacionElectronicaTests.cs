@@ -79,7 +79,7 @@ namespace VelreFenERP.Tests.ECF
                 END", new List<Parametro>());
         }
 
-        /// <summary>Venta exenta de una línea guardada en TVENTAS / TVENTAS_DETALLES, como la deja SP_VENTAS_GRABA_FACTURA.</summary>
+        /// <summary>Venta exenta de una línea guardada hoy, con su hora, en TVENTAS / TVENTAS_DETALLES, como la deja SP_VENTAS_GRABA_FACTURA.</summary>
         private int GuardarVenta(int id, int tipo, int? entidadId = null, decimal descuentoProrrateado = 0m, string? ncf = null)
         {
             _db.EjecutarSQL(@"
@@ -91,7 +91,7 @@ namespace VelreFenERP.Tests.ECF
                 VALUES (@Id, 1, 1, 'SERVICIO DE MANTENIMIENTO', 1, 1500, 1500, 1500, 0, 0, 1500, 4, @Prorrateo)",
                 new List<Parametro>
                 {
-                    new Parametro("@Id", id), new Parametro("@Fecha", DateTime.Today), new Parametro("@Entidad", (object?)entidadId ?? DBNull.Value),
+                    new Parametro("@Id", id), new Parametro("@Fecha", DateTime.Now), new Parametro("@Entidad", (object?)entidadId ?? DBNull.Value),
                     new Parametro("@Tipo", tipo), new Parametro("@Ncf", ncf ?? $"E{tipo}{id:D10}"), new Parametro("@Vence", new DateTime(2099, 12, 31)),
                     new Parametro("@Prorrateo", descuentoProrrateado)
                 });
