@@ -42,13 +42,13 @@ namespace MireRio.FacturacionElectronica
             };
 
             tblRaiz.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100f));
-            tblRaiz.RowStyles.Add(new RowStyle(SizeType.Absolute));
-            tblRaiz.RowStyles.Add(new RowStyle(SizeType.Absolute));
+            tblRaiz.RowStyles.Add(new RowStyle(SizeType.AutoSize));
+            tblRaiz.RowStyles.Add(new RowStyle(SizeType.AutoSize));
             // The audit grid and the history grid share the remaining height 60/40. Row indices
             // here must match the row arguments passed to Controls.Add below: filters 0, captions
             // 1 and 3, grids 2 and 4.
             tblRaiz.RowStyles.Add(new RowStyle(SizeType.Percent, 60f));
-            tblRaiz.RowStyles.Add(new RowStyle(SizeType.Absolute));
+            tblRaiz.RowStyles.Add(new RowStyle(SizeType.AutoSize));
             tblRaiz.RowStyles.Add(new RowStyle(SizeType.Percent, 40f));
 
             FlowLayoutPanel flowFiltros = new FlowLayoutPanel
