@@ -1386,16 +1386,21 @@ namespace MireRio.AdministracionEmpresas
 
         private void SeleccionarLotePorId(Guid loteId)
         {
-            // This walks the bound items. An unknown id leaves the selection unchanged. Setting
-            // SelectedIndex here is not suppressed, so the lote-change handler runs.
-            for (int i = 0; i < _cboLotes.Items.Count; i++)
+            // This walks the bound items. An unknown id leaves the selection unchanged. The flag
+            // mutes the lote-change handler; the caller reloads the lote's detail itself.
+            _cargandoCombos = true;
+            try
             {
-                if (_cboLotes.Items[i] is LoteComboItem item && item.LoteId == loteId)
+                for (int i = 0; i < _cboLotes.Items.Count; i++)
                 {
-                    _cboLotes.SelectedIndex = i;
-                    return;
+                    if (_cboLotes.Items[i] is LoteComboItem item && item.LoteId == loteId)
+                    {
+                        _cboLotes.SelectedIndex = i;
+                        return;
+                    }
                 }
             }
+            finally { _cargandoCombos = false; }
         }
 
         #region Constructores Visuales de Componentes
