@@ -675,6 +675,8 @@ namespace DralaZo.Forms
             {
                 pnMenuLateral = new FlowLayoutPanel { Name = "pnMenuLateral", Dock = DockStyle.Right, Width = 180, FlowDirection = FlowDirection.TopDown, WrapContents = false, AutoScroll = true, Visible = _menuLateral };
                 Controls.Add(pnMenuLateral);
+                // La forma se ensancha con el menú para que este no tape sus controles.
+                Width += pnMenuLateral.Width;
                 if (MenuLateralBringToFront) pnMenuLateral.BringToFront();
             }
             var boton = new VelreFenButton { Text = caption, Width = 168, Height = 34, EstiloBoton = VelreFenButtonStyle.Secondary, Tag = formTypeName, Margin = new Padding(6, 4, 6, 0) };
