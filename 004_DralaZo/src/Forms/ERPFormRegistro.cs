@@ -157,6 +157,8 @@ namespace DralaZo.Forms
             _enCargaDeForma = true;
             try { base.OnLoad(e); }
             finally { _enCargaDeForma = false; }
+            // Una etiqueta de usuario puesta a mano (sin Dock) toma el espacio que dejan los botones acoplados, sin taparlos.
+            if (lblNombreUsuario.Dock == DockStyle.None && btnGrabar.Dock != DockStyle.None) lblNombreUsuario.Dock = DockStyle.Fill;
             if (!EnEjecusion || OmitirCargaDatosEnLoad) return;
             lblNombreUsuario.Text = NombreUsuario;
             if (pnMenuLateral != null)
