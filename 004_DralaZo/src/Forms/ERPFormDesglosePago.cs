@@ -8,9 +8,9 @@ namespace DralaZo.Forms
 {
     /// <summary>
     /// Forma de pago de un cobro: el monto a pagar (aPagar, de al menos MontoMinimoDeposito) se
-    /// reparte en efectivo, cheques, tarjetas y transferencia. Lo que falta queda como crédito
-    /// (montoDeduda) si PermiteCredito; lo que sobra del efectivo es la devuelta. Aceptar deja LOK
-    /// en true.
+    /// reparte en efectivo, cheques, tarjetas y transferencia. Lo que falta del monto queda como
+    /// crédito (montoDeduda); recibir menos de aPagar exige PermiteCredito; lo que sobra del efectivo
+    /// es la devuelta. Aceptar deja LOK en true.
     /// </summary>
     public class ERPFormDesglosePago : ERPFromSuperBase
     {
@@ -29,7 +29,7 @@ namespace DralaZo.Forms
         public double aPagar { get; set; }
         public bool PermiteCredito { get; set; }
 
-        /// <summary>Parte de aPagar que queda a crédito.</summary>
+        /// <summary>Parte de monto que queda a crédito: monto menos lo pagado.</summary>
         public double montoDeduda { get; private set; }
         public double enEfectivo { get; private set; }
         public double enCheques { get; private set; }
@@ -121,7 +121,7 @@ namespace DralaZo.Forms
             enTarjetas = (double)numTarjetas.Value;
             enTransferencia = (double)numTransferencia.Value;
             enEfectivo = (double)Math.Min(numEfectivo.Value, pagar - otros);
-            montoDeduda = (double)Math.Max(0, pagar - recibido);
+            montoDeduda = (double)Math.Max(0, (decimal)monto - Math.Min(pagar, recibido));
             LOK = true;
             DialogResult = DialogResult.OK;
             Close();

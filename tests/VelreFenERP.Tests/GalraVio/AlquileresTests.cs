@@ -92,10 +92,18 @@ namespace VelreFenERP.Tests.GalraVio
             int id = Guardar(c);
             Assert.Equal("Reservado", Estado(id));
 
-            Assert.True(_bll.ConfirmarYFacturarAlquiler(1, 1, id, "ADMIN", 2, 2000, 12160, 2000, 0, 0, 0, out int factura, out string ncf, out string err), err);
-            Assert.Matches(@"^B02\d{8}$", ncf);
+            // Confirmar desde la ficha: el desglose cobra el depósito y el resto de la factura queda a crédito.
+            using (var ficha = Abrir(new FormAlquileresR(id)))
+            using (AlAbrir<ERPFormDesglosePago>(d => Clic(d, "btnAceptar")))
+            {
+                Campo<ComboBox>(ficha, "cboTipoNCF").SelectedValue = 2;
+                Llamar(ficha, "EjecutarConfirmacionFacturacion");
+            }
             var alq = _bll.ObtenerAlquiler(1, id);
-            Assert.Equal(("Confirmado", factura, 2000m), (alq.Estado_Id, alq.Factura_Id.Value, alq.Total_Deposito_Recibido));
+            int factura = alq.Factura_Id.Value;
+            string err;
+            Assert.Matches(@"^B02\d{8}$", alq.NCF);
+            Assert.Equal(("Confirmado", 2000m, 12160m), (alq.Estado_Id, alq.Total_Deposito_Recibido, alq.Saldo_Pendiente));
             Assert.Equal(14160m, _bll.FacturaBridge.ObtenerSaldoPendienteReal(1, id, factura, alq.Total));
             Assert.False(_bll.ConfirmarYFacturarAlquiler(1, 1, id, "ADMIN", 2, 0, 0, 0, 0, 0, 0, out _, out _, out err));
 
