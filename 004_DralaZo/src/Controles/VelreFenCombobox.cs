@@ -192,6 +192,25 @@ namespace DralaZo.Controles
 
         #endregion
 
+        #region Dibujo
+
+        /// <summary>
+        /// Con DrawMode de dibujo propio, dibuja el texto de cada opción (GetItemText) con los
+        /// colores del tema; la opción seleccionada, resaltada.
+        /// </summary>
+        protected override void OnDrawItem(DrawItemEventArgs e)
+        {
+            bool seleccionada = (e.State & DrawItemState.Selected) == DrawItemState.Selected;
+            using (var fondo = new SolidBrush(seleccionada ? ThemeManager.SelectionBg : BackColor)) e.Graphics.FillRectangle(fondo, e.Bounds);
+            if (e.Index >= 0 && e.Index < Items.Count)
+            {
+                TextRenderer.DrawText(e.Graphics, GetItemText(Items[e.Index]), Font, e.Bounds, seleccionada ? ThemeManager.SelectionFg : ForeColor, TextFormatFlags.Left | TextFormatFlags.VerticalCenter | TextFormatFlags.EndEllipsis);
+            }
+            base.OnDrawItem(e);
+        }
+
+        #endregion
+
         #region Integración de Temas
 
         public void ApplyTheme() => AplicarEstiloTema();
