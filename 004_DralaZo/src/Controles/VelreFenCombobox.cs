@@ -15,6 +15,7 @@ namespace DralaZo.Controles
     public class VelreFenCombobox : ComboBox, ISupportInitialize, IThemeable
     {
         private bool _esEditable = true;
+        private bool _llenandoConsulta;
 
         #region Propiedades de Datos
 
@@ -150,6 +151,7 @@ namespace DralaZo.Controles
 
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
+            if (_llenandoConsulta) return;
             base.OnSelectedIndexChanged(e);
             if (ComboboxAFiltrar != null && !string.IsNullOrWhiteSpace(CampoJoinCombobox2) && SelectedValue != null && !(SelectedValue is DataRowView))
             {
@@ -165,7 +167,11 @@ namespace DralaZo.Controles
         {
             if (DataSource == null && (UsaDataGlobal && DSDataGlobal != null && DSDataGlobal.Tables.Contains(TablaOVistaConsulta) || !UsaDataGlobal && (TablaOVistaConsulta != "" || SSQL != "")))
             {
-                LlenarCombo();
+                // La lista se llena sin elegir ni avisar a la forma: la opción elegida es la que
+                // sigue (el valor del registro o el valor por defecto), no la primera de la lista.
+                _llenandoConsulta = true;
+                try { LlenarCombo(); SelectedIndex = -1; }
+                finally { _llenandoConsulta = false; }
             }
             if (esNuevo || !EnlaceDatos.Leer(DSData, NombreTabla, CampoData, posicion, out object? valor))
             {

@@ -190,6 +190,7 @@ namespace VelreFenERP.Tests.BelbeLio
         [Fact]
         public async Task Job34_Cierre_UsaElSaldoCargadoYDejaLaCajaCerrada()
         {
+            CrearCaja("A CAJA CERRADA", 1000m, abrir: false);
             int id = CrearCaja("CAJA CIERRE", 2000m, abrir: true);
             string msg = "";
             int concepto = _bll.GuardarConcepto(new Tcajas_Chicas_Conceptos { Empresa_Id = 1, Nombre = "REFRIGERIO", Tipo = "GASTO", EsActivo = true }, ref msg);
@@ -197,6 +198,8 @@ namespace VelreFenERP.Tests.BelbeLio
             using (var frm = Abrir<FormCajaChicaCierre>("BelbeLio.FormCajaChicaCierre"))
             {
                 var combo = Control<VelreFenCombobox>(frm, "cboCajaChica");
+                // La primera caja de todas está cerrada: la pantalla abre con la primera abierta.
+                Assert.Equal(_bll.GetCajasChicasAbiertas(1, 0).Rows[0]["Caja_Chica_Id"], combo.SelectedValue);
                 combo.SelectedIndex = -1;
                 Assert.Equal(-1, await frm.GrabarDatos());
                 Assert.Equal("No hay caja disponible para realizar el cierre.", dlg.Ultimo);
