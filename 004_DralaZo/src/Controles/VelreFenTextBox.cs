@@ -43,7 +43,7 @@ namespace DralaZo.Controles
         public bool EsEditable
         {
             get => _esEditable;
-            set { _esEditable = value; ReadOnly = !value || _formato == TbFormato.Lectura; }
+            set { _esEditable = value; ReadOnly = !value; }
         }
 
         /// <summary>Enter pasa el foco al siguiente control.</summary>
@@ -58,7 +58,6 @@ namespace DralaZo.Controles
             {
                 _formato = value;
                 if (value == TbFormato.Mayusculas || value == TbFormato.ToUpper) CharacterCasing = CharacterCasing.Upper;
-                ReadOnly = !_esEditable || value == TbFormato.Lectura;
             }
         }
 

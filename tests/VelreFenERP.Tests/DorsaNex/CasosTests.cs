@@ -1,5 +1,4 @@
 using DorsaNex;
-using VelreFenTextBox = DralaZo.Controles.VelreFenTextBox;
 using VelreFenCombobox = DralaZo.Controles.VelreFenCombobox;
 using DralaZo.UserControls;
 using IxteTro;
@@ -33,10 +32,18 @@ namespace VelreFenERP.Tests.DorsaNex
             long casoId;
             using (var frm = Abrir<FormGestionCasosR>("DorsaNex.FormGestionCasosR"))
             {
+                // El usuario escribe en la caja: tiene que aceptar texto.
+                void Escribir(string caja, string texto)
+                {
+                    var c = Control<TextBox>(frm, caja);
+                    Assert.False(c.ReadOnly, caja + " no acepta texto.");
+                    c.Text = texto;
+                }
+
                 Assert.Equal(0, await frm.GrabarDatos());
                 Assert.StartsWith("Titulo_Caso, No Puede Estar", dlg.Ultimo);
 
-                Control<VelreFenTextBox>(frm, "txtTituloCaso").Text = "IMPRESORA NO IMPRIME";
+                Escribir("txtTituloCaso", "IMPRESORA NO IMPRIME");
                 Control<VelreFenCombobox>(frm, "cmbPrioridad").SelectedValue = "Alta";
                 Clic(frm, "btnVincularFactura");
                 Assert.Equal("RD$ 600.00", Control<Label>(frm, "lblBalancePendiente").Text);
@@ -45,12 +52,11 @@ namespace VelreFenERP.Tests.DorsaNex
 
                 var pestanas = Control<TabControl>(frm, "tabControlMain");
                 pestanas.SelectedTab = Control<TabPage>(frm, "tabComentarios");
-                var comentario = Control<TextBox>(frm, "txtComentarioNuevo");
                 Clic(frm, "btnAgregarComentario");
                 Assert.Equal("Escriba un comentario antes de guardar.", dlg.Ultimo);
                 foreach (string texto in new[] { "Se revisa el cable", "Se cambia el tóner" })
                 {
-                    comentario.Text = texto;
+                    Escribir("txtComentarioNuevo", texto);
                     Clic(frm, "btnAgregarComentario");
                 }
 
@@ -58,7 +64,7 @@ namespace VelreFenERP.Tests.DorsaNex
                 estado.SelectedValue = 1;
                 Clic(frm, "btnCambiarEstado");
                 Assert.Equal("El expediente ya se encuentra en el estado seleccionado.", dlg.Ultimo);
-                Control<TextBox>(frm, "txtComentarioCambioEstado").Text = "Asignado a soporte";
+                Escribir("txtComentarioCambioEstado", "Asignado a soporte");
                 estado.SelectedValue = 2;
                 Clic(frm, "btnCambiarEstado");
                 estado.SelectedValue = 6;
