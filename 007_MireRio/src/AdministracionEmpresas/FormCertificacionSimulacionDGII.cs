@@ -1401,7 +1401,9 @@ namespace MireRio.AdministracionEmpresas
         #region Constructores Visuales de Componentes
         private static Label CrearLabelCampo(string text, int x, int y) => new Label { Text = text, Font = TypographyTokens.BodyStrong, ForeColor = ColorTokens.TextPrimary, AutoSize = true, Location = new Point(x, y) };
         private static Label CrearBadge(string text, Color bg, Color fg, int x, int y) => new Label { Text = text, Font = TypographyTokens.CaptionStrong, BackColor = bg, ForeColor = fg, AutoSize = true, Padding = new Padding(8, 4, 8, 4), Location = new Point(x, y) };
-        private static Label CrearChipKpi(string text, Color bg, Color fg) => new Label { Text = text, Font = TypographyTokens.CaptionStrong, BackColor = bg, ForeColor = fg, AutoSize = true, Padding = new Padding(10, 6, 10, 6), Margin = new Padding(0, 0, 10, 0), BorderStyle = BorderStyle.FixedSingle };
+        // Under Mono, TextRenderer sizes an AutoSize label without its border, which then leaves
+        // no room for the line and the text is not drawn; GDI+ measuring counts the border.
+        private static Label CrearChipKpi(string text, Color bg, Color fg) => new Label { Text = text, Font = TypographyTokens.CaptionStrong, BackColor = bg, ForeColor = fg, AutoSize = true, Padding = new Padding(10, 6, 10, 6), Margin = new Padding(0, 0, 10, 0), BorderStyle = BorderStyle.FixedSingle, UseCompatibleTextRendering = true };
 
         private Button CrearAccionButton(string text, Color bg, Color fg, int x, int y, int width, Func<Task> onClick)
         {
