@@ -205,13 +205,13 @@ namespace DralaZo.Utilidades
         }
 
         /// <summary>
-        /// Records the error only and never returns early; each caller returns on its own. Messages
-        /// are joined with a bare "\r".
+        /// Records the error only and never returns early; each caller returns on its own. Each
+        /// message ends its own line.
         /// </summary>
         private static void MarcarErrorYRetornar(Valida item, string mensaje, System.Windows.Forms.ErrorProvider errorProvider, ref int cantErrores, ref string mensajeGeneral)
         {
             cantErrores++;
-            mensajeGeneral += mensaje + "\r";
+            mensajeGeneral += mensaje + "\r\n";
             if (item.comtrol != null)
             {
                 errorProvider.SetError(item.comtrol, mensaje);
