@@ -272,7 +272,7 @@ namespace GalraVio
             dtpFechaFin.CustomFormat = "dd/MM/yyyy hh:mm tt";
             // The default end is exactly one day after the start, so a fresh draft shows a one-day
             // duration.
-            dtpFechaFin.Value = DateTime.Now.AddDays(1);
+            dtpFechaFin.Value = dtpFechaInicio.Value.AddDays(1);
 
             // Opciones de logística en Pestaña Entrega
             cboEntregaEstadoFisico.Items.AddRange(new string[]

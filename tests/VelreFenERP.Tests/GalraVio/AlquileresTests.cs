@@ -154,6 +154,13 @@ namespace VelreFenERP.Tests.GalraVio
                 Assert.Equal("TOTAL: RD$ 14,160.00", Campo<Label>(ficha, "lblMontoTotalAlq").Text);
             }
 
+            using (var nueva = Abrir(new FormAlquileresR()))
+            {
+                Assert.True((bool)Llamar(nueva, "AgregarUnidad", 1));
+                var linea = Campo<List<Talquileres_Detalles>>(nueva, "_detallesList").Single();
+                Assert.Equal((1m, 4720m), (linea.Duracion, linea.Total));
+            }
+
             using (var otra = Abrir(new FormAlquileresR()))
             {
                 Campo<DateTimePicker>(otra, "dtpFechaInicio").Value = inicio.AddDays(1);
