@@ -146,7 +146,8 @@ public class AlquileresBLL
                 ISNULL(SUM(CASE WHEN Estado_Id IN {SqlEnCliente} AND Fecha_Fin < @Ahora THEN 1 ELSE 0 END), 0) AS Atrasados,
                 ISNULL(SUM(CASE WHEN Estado_Id IN ('Reservado', 'Confirmado') AND Fecha_Inicio >= @Ahora THEN 1 ELSE 0 END), 0) AS Reservas,
                 ISNULL(SUM(CASE WHEN Factura_Id > 0 AND Estado_Id <> 'Cancelado' AND Fecha >= @InicioMes THEN Total ELSE 0 END), 0) AS IngresosMes,
-                ISNULL(SUM(CASE WHEN Estado_Id <> 'Cancelado' THEN Total_Deposito_Recibido - Total_Deposito_Devuelto - Total_Deposito_Retenido ELSE 0 END), 0) AS Depositos,
+                ISNULL(SUM(CASE WHEN Estado_Id <> 'Cancelado' THEN Total_Deposito_Recibido - Total_Deposito_Devuelto - Total_Deposito_Retenido ELSE 0 END), 0)
+                  - (SELECT ISNULL(SUM(Monto), 0) FROM TALQUILERES_DEPOSITOS WHERE Empresa_Id = @EmpresaId AND Tipo_Movimiento = 'Aplicado_Factura') AS Depositos,
                 (SELECT COUNT(DISTINCT D.Unidad_Id) FROM TALQUILERES_DETALLES D INNER JOIN TALQUILERES A ON A.Empresa_Id = D.Empresa_Id AND A.Alquiler_Id = D.Alquiler_Id
                   WHERE D.Empresa_Id = @EmpresaId AND A.Estado_Id IN {SqlEnCliente}) AS UnidadesAlquiladas,
                 (SELECT COUNT(*) FROM TALQUILERES_UNIDADES WHERE Empresa_Id = @EmpresaId AND EsActivo = 1) AS UnidadesActivas

@@ -226,7 +226,9 @@ namespace VelreFenERP.Tests.GalraVio
             var liq = _bll.LiquidacionService.CalcularLiquidacion(1, id);
             Assert.Equal((800m, 1200m, 9440m + 4720m, 1200m, 0m, 9440m + 4720m - 1200m),
                 (liq.TotalDeducciones, liq.DepositoDisponible, liq.SaldoCXCPendiente, liq.MontoAplicadoAFactura, liq.DepositoADevolver, liq.SaldoAdicionalCobrar));
+            decimal enCustodia = _bll.ObtenerKPIsDashboard(1).TotalDepositosRetenidos;
             Assert.True(_bll.LiquidacionService.ProcesarCierreLiquidacion(1, id, 0, liq.TotalDeducciones, liq.MontoAplicadoAFactura, 0, "ADMIN", "Cierre", true, 1, 0, false, ref err), err);
+            Assert.Equal(enCustodia - 2000m, _bll.ObtenerKPIsDashboard(1).TotalDepositosRetenidos);
             Assert.Equal(9440m - 1200m, Valor("SELECT Saldo FROM VCXC_FACTURAS_SALDO WHERE Empresa_Id = 1 AND Numero = @Numero", new Parametro("@Numero", factura)));
             Assert.Equal(9440m + 4720m - 1200m, _bll.ObtenerAlquiler(1, id).Saldo_Pendiente);
         }
