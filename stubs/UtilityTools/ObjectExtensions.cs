@@ -1,5 +1,5 @@
 // Stand-in de UtilityTools.Extensions.ObjectExtensions (librería del proveedor, no disponible):
-// serializa una entidad a XmlDocument con XmlSerializer, sin espacios de nombres.
+// serializa una entidad a XmlDocument con XmlSerializer, sin espacios de nombres, declarado UTF-8.
 using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
@@ -18,6 +18,7 @@ namespace UtilityTools.Extensions.ObjectExtensions
             new XmlSerializer(entity.GetType()).Serialize(sw, entity, ns);
             var doc = new XmlDocument();
             doc.LoadXml(sw.ToString());
+            ((XmlDeclaration)doc.FirstChild).Encoding = "utf-8";
             return doc;
         }
     }

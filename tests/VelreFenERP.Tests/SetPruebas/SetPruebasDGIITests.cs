@@ -91,6 +91,7 @@ namespace VelreFenERP.Tests.SetPruebas
             grilla.CurrentCell = grilla.Rows[0].Cells[0];
             using (new Dialogos { Archivo = xml }) Campo<VelreFenButton>(form, "btnExportarXml").PerformClick();
             Assert.Equal("E310000000001", XDocument.Load(xml).Root!.Element("Encabezado")!.Element("IdDoc")!.Element("eNCF")!.Value);
+            Assert.StartsWith("<?xml version=\"1.0\" encoding=\"utf-8\"?>", System.Text.Encoding.UTF8.GetString(File.ReadAllBytes(xml)).TrimStart('\uFEFF'));
         }
 
         /// <summary>
