@@ -137,6 +137,17 @@ CREATE TABLE dbo.TSISTEMA_DGII_COLA
     Fecha_Adicionado DATETIME NOT NULL DEFAULT (GETDATE())
 );
 GO
+-- Préstamos: los pagos de las empresas administradas dejan fuera los recibos de préstamos anulados
+-- o rechazados.
+CREATE TABLE dbo.TPRESTAMOS
+(
+    Unico INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Prestamo_Id INT NOT NULL DEFAULT (0),
+    Empresa_Id INT NULL,
+    Estatus_Id NVARCHAR(20) NULL,
+    Rechazado_Fecha DATETIME NULL
+);
+GO
 
 -- Bloqueo del ciclo diario entre equipos: lo toma quien lo encuentra libre o vencido.
 -- Devuelve una fila con Adquirido (1/0).

@@ -149,6 +149,8 @@ namespace VelreFenERP.Tests.AdministracionEmpresas
             DataRow v = _db.GetSQL("SELECT * FROM TVENTAS WHERE Identificador_Id = @Id", new List<Parametro> { new Parametro("@Id", p["Factura_Id"]) }).Rows[0];
             Assert.Equal(("E310000000001", p["NCF"], p["Monto"], 900), (v["Ncf"], v["Ncf"], v["Monto"], Convert.ToInt32(v["Entidad_Id"])));
             Assert.True(Guid.TryParse(v["DGII_Track_Id"] as string, out _), "Enviada al bus fiscal por FiscalService");
+            var vista = EmpresaAdminBLL.ObtenerDetalle360(_db, null, 3, () => hoy);
+            Assert.Equal(((decimal)p["Monto"], 1, 2, (DateTime?)hoy.Date.AddMonths(1)), (vista.SaldoPendiente, vista.Oficinas.Rows.Count, vista.UsuariosActivos, vista.ProximaFechaFacturacion));
             string correo = File.ReadAllText(Directory.GetFiles(receptor.Carpeta, "*.eml").Single());
             Assert.Contains("From: oficina@empresa.local", correo);
             Assert.Contains("To: cobros@cliente.local", correo);
