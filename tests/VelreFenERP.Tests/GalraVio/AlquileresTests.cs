@@ -162,6 +162,13 @@ namespace VelreFenERP.Tests.GalraVio
                 Assert.Equal("TOTAL: RD$ 14,160.00", Campo<Label>(ficha, "lblMontoTotalAlq").Text);
             }
 
+            using (var nueva = Abrir(new FormAlquileresR()))
+            {
+                Assert.True((bool)Llamar(nueva, "AgregarUnidad", 1));
+                var linea = Campo<List<Talquileres_Detalles>>(nueva, "_detallesList").Single();
+                Assert.Equal((1m, 4720m), (linea.Duracion, linea.Total));
+            }
+
             using (var otra = Abrir(new FormAlquileresR()))
             {
                 Campo<DateTimePicker>(otra, "dtpFechaInicio").Value = inicio.AddDays(1);
@@ -227,7 +234,9 @@ namespace VelreFenERP.Tests.GalraVio
             var liq = _bll.LiquidacionService.CalcularLiquidacion(1, id);
             Assert.Equal((800m, 1200m, 9440m + 4720m, 1200m, 0m, 9440m + 4720m - 1200m),
                 (liq.TotalDeducciones, liq.DepositoDisponible, liq.SaldoCXCPendiente, liq.MontoAplicadoAFactura, liq.DepositoADevolver, liq.SaldoAdicionalCobrar));
+            decimal enCustodia = _bll.ObtenerKPIsDashboard(1).TotalDepositosRetenidos;
             Assert.True(_bll.LiquidacionService.ProcesarCierreLiquidacion(1, id, 0, liq.TotalDeducciones, liq.MontoAplicadoAFactura, 0, "ADMIN", "Cierre", true, 1, 0, false, ref err), err);
+            Assert.Equal(enCustodia - 2000m, _bll.ObtenerKPIsDashboard(1).TotalDepositosRetenidos);
             Assert.Equal(9440m - 1200m, Valor("SELECT Saldo FROM VCXC_FACTURAS_SALDO WHERE Empresa_Id = 1 AND Numero = @Numero", new Parametro("@Numero", factura)));
             Assert.Equal(9440m + 4720m - 1200m, _bll.ObtenerAlquiler(1, id).Saldo_Pendiente);
         }
