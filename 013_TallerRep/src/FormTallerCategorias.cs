@@ -6,58 +6,10 @@ namespace TallerRep
     /// Catálogo TTALLER_CATEGORIAS: listado que abre el menú lateral de la recepción de taller. Agregar y
     /// modificar abren FormTallerCategoriasR por su nombre.
     /// </summary>
-    public class FormTallerCategorias : FormPlantillaIndex
+    public class FormTallerCategorias : FormPlantillaIndexCatalogo
     {
-        private DataGridView dataGridView1;
-
-        public FormTallerCategorias()
+        public FormTallerCategorias() : base("TTALLER_CATEGORIAS", "Categoria_Id", "Categoría", "TALLER -> CATEGORÍAS DE EQUIPOS", "TallerRep.FormTallerCategoriasR", esDatoEmpresaGlobal: true)
         {
-            InitializeComponent();
         }
-
-        #region Código generado por el Diseñador de Windows Forms
-
-        private void InitializeComponent()
-        {
-            dataGridView1 = new DataGridView();
-            ((System.ComponentModel.ISupportInitialize)dataGridView1).BeginInit();
-            SuspendLayout();
-            // 
-            // dataGridView1
-            // 
-            dataGridView1.AllowUserToAddRows = false;
-            dataGridView1.AllowUserToDeleteRows = false;
-            dataGridView1.AutoGenerateColumns = false;
-            dataGridView1.Columns.AddRange(new DataGridViewColumn[]
-            {
-                new DataGridViewTextBoxColumn { DataPropertyName = "Categoria_Id", HeaderText = "Id", Name = "Categoria_Id", Width = 80 },
-                new DataGridViewTextBoxColumn { DataPropertyName = "Nombre", HeaderText = "Categoría", Name = "Nombre", AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill },
-                new DataGridViewCheckBoxColumn { DataPropertyName = "EsActivo", HeaderText = "Activo", Name = "EsActivo", Width = 70 }
-            });
-            dataGridView1.Dock = DockStyle.Fill;
-            dataGridView1.Name = "dataGridView1";
-            dataGridView1.ReadOnly = true;
-            dataGridView1.RowHeadersWidth = 28;
-            // 
-            // FormTallerCategorias
-            // 
-            AutoScaleDimensions = new SizeF(7F, 17F);
-            AutoScaleMode = AutoScaleMode.Font;
-            ClientSize = new Size(640, 435);
-            Controls.Add(dataGridView1);
-            DataGridConsulta = dataGridView1;
-            EsDatoEmpresaGlobal = true;
-            FormularioRegistro = "TallerRep.FormTallerCategoriasR";
-            Name = "FormTallerCategorias";
-            NombreCampoID = "Categoria_Id";
-            TablaOVista = "TTALLER_CATEGORIAS";
-            Text = "TALLER -> CATEGORÍAS DE EQUIPOS";
-            Controls.SetChildIndex(dataGridView1, 0);
-            ((System.ComponentModel.ISupportInitialize)dataGridView1).EndInit();
-            ResumeLayout(false);
-            PerformLayout();
-        }
-
-        #endregion
     }
 }

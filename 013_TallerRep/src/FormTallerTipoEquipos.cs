@@ -6,58 +6,10 @@ namespace TallerRep
     /// Catálogo TCLASIFICADOR_TIPOS_EQUIPOS: listado que abre el menú lateral de la recepción de taller. Agregar y
     /// modificar abren FormTallerTipoEquiposR por su nombre.
     /// </summary>
-    public class FormTallerTipoEquipos : FormPlantillaIndex
+    public class FormTallerTipoEquipos : FormPlantillaIndexCatalogo
     {
-        private DataGridView dataGridView1;
-
-        public FormTallerTipoEquipos()
+        public FormTallerTipoEquipos() : base("TCLASIFICADOR_TIPOS_EQUIPOS", "Tipo_Id", "Tipo de equipo", "TALLER -> TIPOS DE EQUIPOS", "TallerRep.FormTallerTipoEquiposR", esDatoEmpresaGlobal: true)
         {
-            InitializeComponent();
         }
-
-        #region Código generado por el Diseñador de Windows Forms
-
-        private void InitializeComponent()
-        {
-            dataGridView1 = new DataGridView();
-            ((System.ComponentModel.ISupportInitialize)dataGridView1).BeginInit();
-            SuspendLayout();
-            // 
-            // dataGridView1
-            // 
-            dataGridView1.AllowUserToAddRows = false;
-            dataGridView1.AllowUserToDeleteRows = false;
-            dataGridView1.AutoGenerateColumns = false;
-            dataGridView1.Columns.AddRange(new DataGridViewColumn[]
-            {
-                new DataGridViewTextBoxColumn { DataPropertyName = "Tipo_Id", HeaderText = "Id", Name = "Tipo_Id", Width = 80 },
-                new DataGridViewTextBoxColumn { DataPropertyName = "Nombre", HeaderText = "Tipo de equipo", Name = "Nombre", AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill },
-                new DataGridViewCheckBoxColumn { DataPropertyName = "EsActivo", HeaderText = "Activo", Name = "EsActivo", Width = 70 }
-            });
-            dataGridView1.Dock = DockStyle.Fill;
-            dataGridView1.Name = "dataGridView1";
-            dataGridView1.ReadOnly = true;
-            dataGridView1.RowHeadersWidth = 28;
-            // 
-            // FormTallerTipoEquipos
-            // 
-            AutoScaleDimensions = new SizeF(7F, 17F);
-            AutoScaleMode = AutoScaleMode.Font;
-            ClientSize = new Size(640, 435);
-            Controls.Add(dataGridView1);
-            DataGridConsulta = dataGridView1;
-            EsDatoEmpresaGlobal = true;
-            FormularioRegistro = "TallerRep.FormTallerTipoEquiposR";
-            Name = "FormTallerTipoEquipos";
-            NombreCampoID = "Tipo_Id";
-            TablaOVista = "TCLASIFICADOR_TIPOS_EQUIPOS";
-            Text = "TALLER -> TIPOS DE EQUIPOS";
-            Controls.SetChildIndex(dataGridView1, 0);
-            ((System.ComponentModel.ISupportInitialize)dataGridView1).EndInit();
-            ResumeLayout(false);
-            PerformLayout();
-        }
-
-        #endregion
     }
 }

@@ -1389,18 +1389,15 @@ namespace MireRio.AdministracionEmpresas
             // This walks the bound items. An unknown id leaves the selection unchanged. The flag
             // mutes the lote-change handler; the caller reloads the lote's detail itself.
             _cargandoCombos = true;
-            try
+            for (int i = 0; i < _cboLotes.Items.Count; i++)
             {
-                for (int i = 0; i < _cboLotes.Items.Count; i++)
+                if (_cboLotes.Items[i] is LoteComboItem item && item.LoteId == loteId)
                 {
-                    if (_cboLotes.Items[i] is LoteComboItem item && item.LoteId == loteId)
-                    {
-                        _cboLotes.SelectedIndex = i;
-                        return;
-                    }
+                    _cboLotes.SelectedIndex = i;
+                    break;
                 }
             }
-            finally { _cargandoCombos = false; }
+            _cargandoCombos = false;
         }
 
         #region Constructores Visuales de Componentes
