@@ -7,10 +7,10 @@ using WelneRa;
 namespace IxteTro.Alquileres;
 
 /// <summary>
-/// Liquidación y cierre del alquiler: del depósito recibido se deducen los daños cobrables y la
-/// mora por devolución tardía; lo que queda se aplica al saldo de sus facturas y el resto se
-/// devuelve al cliente. Si las deducciones superan el depósito, o el depósito no cubre el saldo,
-/// la diferencia queda en cuentas por cobrar.
+/// Liquidación y cierre del alquiler: del depósito recibido se deducen los daños cobrables, la
+/// mora por devolución tardía y lo ya aplicado a facturas o devuelto; lo que queda se aplica al
+/// saldo de sus facturas y el resto se devuelve al cliente. Si las deducciones superan el
+/// depósito, o el depósito no cubre el saldo, la diferencia queda en cuentas por cobrar.
 /// </summary>
 public class AlquileresLiquidacionService
 {
@@ -43,7 +43,9 @@ public class AlquileresLiquidacionService
             WHERE Empresa_Id = @EmpresaId AND Alquiler_Id = @AlquilerId AND Metodo_Cobro NOT IN ({DanosNoDeducibles}) AND Estado_Incidencia <> 'Anulado'", p).Rows[0][0]);
         r.TotalPenalidadRetraso = CalcularPenalidadRetraso(alq, p);
         r.TotalDeducciones = r.TotalDanosCobrados + r.TotalPenalidadRetraso;
-        r.DepositoDisponible = Math.Max(0, r.DepositoRecibido - r.TotalDeducciones);
+        decimal yaAplicadoODevuelto = Convert.ToDecimal(_db.GetSQL(@"SELECT ISNULL(SUM(Monto), 0) FROM TALQUILERES_DEPOSITOS
+            WHERE Empresa_Id = @EmpresaId AND Alquiler_Id = @AlquilerId AND Tipo_Movimiento IN ('Aplicado_Factura', 'Devolucion', 'Devolucion_Pendiente')", p).Rows[0][0]);
+        r.DepositoDisponible = Math.Max(0, r.DepositoRecibido - r.TotalDeducciones - yaAplicadoODevuelto);
         r.SaldoCXCPendiente = _facturas.ObtenerSaldoPendienteReal(empresaId, alquilerId, alq.Factura_Id, alq.Total);
         r.MontoAplicadoAFactura = Math.Min(r.DepositoDisponible, r.SaldoCXCPendiente);
         r.DepositoADevolver = r.DepositoDisponible - r.MontoAplicadoAFactura;

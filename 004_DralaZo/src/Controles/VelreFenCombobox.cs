@@ -175,7 +175,7 @@ namespace DralaZo.Controles
             }
             if (esNuevo || !EnlaceDatos.Leer(DSData, NombreTabla, CampoData, posicion, out object? valor))
             {
-                if ((esNuevo || DSData == null) && !string.IsNullOrEmpty(ValorPorDefecto)) Seleccionar(ValorPorDefecto);
+                if ((esNuevo || DSData == null && SelectedIndex < 0) && !string.IsNullOrEmpty(ValorPorDefecto)) Seleccionar(ValorPorDefecto);
                 return;
             }
             if (valor == null)

@@ -59,7 +59,7 @@ namespace DralaZo.Forms
             txtCodigo.Enabled = false;
             txtCodigo.EsAutoGenerado = true;
             txtCodigo.EsEditable = false;
-            txtCodigo.Location = new Point(113, 24);
+            txtCodigo.Location = new Point(140, 24);
             txtCodigo.Name = "txtCodigo";
             txtCodigo.Size = new Size(97, 26);
             txtCodigo.TabIndex = 0;
@@ -78,7 +78,7 @@ namespace DralaZo.Forms
             txtNombre.DSData = DSDatos;
             txtNombre.EsEditable = true;
             txtNombre.Formato = TbFormato.ToUpper;
-            txtNombre.Location = new Point(113, 58);
+            txtNombre.Location = new Point(140, 58);
             txtNombre.Name = "txtNombre";
             txtNombre.Size = new Size(322, 26);
             txtNombre.TabIndex = 1;
@@ -90,7 +90,7 @@ namespace DralaZo.Forms
             chkActivo.CampoData = "EsActivo";
             chkActivo.DSData = DSDatos;
             chkActivo.EsEditable = true;
-            chkActivo.Location = new Point(229, 25);
+            chkActivo.Location = new Point(256, 25);
             chkActivo.Name = "chkActivo";
             chkActivo.TabIndex = 2;
             chkActivo.Text = "Activo";
@@ -104,7 +104,7 @@ namespace DralaZo.Forms
             {
                 new Valida { comtrol = txtNombre, Mensaje = "Debe digitar el nombre", NombreCampo = "Nombre", TipoValidacion = TbTipoValidacion.NoEstarVacio }
             };
-            ClientSize = new Size(481, 150);
+            ClientSize = new Size(508, 150);
             Controls.Add(label1);
             Controls.Add(txtCodigo);
             Controls.Add(label2);

@@ -92,13 +92,11 @@ namespace VelreFenERP.Tests.GalraVio
             int id = Guardar(c);
             Assert.Equal("Reservado", Estado(id));
 
-            // Confirmar desde la ficha: el desglose cobra el depósito y el resto de la factura queda a crédito.
+            // Confirmar desde la ficha reabierta, con el NCF grabado (el 2, no el primero de la lista):
+            // el desglose cobra el depósito y el resto de la factura queda a crédito.
             using (var ficha = Abrir(new FormAlquileresR(id)))
             using (AlAbrir<ERPFormDesglosePago>(d => Clic(d, "btnAceptar")))
-            {
-                Campo<ComboBox>(ficha, "cboTipoNCF").SelectedValue = 2;
                 Llamar(ficha, "EjecutarConfirmacionFacturacion");
-            }
             var alq = _bll.ObtenerAlquiler(1, id);
             int factura = alq.Factura_Id.Value;
             string err;
@@ -237,6 +235,8 @@ namespace VelreFenERP.Tests.GalraVio
             decimal enCustodia = _bll.ObtenerKPIsDashboard(1).TotalDepositosRetenidos;
             Assert.True(_bll.LiquidacionService.ProcesarCierreLiquidacion(1, id, 0, liq.TotalDeducciones, liq.MontoAplicadoAFactura, 0, "ADMIN", "Cierre", true, 1, 0, false, ref err), err);
             Assert.Equal(enCustodia - 2000m, _bll.ObtenerKPIsDashboard(1).TotalDepositosRetenidos);
+            liq = _bll.LiquidacionService.CalcularLiquidacion(1, id);
+            Assert.Equal((0m, 0m, 0m), (liq.DepositoDisponible, liq.MontoAplicadoAFactura, liq.DepositoADevolver));
             Assert.Equal(9440m - 1200m, Valor("SELECT Saldo FROM VCXC_FACTURAS_SALDO WHERE Empresa_Id = 1 AND Numero = @Numero", new Parametro("@Numero", factura)));
             Assert.Equal(9440m + 4720m - 1200m, _bll.ObtenerAlquiler(1, id).Saldo_Pendiente);
         }
