@@ -71,8 +71,13 @@ public partial class FormAlquileresDanos : ERPFormRegistro
             return false;
         }
 
-        // Blank or unparsable input charges 0.00, e.g. "abc" becomes 0.00; parsing follows the
-        // current culture.
+        // Blank input charges 0.00 and unparsable input such as "abc" is rejected; parsing follows
+        // the current culture.
+        if (!string.IsNullOrWhiteSpace(txtCostoCobrado.Text) && !decimal.TryParse(txtCostoCobrado.Text, out _))
+        {
+            objUtil.MostrarMensajeAdvertencia("El monto cobrado no es un número válido.");
+            return false;
+        }
         decimal montoCobrado = decimal.TryParse(txtCostoCobrado.Text, out decimal m) ? m : 0.00m;
         // An unreadable estimate falls back to the charged amount, so a charge of 1500 with an
         // empty estimate stores 1500 as both.

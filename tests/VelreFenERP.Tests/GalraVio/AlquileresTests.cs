@@ -211,6 +211,8 @@ namespace VelreFenERP.Tests.GalraVio
             {
                 Assert.False(danos.Grabar());
                 Campo<TextBox>(danos, "txtDescripcion").Text = "Cristal roto";
+                Campo<TextBox>(danos, "txtCostoCobrado").Text = "ochocientos";
+                Assert.False(danos.Grabar());
                 Campo<TextBox>(danos, "txtCostoCobrado").Text = "800";
                 Assert.True(danos.Grabar());
             }
