@@ -485,7 +485,7 @@ namespace GalraVio
             // Any of these states means the goods have already left, so a new delivery is blocked.
             bool yaEntregado = estadoActual == "En_Alquiler" || estadoActual == "Entregado" ||
                                estadoActual == "Devuelto" || estadoActual == "En_Inspeccion" ||
-                               estadoActual == "Liquidado" || estadoActual == "Cerrado";
+                               estadoActual == "Liquidado" || estadoActual == "Cerrado" || estadoActual == "Extendido";
 
             if (yaEntregado)
             {
@@ -593,8 +593,7 @@ namespace GalraVio
             string estadoActual = _alquilerActual.Estado_Id ?? "Borrador";
             // These states mean the return has already been recorded.
             bool ingresadoDevuelto = estadoActual == "Devuelto" || estadoActual == "Liquidado" || estadoActual == "Cerrado";
-            // Extendido counts as active for returns, although it is not in the delivery tab's
-            // delivered list.
+            // Extendido is an active rental: its goods are still with the client.
             bool enAlquilerActivo = estadoActual == "En_Alquiler" || estadoActual == "Entregado" || estadoActual == "Extendido";
 
             if (ingresadoDevuelto)
