@@ -504,7 +504,7 @@ namespace GalraVio
             // These are the states in which the goods have already left. The tab becomes a
             // read-only record of the "Entrega" inspection, and delivery cannot be registered
             // again.
-            if (estado == "En_Alquiler" || estado == "Entregado" || estado == "Devuelto" || estado == "En_Inspeccion" || estado == "Liquidado" || estado == "Cerrado")
+            if (estado == "En_Alquiler" || estado == "Entregado" || estado == "Extendido" || estado == "Devuelto" || estado == "En_Inspeccion" || estado == "Liquidado" || estado == "Cerrado")
             {
                 DataTable dtInsp = _alquileresBLL.ObtenerInspeccion(EmpresaId, _alquilerActual.Alquiler_Id, "Entrega");
                 // These defaults are shown when no inspection row exists: the rental start date,

@@ -228,6 +228,8 @@ namespace VelreFenERP.Tests.GalraVio
             }
             var alq = _bll.ObtenerAlquiler(1, id);
             Assert.Equal(("Extendido", inicio.AddDays(3), 9440m + 4720m), (alq.Estado_Id, alq.Fecha_Fin, alq.Total));
+            using (var ficha = Abrir(new FormAlquileresR(id) { PestanaInicial = "Entrega" }))
+                Assert.False(Campo<Button>(ficha, "btnRegistrarEntrega").Visible);
             Assert.Equal(inicio.AddDays(6), _bll.ObtenerAlquiler(1, otro).Fecha_Fin);
 
             Assert.True(_bll.RegistrarDevolucion(1, id, new Talquileres_Inspecciones { Unidad_Id = 1 }, "ADMIN", out err), err);
