@@ -90,8 +90,7 @@ namespace GalraVio
 
             string estadoActual = _alquilerActual.Estado_Id;
             // These states mean the item has already left, so a second handover is rejected.
-            // Extendido is not in this list.
-            if (estadoActual == "En_Alquiler" || estadoActual == "Entregado" || estadoActual == "Devuelto" || estadoActual == "Cerrado")
+            if (estadoActual == "En_Alquiler" || estadoActual == "Entregado" || estadoActual == "Extendido" || estadoActual == "Devuelto" || estadoActual == "Cerrado")
             {
                 objUtil.MostrarMensajeAdvertencia($"El artículo ya fue entregado al cliente en fecha anterior (Estado actual: '{estadoActual.Replace("_", " ").ToUpper()}'). No se permite dar salida nuevamente.", "¡Advertencia!", "Información del sistema");
                 return;
@@ -105,11 +104,16 @@ namespace GalraVio
                 decimal depositoFaltante = _alquilerActual.Total_Deposito_Requerido - _alquilerActual.Total_Deposito_Recibido;
                 if (objUtil.MostrarMensajePregunta($"El depósito en garantía requerido (RD$ {_alquilerActual.Total_Deposito_Requerido:N2}) no ha sido cubierto (Recibido: RD$ {_alquilerActual.Total_Deposito_Recibido:N2}, Pendiente: RD$ {depositoFaltante:N2}).\n\n¿Desea ingresar y cobrar el depósito inicial ahora para proceder con el despacho?", "Favor Confirmar") == DialogResult.Yes)
                 {
-                    // After a successful payment the rental has been reloaded, but coverage is not
-                    // checked again, so a partial payment still lets the handover go ahead.
+                    // After a successful payment the rental has been reloaded and coverage is
+                    // checked again, so a partial payment does not let the handover go ahead.
                     if (!RegistrarCobroDepositoDirecto())
                     {
                         return; // Si cancela el modal de cobro, no avanza
+                    }
+                    if (_alquilerActual.Total_Deposito_Recibido < _alquilerActual.Total_Deposito_Requerido)
+                    {
+                        objUtil.MostrarMensajeAdvertencia($"El depósito en garantía requerido (RD$ {_alquilerActual.Total_Deposito_Requerido:N2}) aún no ha sido cubierto (Recibido: RD$ {_alquilerActual.Total_Deposito_Recibido:N2}). No se permite el despacho.", "¡Advertencia!", "Información del sistema");
+                        return;
                     }
                 }
                 else
@@ -153,8 +157,7 @@ namespace GalraVio
                 return;
             }
 
-            // A return is accepted only from the active rental states. Extendido counts as active
-            // here even though the handover check does not list it.
+            // A return is accepted only from the active rental states, Extendido among them.
             if (_alquilerActual.Estado_Id != "En_Alquiler" && _alquilerActual.Estado_Id != "Entregado" && _alquilerActual.Estado_Id != "Extendido")
             {
                 objUtil.MostrarMensajeAdvertencia("El bien no puede devolverse porque aún no ha sido entregado al cliente.", "¡Advertencia!", "Información del sistema");
