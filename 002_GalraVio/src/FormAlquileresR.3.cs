@@ -66,7 +66,7 @@ namespace GalraVio
             }
 
             // VALIDACIÓN ANTI-DUPLICACIÓN: No permitir entregar dos veces un contrato que ya está en alquiler activo
-            if (_alquilerActual.Estado_Id == "En_Alquiler" || _alquilerActual.Estado_Id == "Entregado" || _alquilerActual.Estado_Id == "Devuelto" || _alquilerActual.Estado_Id == "Cerrado")
+            if (_alquilerActual.Estado_Id == "En_Alquiler" || _alquilerActual.Estado_Id == "Entregado" || _alquilerActual.Estado_Id == "Extendido" || _alquilerActual.Estado_Id == "Devuelto" || _alquilerActual.Estado_Id == "Cerrado")
             {
                 // The state is shown with underscores turned into spaces and in upper case, so
                 // "En_Alquiler" reads "EN ALQUILER".
