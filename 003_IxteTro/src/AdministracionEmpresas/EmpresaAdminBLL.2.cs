@@ -205,14 +205,21 @@ namespace IxteTro.AdministracionEmpresas
                 // number must match, plus either the entity id or the CedulaRNC with dashes and
                 // spaces removed, where listed placeholder values never match. Other origins link
                 // by Identificador_Id = Documento_Id. The inner join then drops receipts not tied
-                // to a non-voided billing period of this admin company. COUNT DISTINCT keeps a
-                // receipt counted once when the joins produce several rows for it.
+                // to a non-voided billing period of this admin company. The inner DISTINCT keeps a
+                // receipt, and its amount, once per currency when the joins produce several rows
+                // for it.
                 DataTable dtMes = db.GetSQL(@"
                     SELECT
+                        X.Moneda_Id,
+                        X.MonedaRaw,
+                        COUNT(DISTINCT X.Recibo_Id) AS PagosRegistradosMes,
+                        ISNULL(SUM(X.Monto), 0) AS MontoCobradoMes
+                    FROM (
+                    SELECT DISTINCT
                         FP.Moneda_Id,
                         COALESCE(NULLIF(LTRIM(RTRIM(FP.Moneda)), ''), M.Codigo, '') AS MonedaRaw,
-                        COUNT(DISTINCT R.Recibo_Id) AS PagosRegistradosMes,
-                        ISNULL(SUM(R.Monto), 0) AS MontoCobradoMes
+                        R.Recibo_Id,
+                        R.Monto
                     FROM TCAJAS_RECIBOS R
                     LEFT JOIN TVENTAS V
                         ON V.Empresa_Id = R.Empresa_Id
@@ -255,7 +262,8 @@ namespace IxteTro.AdministracionEmpresas
                       AND ISNULL(R.EsNulo, 0) = 0
                       AND R.Fecha_Anulado IS NULL
                       AND (P.Prestamo_Id IS NULL OR (ISNULL(P.Estatus_Id, '') NOT IN ('N', 'R') AND P.Rechazado_Fecha IS NULL))
-                    GROUP BY FP.Moneda_Id, COALESCE(NULLIF(LTRIM(RTRIM(FP.Moneda)), ''), M.Codigo, '')",
+                    ) X
+                    GROUP BY X.Moneda_Id, X.MonedaRaw",
                     new List<Parametro> {
                         new Parametro("@AdminId", adminEmpresaId),
                         new Parametro("@InicioMes", inicioMes),

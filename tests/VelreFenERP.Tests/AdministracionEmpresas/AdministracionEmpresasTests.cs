@@ -156,6 +156,30 @@ namespace VelreFenERP.Tests.AdministracionEmpresas
             Assert.Contains("To: cobros@cliente.local", correo);
         }
 
+        [Fact]
+        public void TableroDelMes_CuentaUnaVezElReciboDeUnCreditoConDosFacturas()
+        {
+            var hoy = new DateTime(DateTime.Today.Year, DateTime.Today.Month, 10);
+            _db.IniciarTransaccion();
+            try
+            {
+                _db.EjecutarSQL(@"
+                    INSERT INTO TVENTAS (Empresa_Id, Oficina_Id, Identificador_Id, Numero, Prestamo_Id) VALUES (1, 1, 9001, 9001, '77'), (1, 1, 9002, 9002, '77');
+                    INSERT INTO TEMPRESAS_FACTURACION_PERIODOS (Empresa_Id, Empresa_Admin_Id, Periodo, Factura_Id, Monto, Saldo_Pendiente, Moneda_Id, Moneda)
+                    VALUES (3, 1, '2000-01', 9001, 5000, 0, 1, 'DOP'), (3, 1, '2000-02', 9002, 5000, 0, 1, 'DOP');
+                    INSERT INTO TCAJAS_RECIBOS (Recibo_Id, Empresa_Id, Oficina_Id, Fecha, Origen, Documento_Id, Monto) VALUES (901, 1, 1, @Hoy, 'R', 77, 5000);",
+                    new List<Parametro> { new Parametro("@Hoy", hoy) });
+
+                var tablero = EmpresaAdminBLL.ObtenerDashboardMetrics(_db, null, () => hoy);
+
+                Assert.Equal((1, 5000m), (tablero.PagosRegistradosMes, tablero.MontoCobradoMes));
+            }
+            finally
+            {
+                _db.CancelarTransaccion();
+            }
+        }
+
         /// <summary>En el dominio del ciclo: la sesión del programa (DralaZo cargado registra FiscalService) y dos corridas el mismo día.</summary>
         private static void CorrerCicloDosVeces()
         {
