@@ -251,7 +251,7 @@ namespace IxteTro.AdministracionEmpresas
                             Nombre = row["Nombre"].ToString()!.Trim(),
                             RNC = row["RNC"].ToString()!.Trim(),
                             Siglas = row["Siglas"] != DBNull.Value ? row["Siglas"].ToString()!.Trim() : "",
-                            EsActivo = Convert.ToBoolean(row["EsActivo"]),
+                            EsActivo = row["EsActivo"] == DBNull.Value || Convert.ToBoolean(row["EsActivo"]),
                             PlanServicio = dt.Columns.Contains("PlanServicio") && row["PlanServicio"] != DBNull.Value ? row["PlanServicio"].ToString()!.Trim() : "Estándar",
                             MonedaId = monedaId,
                             Moneda = moneda,
