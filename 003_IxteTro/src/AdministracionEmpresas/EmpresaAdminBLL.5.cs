@@ -716,7 +716,7 @@ namespace IxteTro.AdministracionEmpresas
             DataTable tabla = db.GetSQL(sqlUsuario, paramsUsuario);
             if (tabla == null)
             {
-                return;
+                throw new InvalidOperationException("No fue posible verificar el usuario '" + usuarioNormalizado + "'.");
             }
             if (tabla.Rows.Count == 0)
             {
