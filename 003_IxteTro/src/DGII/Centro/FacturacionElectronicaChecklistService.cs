@@ -519,6 +519,7 @@ namespace IxteTro.DGII.Centro
             if (ctx == null) throw new ArgumentNullException(nameof(ctx));
             if (req == null) throw new ArgumentNullException(nameof(req));
             if (req.EmpresaId <= 0) throw new ArgumentOutOfRangeException(nameof(req));
+            if (req.EmpresaId != ctx.EmpresaId) throw new ArgumentOutOfRangeException(nameof(req));
             // A blank check code is rejected before the permission check and before the database
             // is touched.
             if (string.IsNullOrWhiteSpace(req.CodigoCheck)) throw new ArgumentNullException(nameof(req));
