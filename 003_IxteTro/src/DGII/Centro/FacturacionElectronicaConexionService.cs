@@ -440,6 +440,7 @@ namespace IxteTro.DGII.Centro
             if (ctx == null) throw new ArgumentNullException(nameof(ctx));
             if (req == null) throw new ArgumentNullException(nameof(req));
             if (req.EmpresaId <= 0) throw new ArgumentOutOfRangeException(nameof(req));
+            if (req.EmpresaId != ctx.EmpresaId) throw new UnauthorizedAccessException("La empresa indicada no corresponde a la empresa del contexto de autorización.");
 
             FacturacionElectronicaAutorizacionBLL.ExigirPermiso(db, ctx, "ECF_CERTIFICADO_ADMIN");
 
