@@ -483,6 +483,15 @@ namespace IxteTro.DGII.Centro
             // validated.
             FacturacionElectronicaAutorizacionBLL.ExigirPermiso(db, ctx, "ECF_PARAMETROS_EDITAR");
 
+            // Only administrators may save settings for a company other than their own.
+            if (req.EmpresaId != ctx.EmpresaId &&
+                !(ctx.EsSuperAdministrador ||
+                  SeguridadBLL.EsUsuarioAdmin(ctx.NombreUsuario) ||
+                  SeguridadBLL.TieneAccesoFormulario(ctx.NombreUsuario, "FormAdminEmpresasIndex", ctx.DtMenu, false)))
+            {
+                throw new UnauthorizedAccessException($"El usuario no tiene acceso a la empresa {req.EmpresaId}.");
+            }
+
             // The current effective values are the baseline. Registrar compares against them to
             // skip unchanged variables and to fill the audit's previous value.
             ConfiguracionGeneralECFDto actual = ObtenerConfiguracionGeneral(db, req.EmpresaId);
