@@ -24,7 +24,7 @@ namespace IxteTro.DGII
         /// 1209". The lookbehind stops 1209 from matching inside a longer number or identifier.
         /// </summary>
         private static readonly Regex Codigo1209Regex =
-            new Regex(@"[""']?codigo[""']?\s*:\s*[""']?1209[""']?|(?<![A-Za-z0-9-])1209(?:\s*:|\s+-\s+)|(?:error|c[oó]digo)\s*:?\s*1209\b", RegexOptions.IgnoreCase | RegexOptions.Compiled);
+            new Regex(@"[""']?codigo[""']?\s*:\s*[""']?1209(?!\d)[""']?|(?<![A-Za-z0-9-])1209(?:\s*:|\s+-\s+)|(?:error|c[oó]digo)\s*:?\s*1209\b", RegexOptions.IgnoreCase | RegexOptions.Compiled);
 
         /// <summary>
         /// Spanish "secuencia (ya) (ha sido/fue) utilizada/o", with or without accents.

@@ -162,6 +162,12 @@ namespace VelreFenERP.Tests.ECF
         }
 
         [Fact]
+        public void OtroCodigoQueEmpiezaPor1209_NoEsSecuenciaUtilizada()
+        {
+            Assert.False(SecuenciaFiscalHelper.EsSecuenciaUtilizadaPorDgii("{\"codigo\":12091,\"valor\":\"Error de validación\"}"));
+        }
+
+        [Fact]
         public async Task RncDelClienteInvalido_LoDetieneLaValidacionPreventivaSinEnviar()
         {
             int id = GuardarVenta(103, 31, entidadId: 50);
