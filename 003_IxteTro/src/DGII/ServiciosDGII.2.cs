@@ -178,13 +178,12 @@ namespace IxteTro.DGII
                 var usuario = _db.GetValorVariableAsString("DGII_API_USER", string.Empty, 0);
                 var contrasena = _db.GetValorVariableAsString("DGII_API_PASSWORD", string.Empty, 0);
 
-                // Credentials come from the database first, then from environment variables, then
-                // from fixed defaults.
+                // Credentials come from the database first, then from environment variables.
                 if (string.IsNullOrWhiteSpace(usuario))
-                    usuario = Environment.GetEnvironmentVariable("VELREFEN_DGII_USER") ?? "admin";
+                    usuario = Environment.GetEnvironmentVariable("VELREFEN_DGII_USER");
                 
                 if (string.IsNullOrWhiteSpace(contrasena))
-                    contrasena = Environment.GetEnvironmentVariable("VELREFEN_DGII_PASS") ?? "<DGII_API_PASSWORD>";
+                    contrasena = Environment.GetEnvironmentVariable("VELREFEN_DGII_PASS");
 
                 // Use a separate UTHttpClient without token for the login request
                 var authClient = new UTHttpClient(GetDgiiHttpClient(_db.GetValorVariableAsInt("DGII_TIMEOUT_MS", 3000)));
