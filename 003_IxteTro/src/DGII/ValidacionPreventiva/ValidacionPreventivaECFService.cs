@@ -1844,7 +1844,7 @@ namespace IxteTro.DGII.ValidacionPreventiva
             {
                 if (row.Table.Columns.Contains(c) && row[c] != DBNull.Value && row[c] != null)
                 {
-                    if (decimal.TryParse(row[c].ToString(), NumberStyles.Any, CultureInfo.InvariantCulture, out decimal res))
+                    if (decimal.TryParse(Convert.ToString(row[c], CultureInfo.InvariantCulture), NumberStyles.Any, CultureInfo.InvariantCulture, out decimal res))
                     {
                         return res;
                     }
