@@ -7,6 +7,7 @@ using DralaZo.Servicios;
 using DralaZo.Servicios.Fiscal;
 using IxteTro.DGII;
 using IxteTro.DGII.Centro;
+using IxteTro.DGII.ValidacionPreventiva;
 using IxteTro.ModelsTest;
 using MireRio.FacturacionElectronica;
 using VelreFenDAL;
@@ -165,6 +166,14 @@ namespace VelreFenERP.Tests.ECF
         public void OtroCodigoQueEmpiezaPor1209_NoEsSecuenciaUtilizada()
         {
             Assert.False(SecuenciaFiscalHelper.EsSecuenciaUtilizadaPorDgii("{\"codigo\":12091,\"valor\":\"Error de validación\"}"));
+        }
+
+        [Fact]
+        public void ElementoFueraDelEsquema_LoReportaLaValidacionXsd()
+        {
+            var (valido, errores) = XsdSchemaValidationHelper.ValidarXml("<ECF><Encabezado /><Notas>ENTREGAR EN LA TARDE</Notas></ECF>", 32);
+            Assert.False(valido);
+            Assert.Contains(errores, e => e.Contains("Notas"));
         }
 
         [Fact]

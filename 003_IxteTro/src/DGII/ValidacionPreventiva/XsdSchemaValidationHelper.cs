@@ -88,9 +88,13 @@ public static class XsdSchemaValidationHelper
                 if (args.Severity == XmlSeverityType.Error || args.Severity == XmlSeverityType.Warning)
                 {
                     string msg = args.Message ?? string.Empty;
-                    // With the flag on, any message that mentions FechaHoraFirma, Signature,
-                    // xmldsig or ##any is dropped, whatever node it is about.
-                    if (omitirFirmaYFechaHoraFirma && EsErrorRelacionadoAFirmaODigital(msg))
+                    // With the flag on, a message that mentions FechaHoraFirma, Signature,
+                    // xmldsig or ##any is dropped only when it is about a FechaHoraFirma or
+                    // xmldsig node; one about any other node is kept.
+                    if (omitirFirmaYFechaHoraFirma && EsErrorRelacionadoAFirmaODigital(msg)
+                        && sender is XmlReader nodoActual
+                        && (string.Equals(nodoActual.LocalName, "FechaHoraFirma", StringComparison.Ordinal)
+                            || string.Equals(nodoActual.NamespaceURI, "http://www.w3.org/2000/09/xmldsig#", StringComparison.Ordinal)))
                     {
                         return;
                     }
