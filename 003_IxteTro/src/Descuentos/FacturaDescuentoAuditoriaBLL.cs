@@ -335,7 +335,15 @@ namespace IxteTro.Descuentos
                 topProductos = db.GetSQL(sqlTopProductos, pars) ?? new DataTable();
 
                 // 3) Resumen agregando en memoria
-                foreach (DataRow rw in detalle.Rows)
+                string sqlResumen = $@"
+                    SELECT Es_Servicio, Monto_Descuento_Linea, Descuento_General_Prorrateado,
+                           Total_Linea, Margen_Neto, Es_Venta_Al_Minimo
+                    FROM dbo.VDESCUENTOS_INDICADORES WITH (NOLOCK)
+                    {where}
+                      AND (Monto_Descuento_Linea > 0 OR Descuento_General_Prorrateado > 0 OR Es_Venta_Al_Minimo = 1)";
+
+                var dtResumen = db.GetSQL(sqlResumen, pars) ?? new DataTable();
+                foreach (DataRow rw in dtResumen.Rows)
                 {
                     bool esServ = rw["Es_Servicio"] != DBNull.Value && Convert.ToBoolean(rw["Es_Servicio"]);
                     decimal descLinea = rw["Monto_Descuento_Linea"] != DBNull.Value ? Convert.ToDecimal(rw["Monto_Descuento_Linea"]) : 0m;

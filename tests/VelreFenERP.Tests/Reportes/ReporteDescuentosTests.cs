@@ -48,5 +48,23 @@ namespace VelreFenERP.Tests.Reportes
             var grillas = Todos(frm).OfType<DataGridView>().Select(g => ((DataTable)g.DataSource).Rows.Count).ToList();
             Assert.Equal(new[] { 2, 2, 2 }, grillas);
         }
+
+        [Fact]
+        public void ConMasDeMilLineasDescontadas_ElResumenLasCuentaTodas()
+        {
+            fx.Db.EjecutarSQL(@"
+                INSERT INTO TVENTAS (Identificador_Id, Empresa_Id, Oficina_Id, Numero, Fecha, Adicionado_Por, Esnulo) VALUES (500, 1, 1, 500, '2025-01-15', 'ADMIN', 0);
+                DECLARE @i INT = 0;
+                WHILE @i < 1001
+                BEGIN
+                    INSERT INTO TVENTAS_DETALLES (Identificador_Id, Empresa_Id, Oficina_Id, Fecha, Producto_Id, Cantidad, Precio_Sin_Itbis, Sub_Total, Descuento, Descuento_General_Prorrateado, Esservicio)
+                    VALUES (500, 1, 1, '2025-01-15', 1, 1, 10, 10, 1, 0, 0);
+                    SET @i = @i + 1;
+                END");
+
+            var (resumen, detalle, _) = FacturaDescuentoAuditoriaBLL.ConsultarIndicadores(fx.Db, 1, new DateTime(2025, 1, 15), new DateTime(2025, 1, 15));
+            Assert.Equal(1000, detalle.Rows.Count);
+            Assert.Equal((1001, 1001m), (resumen.CantidadLineasConDescuento, resumen.TotalDescuentosOtorgados));
+        }
     }
 }
