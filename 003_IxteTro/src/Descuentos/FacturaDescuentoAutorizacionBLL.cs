@@ -559,8 +559,8 @@ public static class FacturaDescuentoAutorizacionBLL
             {
                 claveOk = PasswordSecurityHelper.VerifyPassword(claveSupervisor, storedHash);
             }
-            // The legacy comparison runs whenever the stored hash is missing or does not match.
-            if (!claveOk)
+            // The legacy comparison runs only when the stored hash is missing.
+            if (string.IsNullOrWhiteSpace(storedHash))
             {
                 // Fallback durante despliegue: hash legacy PWDENCRYPT / PWDCOMPARE.
                 DataTable dtLegacy = db.GetSQL(@"
