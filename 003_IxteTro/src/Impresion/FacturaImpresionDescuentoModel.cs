@@ -604,13 +604,13 @@ public static class FacturaImpresionModelBuilder
                     2,
                     MidpointRounding.AwayFromZero);
 
-        // SubtotalBruto falls back to VSub_Total before the line rebuild, so a header with only a
-        // net subtotal prints that as bruto.
+        // Without VSub_Total_Bruto, the gross is the net VSub_Total plus the line discounts; only
+        // a header with neither takes the gross rebuilt from the lines.
         doc.SubtotalBruto =
             vSubTotalBruto > 0.004m
                 ? vSubTotalBruto
                 : vSubTotalNeto > 0.004m
-                    ? vSubTotalNeto
+                    ? Math.Round(vSubTotalNeto + totalDescuentosIndividuales, 2, MidpointRounding.AwayFromZero)
                     : Math.Round(
                         importeBrutoGlobalReconstruido,
                         2,
