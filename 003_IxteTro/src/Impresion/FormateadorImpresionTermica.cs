@@ -79,8 +79,9 @@ namespace IxteTro.Impresion
         }
 
         /// <summary>
-        /// With every field inside its pad, the row is 6+25+5+9+9+10+12 characters plus 6 spaces,
-        /// 82 in all. Pads only widen, so a longer amount shifts the columns after it to the right.
+        /// With every field inside its pad, the row is 6+25+5+9+9+10+10 characters plus 6 spaces,
+        /// 80 in all. Pads only widen, so a longer amount shifts the columns after it to the right;
+        /// a row wider than the ticket gives up description characters, never amount digits.
         /// </summary>
         private static void EscribirLineaProductoMatricial80(
             CrearTicket ticket,
@@ -103,10 +104,11 @@ namespace IxteTro.Impresion
                 ? $"-{Fmt(linea.DescuentoMontoLinea)}".PadLeft(9)
                 : "—".PadLeft(9);
             string neto = Fmt(linea.PrecioNeto).PadLeft(10);
-            string importe = Fmt(linea.ImporteNetoLinea).PadLeft(12);
+            string importe = Fmt(linea.ImporteNetoLinea).PadLeft(10);
 
             string linea3 = $"{cod.PadRight(6)} {desc.PadRight(25)} {cant} {bruto} {descuento} {neto} {importe}";
-            ticket.TextoIzquierda(linea3, false);
+            int exceso = Math.Min(25, linea3.Length - Math.Max(28, ticket.MaxCarracter));
+            ticket.TextoIzquierda(exceso > 0 ? linea3.Remove(32 - exceso, exceso) : linea3, false);
 
             // The percentage line appears only for percentage discounts ("P") above zero.
             // Fixed-amount discounts show only in the column.
