@@ -515,7 +515,7 @@ namespace IxteTro
                     // Invariant culture is tried first, so "1,234.50" reads as 1234.5. Only text
                     // that fails that parse is retried with the current culture. A value that
                     // fails both adds nothing and raises no error.
-                    if (double.TryParse(val.ToString(), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out double d))
+                    if (double.TryParse(Convert.ToString(val, System.Globalization.CultureInfo.InvariantCulture), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out double d))
                         suma += d;
                     else if (double.TryParse(val.ToString(), out double d2))
                         suma += d2;

@@ -69,6 +69,23 @@ namespace VelreFenERP.Tests.Reportes
         }
 
         [Fact]
+        public void EquipoConComaDecimal_LosTotalesNoSeInflan()
+        {
+            Compra(7, new DateTime(2025, 5, 9), "101-01010-1", "B0100000079", 1000.50m, 180.09m);
+            var cultura = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("es-ES");
+            try
+            {
+                var r606 = new ReportesFiscalesBLL(fx.Db).GenerarReporte606(1, 20250501, 20250531, "T606", "ADMIN");
+                Assert.Equal((1000.5d, 180.09d), (r606.TotalMonto, r606.TotalItbis));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = cultura;
+            }
+        }
+
+        [Fact]
         public void EmpresaInexistente_DevuelveError()
         {
             var r = new ReportesFiscalesBLL(fx.Db).GenerarReporte606(99, 20250301, 20250331, "T99", "ADMIN");
