@@ -233,7 +233,7 @@ namespace IxteTro.Utilidades
             }
 
             bool isAlpha = HasAlphaChannel(srcImage);
-            PixelFormat pf = isAlpha ? PixelFormat.Format32bppArgb : PixelFormat.Format32bppArgb;
+            PixelFormat pf = isAlpha ? PixelFormat.Format32bppArgb : PixelFormat.Format24bppRgb;
 
             using (var resizedBitmap = new Bitmap(width, height, pf))
             {
