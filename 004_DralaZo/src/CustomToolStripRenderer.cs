@@ -162,7 +162,7 @@ namespace DralaZo
             var bounds = e.Item.ContentRectangle;
             using (var pen = new Pen(ThemeManager.BorderSubtle))
             {
-                if (e.ToolStrip.Orientation == Orientation.Horizontal)
+                if (!e.Vertical)
                 {
                     e.Graphics.DrawLine(pen,
                         bounds.X, bounds.Y + bounds.Height / 2,
