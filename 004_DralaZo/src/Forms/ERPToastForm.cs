@@ -303,10 +303,11 @@ namespace DralaZo.Forms
         public static void Mostrar(string message, string title = "", ERPToastType type = ERPToastType.Info)
         {
             // When called from a worker thread, the call is re-posted to the UI thread of the
-            // active form. With no active form, it continues on the calling thread.
-            if (Form.ActiveForm != null && Form.ActiveForm.InvokeRequired)
+            // active form, or of the first open form when no form is active.
+            Form uiForm = Form.ActiveForm ?? (Application.OpenForms.Count > 0 ? Application.OpenForms[0] : null);
+            if (uiForm != null && uiForm.InvokeRequired)
             {
-                Form.ActiveForm.BeginInvoke(new Action(() => Mostrar(message, title, type)));
+                uiForm.BeginInvoke(new Action(() => Mostrar(message, title, type)));
                 return;
             }
 
