@@ -335,10 +335,11 @@ namespace DralaZo.Servicios.Fiscal
                 // Si el mensaje del resultado indica "Aprobacion Comercial Aprobada."
                 if (!esAceptado && !string.IsNullOrWhiteSpace(result.Message))
                 {
-                    // This runs only when the response itself did not accept. Any message
-                    // containing "Aprobada." anywhere counts as acceptance.
+                    // This runs only when the response itself did not accept. A message that
+                    // contains "Aprobacion Comercial Aprobada", or is just "Aprobada.", counts as
+                    // acceptance.
                     if (result.Message.IndexOf("Aprobacion Comercial Aprobada", StringComparison.OrdinalIgnoreCase) >= 0 ||
-                        result.Message.IndexOf("Aprobada.", StringComparison.OrdinalIgnoreCase) >= 0)
+                        result.Message.Trim().Equals("Aprobada.", StringComparison.OrdinalIgnoreCase))
                     {
                         esAceptado = true;
                     }
