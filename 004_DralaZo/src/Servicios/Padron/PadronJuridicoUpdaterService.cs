@@ -375,13 +375,14 @@ namespace DralaZo.Servicios.Padron
                     request.Headers.Add("User-Agent", "VelreFenERP-PadronUpdater/1.0");
                     
                     // ResponseHeadersRead streams the body straight to disk instead of buffering
-                    // it in memory. The timeout token is passed to SendAsync only.
+                    // it in memory. The timeout token is passed to SendAsync and to the body copy.
                     using (var response = await _httpClient.SendAsync(request, HttpCompletionOption.ResponseHeadersRead, cts.Token).ConfigureAwait(false))
                     {
                         response.EnsureSuccessStatusCode();
+                        using (var bodyStream = await response.Content.ReadAsStreamAsync().ConfigureAwait(false))
                         using (var fileStream = new FileStream(zipPath, FileMode.Create, FileAccess.Write, FileShare.None, 65536, true))
                         {
-                            await response.Content.CopyToAsync(fileStream).ConfigureAwait(false);
+                            await bodyStream.CopyToAsync(fileStream, 81920, cts.Token).ConfigureAwait(false);
                         }
                     }
                 }
