@@ -96,9 +96,9 @@ namespace DralaZo.Utilidades
             float f = GetScaleFactor(control);
             if (System.Math.Abs(f - 1f) < 0.01f) return baseFont;
             // A new Font is returned only when scaling applies. Otherwise the result is baseFont
-            // itself, so disposing the result can dispose the base font. 9 pt at 1.5 becomes 13.5
-            // pt.
-            return new Font(baseFont.FontFamily, baseFont.Size * f, baseFont.Style, GraphicsUnit.Point);
+            // itself, so disposing the result can dispose the base font. The size is given in pixels
+            // for the control's DPI, so 9 pt at 1.5 becomes 18 px.
+            return new Font(baseFont.FontFamily, baseFont.SizeInPoints * f * StandardDpi / 72f, baseFont.Style, GraphicsUnit.Pixel);
         }
     }
 }
