@@ -54,8 +54,7 @@ namespace DralaZo.Utilidades
                 string[] impresorasInstaladas = PrinterSettings.InstalledPrinters.Cast<string>().ToArray();
 
                 // Cargar imagen
-                Image imagen = Image.FromFile(rutaDocumento);
-
+                using (Image imagen = Image.FromFile(rutaDocumento))
                 // Configurar el documento de impresión
                 using (PrintDocument printDoc = new PrintDocument())
                 {
