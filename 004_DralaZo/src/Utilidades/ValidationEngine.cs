@@ -48,8 +48,8 @@ namespace DralaZo.Utilidades
             if (!string.IsNullOrWhiteSpace(targetField) && drDataGlobal.Table.Columns.Contains(targetField))
             {
                 // DBNull is caught before ToString, which would turn it into an empty string. This
-                // runs ahead of the type switch, so it applies to EMail rules as well.
-                if (drDataGlobal[targetField] is System.DBNull)
+                // runs ahead of the type switch; EMail rules are exempt so a blank address is allowed.
+                if (drDataGlobal[targetField] is System.DBNull && item.TipoValidacion != TbTipoValidacion.EMail)
                 {
                     MarcarErrorYRetornar(item, targetField + ", No Puede Estar Nulo", errorProvider, ref cantErrores, ref mensajeGeneral);
                     return false;

@@ -58,6 +58,8 @@ namespace VelreFenERP.Tests.DralaZo
         {
             DataRow fila = Fila("", "", 0m, "Cliente");
             Assert.True(Validar(new Valida { NombreCampo = "Email", TipoValidacion = TbTipoValidacion.EMAIL }, fila).ok);
+            fila["Email"] = DBNull.Value;
+            Assert.True(Validar(new Valida { NombreCampo = "Email", TipoValidacion = TbTipoValidacion.EMAIL }, fila).ok);
             Assert.False(Validar(new Valida { NombreCampo = "CedulaRNC", TipoValidacion = TbTipoValidacion.RncCedulaDGII }, fila).ok);
         }
     }
