@@ -1582,9 +1582,10 @@ namespace MireRio.AdministracionEmpresas
         }
 
         /// <summary>
-        /// Guards run in a fixed order: service available, permission, not PROD, no batch running.
-        /// Only after all four pass is the item marked "Enviando...". The status line after the
-        /// await reads the item's own state, so it reflects whatever the service wrote into it.
+        /// Guards run in a fixed order: service available, permission, not PROD, no batch running,
+        /// item not already being sent. Only after all five pass is the item marked "Enviando...".
+        /// The status line after the await reads the item's own state, so it reflects whatever the
+        /// service wrote into it.
         /// </summary>
         private async Task EnviarComprobanteIndividualAsync(ItemSetPruebaDGII item, int rowIndex)
         {
@@ -1614,6 +1615,11 @@ namespace MireRio.AdministracionEmpresas
             if (_estaEnviandoLote)
             {
                 objUtil?.MostrarMensajeAdvertencia("Ya existe un proceso de envío masivo en ejecución. Espere a que finalice.", "Envío en Curso", "Información del sistema");
+                return;
+            }
+
+            if (string.Equals(item.EstadoEnvio, "Enviando...", StringComparison.OrdinalIgnoreCase))
+            {
                 return;
             }
 

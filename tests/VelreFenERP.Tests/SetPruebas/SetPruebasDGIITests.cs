@@ -114,6 +114,29 @@ namespace VelreFenERP.Tests.SetPruebas
         }
 
         /// <summary>
+        /// Un segundo clic en "Enviar" de la fila mientras el primero espera la respuesta no
+        /// transmite otra vez: el comprobante queda aceptado, sin el rechazo del e-NCF ya usado.
+        /// </summary>
+        [Fact]
+        public void DosClicsEnEnviar_TransmitenUnaSolaVez()
+        {
+            string libro = CrearLibro(Path.Combine(_carpeta, "dos-clics.xlsx"), "ECF", new[] { "TipoeCF", "ENCF", "RazonSocialEmisor", "MontoExento", "MontoTotal" },
+                new object[] { 32, "E320000000021", "EMPRESA DEMOSTRACION, SRL", 500, 500 });
+            using var centro = AbrirSetPruebas("ADMIN", libro, out var form);
+            var grilla = Campo<DataGridView>(form, "dtgComprobantes");
+            var rechazos = new List<string>();
+            using (AlAbrir<FormDetalleRespuestaDGII>(f => { rechazos.Add(f.Text); f.Close(); }))
+            {
+                for (int i = 0; i < 2; i++)
+                    typeof(DataGridView).GetMethod("OnCellContentClick", BindingFlags.Instance | BindingFlags.NonPublic)!
+                        .Invoke(grilla, new object[] { new DataGridViewCellEventArgs(grilla.Columns["colBtnEnviar"].Index, 0) });
+                Esperar(() => (string)grilla.Rows[0].Cells["colEstado"].Value is not ("Pendiente" or "Enviando..."));
+                for (int i = 0; i < 100; i++) { Application.DoEvents(); Thread.Sleep(20); }
+            }
+            Assert.Equal(("Aceptado", 0), ((string)grilla.Rows[0].Cells["colEstado"].Value, rechazos.Count));
+        }
+
+        /// <summary>
         /// Sin ECF_SETS_PRUEBAS_GESTIONAR en su rol (FACTURADOR, rol 1 sin ese permiso) o con la
         /// empresa en PROD, los botones de envío quedan apagados y el botón "Enviar" de la fila,
         /// que sigue activo, no envía.
