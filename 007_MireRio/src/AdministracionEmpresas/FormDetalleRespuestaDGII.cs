@@ -184,7 +184,7 @@ namespace MireRio.AdministracionEmpresas
                     {
                         // Re-serializes the parsed root with indentation. This replaces the reply
                         // only if the whole of it parsed.
-                        rawData = System.Text.Json.JsonSerializer.Serialize(doc.RootElement, new System.Text.Json.JsonSerializerOptions { WriteIndented = true });
+                        rawData = System.Text.Json.JsonSerializer.Serialize(doc.RootElement, new System.Text.Json.JsonSerializerOptions { WriteIndented = true, Encoder = System.Text.Encodings.Web.JavaScriptEncoder.UnsafeRelaxedJsonEscaping });
                     }
                 }
             }
