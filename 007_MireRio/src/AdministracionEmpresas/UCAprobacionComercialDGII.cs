@@ -1042,6 +1042,8 @@ public class UCAprobacionComercialDGII : UserControl, IThemeable
             return;
         }
 
+        if (string.Equals(item.EstadoEnvio, "Enviando...", StringComparison.OrdinalIgnoreCase)) return;
+
         try
         {
             // Only the item's state changes here. Invalidating the row makes CellFormatting paint
@@ -1160,7 +1162,16 @@ public class UCAprobacionComercialDGII : UserControl, IThemeable
                 if (rowIdx >= 0) dtgAprobaciones.InvalidateRow(rowIdx);
                 lblEstadoOperacion.Text = $"Transmitiendo ({procesados + 1}/{totalPendientes}): [{item.ENCF}]...";
 
-                await _aprobacionService!.EnviarItemAsync(item, _empresaId);
+                try
+                {
+                    await _aprobacionService!.EnviarItemAsync(item, _empresaId);
+                }
+                catch (Exception exItem)
+                {
+                    ERPLogger.LogError(exItem, "UCAprobacionComercialDGII.IniciarEnvioLote", string.Empty, _empresaId);
+                    item.EstadoEnvio = "Error";
+                    item.MensajeRespuesta = "Error de comunicación o procesamiento al emitir la aprobación comercial. Consulte la bitácora del sistema.";
+                }
                 procesados++;
                 // The value is clamped so it cannot exceed Maximum.
                 prgProgreso.Value = Math.Min(procesados, totalPendientes);
