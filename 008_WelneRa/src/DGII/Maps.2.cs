@@ -345,7 +345,7 @@ namespace WelneRa.DGII
                 eNCF = compra.Ncf,
                 FechaVencimientoSecuencia = (compra.Ncf_Valido_Hasta?.ToString("dd-MM-yyyy")),
                 IndicadorEnvioDiferido = null, // Valor fijo
-                IndicadorMontoGravado = (compra.Itbis ?? 0) >= 0 ? IndicadorMontoGravadoType.ConITBISIncluido : IndicadorMontoGravadoType.SinITBISIncluido,
+                IndicadorMontoGravado = (compra.Itbis ?? 0) > 0 ? IndicadorMontoGravadoType.ConITBISIncluido : IndicadorMontoGravadoType.SinITBISIncluido,
                 IndicadorNotaCredito = indicadorNotaCredito,
                 IndicadorServicioTodoIncluido = null, // Valor fijo
                 TipoIngresos = null, // Valor fijo
@@ -1682,7 +1682,6 @@ namespace WelneRa.DGII
                         }
                         totalITBIS3 += detalle.Itbis ?? 0.0M;
                         totalGravado3 += detalle.Sub_Total ?? 0.0M;
-                        totalExento += detalle.Sub_Total ?? 0.0M;
                         break;
                     case 4:
                         if (totalExento == null) totalExento = 0.0M;
