@@ -348,7 +348,7 @@ namespace TeldaRio
         private static float ParseMm(string text)
         {
             if (string.IsNullOrWhiteSpace(text)) return 0f;
-            if (float.TryParse(text.Trim(), NumberStyles.Any, CultureInfo.InvariantCulture, out float val))
+            if (float.TryParse(text.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out float val))
             {
                 return val;
             }
