@@ -267,7 +267,12 @@ namespace BelbeLio
                     return -1;
                 }
 
-                int auditorId = string.IsNullOrWhiteSpace(txtAuditorId.Text) ? 0 : Convert.ToInt32(txtAuditorId.Text);
+                int auditorId = 0;
+                if (!string.IsNullOrWhiteSpace(txtAuditorId.Text) && !Int32.TryParse(txtAuditorId.Text, out auditorId))
+                {
+                    objUtil.MostrarMensajeAdvertencia("El código del auditor no es válido. Utilice la búsqueda de empleados.", "¡Advertencia!", "Información del sistema");
+                    return -1;
+                }
 
                 try
                 {

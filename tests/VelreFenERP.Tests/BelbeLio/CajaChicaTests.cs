@@ -83,6 +83,9 @@ namespace VelreFenERP.Tests.BelbeLio
                 Assert.Equal("Debe aperturar una caja antes de realizar un arqueo.", dlg.Ultimo);
                 combo.SelectedValue = id;
                 Assert.Equal("3,000.00", Control<Label>(frm, "lblSaldoEsperadoValue").Text);
+                Control<VelreFenTextBox>(frm, "txtAuditorId").Text = "001-1234567-8";
+                Assert.Equal(-1, await frm.GrabarDatos());
+                Assert.Equal("El código del auditor no es válido. Utilice la búsqueda de empleados.", dlg.Ultimo);
                 Control<VelreFenTextBox>(frm, "txtAuditorId").Text = "7";
                 Control<VelreFenNumericUpDown>(frm, "numSaldoFisico").Value = 2950m;
                 Assert.Equal("FALTANTE", Control<Label>(frm, "lblTipoDiferenciaValue").Text);
