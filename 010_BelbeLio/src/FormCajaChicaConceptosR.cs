@@ -170,16 +170,13 @@ namespace BelbeLio
 
         private void txtCuentaContable_KeyDown(object sender, KeyEventArgs e)
         {
-            // F9 ignores the typed text and always opens the dialog.
+            // F9 ignores the typed text and always opens the dialog. Enter looks up the typed
+            // code here: autoSenTab suppresses its KeyPress.
             if (e.KeyCode == Keys.F9)
             {
                 this.GetCuentaContable();
             }
-        }
-
-        private void txtCuentaContable_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            if (e.KeyChar == '\r')
+            else if (e.KeyCode == Keys.Enter)
             {
                 this.GetCuentaContable(txtCuentaContable.Text.Trim());
             }
