@@ -212,7 +212,7 @@ namespace BelbeLio
                     if (tipoSel.Contains("EGRESO") || tipoSel.Contains("GASTO"))
                         objDB.AddFiltroPersonalizado("Tipo_Movimiento = 'EGRESO'");
                     else if (tipoSel.Contains("REPOSICION") || tipoSel.Contains("INGRESO"))
-                        objDB.AddFiltroPersonalizado("Tipo_Movimiento = 'INGRESO'");
+                        objDB.AddFiltroPersonalizado("(Tipo_Movimiento = 'INGRESO' OR Tipo_Movimiento LIKE 'REP%' OR Tipo_Movimiento LIKE 'APER%')");
                 }
 
                 // 4. Filtro de Estatus
