@@ -189,7 +189,8 @@ public partial class FormGestionCasosList : FormPlantillaIndex
                 // The hours column wins over the deadline date. If that cell has a value, the date
                 // branch is skipped even when the value fails to parse.
                 if (row != null && row.Columns.Contains("HorasRestantesSLA") &&
-                    row.Rows[e.RowIndex].Cells["HorasRestantesSLA"].Value != null)
+                    row.Rows[e.RowIndex].Cells["HorasRestantesSLA"].Value != null &&
+                    row.Rows[e.RowIndex].Cells["HorasRestantesSLA"].Value != DBNull.Value)
                 {
                     if (int.TryParse(row.Rows[e.RowIndex].Cells["HorasRestantesSLA"].Value?.ToString(), out int hrs))
                     {
