@@ -137,7 +137,7 @@ public partial class FormMantenimientoEstadosCaso : DralaZo.Forms.ERPFormRegistr
             // DataSource are ignored. The finally block clears it even when loading fails.
             _cargando = true;
             int empresaId = ObtenerEmpresaValida();
-            var estados = _casosBLL.ObtenerEstadosCaso(empresaId, incluirInactivos: false);
+            var estados = _casosBLL.ObtenerEstadosCaso(empresaId, incluirInactivos: true);
             // The DataSource is reset to null first so the grid drops its old columns and rebuilds
             // them from the new list before the columns are hidden and formatted.
             dgvEstados.DataSource = null;

@@ -148,6 +148,13 @@ namespace VelreFenERP.Tests.DorsaNex
             Clic(frm, "btnGrabar");
             var estado = Assert.Single(new CasosBLL(_db.Db).ObtenerEstadosCaso(1, false), e => e.Codigo == "EN_REVISION");
             Assert.Equal(("En Revisión", 2), (estado.Nombre, estado.Tipo_Estado_Id));
+
+            // Un estado inactivo sigue en la lista, para poder reactivarlo.
+            Control<TextBox>(frm, "txtCodigo").Text = "SUSPENDIDO";
+            Control<TextBox>(frm, "txtNombre").Text = "Suspendido";
+            Control<CheckBox>(frm, "chkActivo").Checked = false;
+            Clic(frm, "btnGrabar");
+            Assert.Contains("Suspendido", Control<DataGridView>(frm, "dgvEstados").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["Nombre"].Value));
         }
 
         [Fact]
