@@ -93,8 +93,13 @@ namespace GalraVio
                 return false;
             }
 
-            // If the days box cannot be parsed, one day is billed rather than zero. An unparsable
-            // amount falls back to 0, which makes tax and total 0 as well.
+            // If the days box cannot be parsed, one day is billed rather than zero. A blank amount
+            // is 0, which makes tax and total 0 as well; an unparsable one is rejected.
+            if (!string.IsNullOrWhiteSpace(txtMontoAdicional.Text) && !decimal.TryParse(txtMontoAdicional.Text, out _))
+            {
+                objUtil.MostrarMensajeAdvertencia("El monto adicional no es un número válido.", "¡Advertencia!", "Información del sistema");
+                return false;
+            }
             decimal dias = decimal.TryParse(txtDiasAdicionales.Text, out var da) ? da : 1;
             decimal monto = decimal.TryParse(txtMontoAdicional.Text, out var ma) ? ma : 0;
             // The 18% tax is rounded to cents before the total is built. An amount of 1,234.57

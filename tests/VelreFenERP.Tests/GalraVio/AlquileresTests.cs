@@ -224,6 +224,9 @@ namespace VelreFenERP.Tests.GalraVio
                 Campo<TextBox>(extension, "txtMontoAdicional").Text = "4000";
                 Assert.False(extension.Grabar());
                 Campo<DateTimePicker>(extension, "dtpNuevaFecha").Value = inicio.AddDays(3);
+                Campo<TextBox>(extension, "txtMontoAdicional").Text = "cuatro mil";
+                Assert.False(extension.Grabar());
+                Campo<TextBox>(extension, "txtMontoAdicional").Text = "4000";
                 Assert.True(extension.Grabar());
             }
             var alq = _bll.ObtenerAlquiler(1, id);
