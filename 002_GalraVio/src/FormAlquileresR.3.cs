@@ -82,9 +82,14 @@ namespace GalraVio
                 
                 if (objUtil.MostrarMensajePregunta(depMsg, "Favor Confirmar") == DialogResult.Yes)
                 {
-                    // Delivery continues only if the deposit was recorded; cancelling the payment
-                    // dialog or the save check stops it.
+                    // Delivery continues only if the deposit was recorded and the reloaded rental
+                    // shows it covered; cancelling the payment dialog or the save check stops it.
                     if (!RegistrarCobroDepositoDirecto()) return;
+                    if (_alquilerActual.Total_Deposito_Recibido < _alquilerActual.Total_Deposito_Requerido)
+                    {
+                        objUtil.MostrarMensajeAdvertencia($"El depósito en garantía requerido (RD$ {_alquilerActual.Total_Deposito_Requerido:N2}) aún no ha sido cubierto (Recibido: RD$ {_alquilerActual.Total_Deposito_Recibido:N2}). No se permite el despacho.", "¡Advertencia!", "Información del sistema", null);
+                        return;
+                    }
                 }
                 else
                 {
