@@ -163,7 +163,7 @@ namespace DorsaNex
                 // load never leaves selection handling switched off.
                 _cargando = true;
                 int eid = ObtenerEmpresaValida();
-                var lista = _casosBLL.ObtenerPrioridadesCaso(eid, false);
+                var lista = _casosBLL.ObtenerPrioridadesCaso(eid, true);
                 
                 // Setting the source to null first makes the grid drop its old rows and columns,
                 // so the new list is fully rebound even if it is the same instance.

@@ -169,6 +169,13 @@ namespace VelreFenERP.Tests.DorsaNex
             Clic(frm, "btnGrabar");
             Assert.Equal("Prioridad 'Crítica' guardada exitosamente.", dlg.Ultimo);
             Assert.Contains("Crítica", Control<DataGridView>(frm, "dgvPrioridades").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["Nombre"].Value));
+
+            // Una prioridad inactiva sigue en la lista, para poder reactivarla.
+            Control<TextBox>(frm, "txtCodigo").Text = "MINIMA";
+            Control<TextBox>(frm, "txtNombre").Text = "Mínima";
+            Control<CheckBox>(frm, "chkActivo").Checked = false;
+            Clic(frm, "btnGrabar");
+            Assert.Contains("Mínima", Control<DataGridView>(frm, "dgvPrioridades").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells["Nombre"].Value));
         }
 
         [Fact]
