@@ -390,6 +390,7 @@ namespace IxteTro.DGII.Centro
             // The stage number is validated next against the official list, so any value outside
             // 1..15 is rejected before permissions or data are touched.
             if (req.EmpresaId <= 0) throw new ArgumentOutOfRangeException(nameof(req));
+            if (req.EmpresaId != ctx.EmpresaId) throw new UnauthorizedAccessException("La empresa indicada no corresponde a la empresa del contexto de autorización.");
 
             var def = _etapasOficiales.FirstOrDefault(e => e.Numero == req.NumeroEtapa)
                       ?? throw new ArgumentOutOfRangeException(nameof(req), "Número de etapa de certificación inválido (debe ser 1..15).");
