@@ -211,6 +211,7 @@ namespace IxteTro.DGII.Centro
             if (db == null) throw new ArgumentNullException(nameof(db));
             if (ctx == null) throw new ArgumentNullException(nameof(ctx));
             if (empresaId <= 0 || documentoId <= 0) throw new ArgumentOutOfRangeException(nameof(documentoId));
+            if (empresaId != ctx.EmpresaId) throw new UnauthorizedAccessException("La empresa indicada no corresponde a la empresa del contexto de autorización.");
 
             FacturacionElectronicaAutorizacionBLL.ExigirPermiso(db, ctx, "ECF_REINTENTOS_EJECUTAR");               
 
@@ -269,6 +270,7 @@ namespace IxteTro.DGII.Centro
         {
             if (db == null) throw new ArgumentNullException(nameof(db));
             if (ctx == null) throw new ArgumentNullException(nameof(ctx));
+            if (empresaId != ctx.EmpresaId) throw new UnauthorizedAccessException("La empresa indicada no corresponde a la empresa del contexto de autorización.");
 
             FacturacionElectronicaAutorizacionBLL.ExigirPermiso(db, ctx, "ECF_REINTENTOS_EJECUTAR");               
 
