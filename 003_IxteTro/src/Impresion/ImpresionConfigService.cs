@@ -2398,7 +2398,7 @@ namespace IxteTro.Impresion
         {
             if (row == null || row.Table == null || !row.Table.Columns.Contains(col) || row[col] == DBNull.Value) return def;
             // Parsed with the invariant culture; text that does not parse gives the default.
-            return decimal.TryParse(row[col].ToString(), NumberStyles.Any, CultureInfo.InvariantCulture, out decimal r) ? r : def;
+            return decimal.TryParse(Convert.ToString(row[col], CultureInfo.InvariantCulture), NumberStyles.Any, CultureInfo.InvariantCulture, out decimal r) ? r : def;
         }
 
         /// <summary>
