@@ -188,10 +188,9 @@ public class POSTouchProductCard : Control, IThemeable
     { 
         try 
         { 
-            // Invariant culture: "12.50" gives 12.5, but with NumberStyles.Any "12,50" is read
-            // with a thousands separator and gives 1250. Unparsable text and a missing column give
-            // 0.
-            double.TryParse(_data?[campo]?.ToString() ?? "0", System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out double v); 
+            // Invariant culture: a number is written and read back with "." as decimal point,
+            // whatever the machine's culture. Unparsable text, DBNull and a missing column give 0.
+            double.TryParse(Convert.ToString(_data?[campo], System.Globalization.CultureInfo.InvariantCulture), System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out double v); 
             return v; 
         } 
         catch { return 0; } 
