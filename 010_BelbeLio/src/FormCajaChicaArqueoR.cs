@@ -220,15 +220,12 @@ namespace BelbeLio
 
         private void txtAuditorId_KeyDown(object sender, KeyEventArgs e)
         {
+            // Enter looks up the typed code or cédula here: autoSenTab suppresses its KeyPress.
             if (e.KeyCode == Keys.F9)
             {
                 GetAuditor();
             }
-        }
-
-        private void txtAuditorId_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            if (e.KeyChar == (char)13)
+            else if (e.KeyCode == Keys.Enter)
             {
                 GetAuditor(txtAuditorId.Text.Trim());
             }
