@@ -143,13 +143,10 @@ namespace BelbeLio
 
         private void txtResponsableId_KeyDown(object sender, KeyEventArgs e)
         {
-            // F9 always opens the dialog and ignores any typed text.
+            // F9 always opens the dialog and ignores any typed text. Enter looks up the typed
+            // text here: autoSenTab suppresses its KeyPress.
             if (e.KeyCode == Keys.F9) GetEmpleado();
-        }
-
-        private void txtResponsableId_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            if (e.KeyChar == (char)Keys.Enter) GetEmpleado(txtResponsableId.Text.Trim());
+            else if (e.KeyCode == Keys.Enter) GetEmpleado(txtResponsableId.Text.Trim());
         }
 
         /// <summary>
@@ -231,11 +228,7 @@ namespace BelbeLio
         private void txtCuentaContable_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.F9) GetCuentaContable();
-        }
-
-        private void txtCuentaContable_KeyPress(object sender, KeyPressEventArgs e)
-        {
-            if (e.KeyChar == (char)Keys.Enter) GetCuentaContable(txtCuentaContable.Text.Trim());
+            else if (e.KeyCode == Keys.Enter) GetCuentaContable(txtCuentaContable.Text.Trim());
         }
 
         public override async System.Threading.Tasks.Task<int> GrabarDatos()
