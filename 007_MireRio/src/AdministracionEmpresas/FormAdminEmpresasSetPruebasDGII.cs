@@ -1759,9 +1759,18 @@ namespace MireRio.AdministracionEmpresas
                     lblEstadoOperacion.Text = $"Enviando ({procesados + 1}/{totalPendientes}): [{item.ENCF}] {item.TipoDescripcion}...";
 
                     // The returned result is ignored. A rejection shows only through the state the
-                    // item holds afterwards. An exception here ends the whole run in the general
-                    // catch, so the remaining items stay "Pendiente".
-                    await _setPruebasService!.EnviarItemAsync(item, _empresaIdSeleccionada);
+                    // item holds afterwards. An exception marks the item "Error" and the run goes
+                    // on with the next one.
+                    try
+                    {
+                        await _setPruebasService!.EnviarItemAsync(item, _empresaIdSeleccionada);
+                    }
+                    catch (Exception exItem)
+                    {
+                        ERPLogger.LogError(exItem, nameof(FormAdminEmpresasSetPruebasDGII) + "." + nameof(IniciarEnvioSecuencialLote), NombreUsuario, _empresaIdSeleccionada);
+                        item.EstadoEnvio = "Error";
+                        item.MensajeRespuesta = "Error de comunicación o procesamiento al emitir el comprobante. Consulte la bitácora del sistema.";
+                    }
 
                     procesados++;
                     // The progress bar counts processed items against the snapshot size. For
