@@ -498,7 +498,7 @@ namespace WelneRa.DGII
                 IndicadorNotaCredito = notaCredito,
                 FechaVencimientoSecuencia = compra.Ncf_Valido_Hasta?.ToString("dd-MM-yyyy"),
                 IndicadorEnvioDiferido = null,
-                IndicadorMontoGravado = compra.Itbis >= 0 ? IndicadorMontoGravadoType.ConITBIS : IndicadorMontoGravadoType.SinITBIS,
+                IndicadorMontoGravado = compra.Itbis > 0 ? IndicadorMontoGravadoType.ConITBIS : IndicadorMontoGravadoType.SinITBIS,
                 IndicadorServicioTodoIncluido = null,
                 TipoIngresos = null,
                 TipoPago = tipoPago,
