@@ -290,7 +290,7 @@ namespace DralaZo.Servicios.Fiscal
                 any = (string[])null
             };
 
-            var options = new JsonSerializerOptions { WriteIndented = true };
+            var options = new JsonSerializerOptions { WriteIndented = true, Encoder = System.Text.Encodings.Web.JavaScriptEncoder.UnsafeRelaxedJsonEscaping };
             return JsonSerializer.Serialize(payload, options);
         }
 
