@@ -14,7 +14,7 @@ namespace GalraVio
         public FormAlquileresUnidades()
         {
             InitializeComponent();
-            _alquileresBLL = new AlquileresBLL((VelreFenDAL.DataDB)null);
+            _alquileresBLL = new AlquileresBLL(null);
         }
 
         private void FormAlquileresUnidades_Load(object sender, EventArgs e)
