@@ -168,7 +168,7 @@ public class CrearTicket
     }
 
     /// <summary>Unidades de dibujo por milímetro (centésimas de milímetro).</summary>
-    private const float U = 100f;
+    private const float UnidadesPorMm = 100f;
 
     /// <summary>
     /// Dibuja desde el elemento "desde" hasta llenar la altura; devuelve el índice siguiente y la
@@ -181,7 +181,7 @@ public class CrearTicket
     {
         g.PageUnit = GraphicsUnit.Millimeter;
         g.ResetTransform();
-        g.ScaleTransform(1f / U, 1f / U);
+        g.ScaleTransform(1f / UnidadesPorMm, 1f / UnidadesPorMm);
         g.SmoothingMode = SmoothingMode.AntiAlias;
         using var fuente = new Font(FontName, FontSize, FontStyle.Regular, GraphicsUnit.Point);
         var familia = fuente.FontFamily;
@@ -204,7 +204,7 @@ public class CrearTicket
                         _ => leftMargin + (AnchoImprimibleMm - logo.TargetWidthMm) / 2f
                     };
                     g.InterpolationMode = InterpolationMode.HighQualityBicubic;
-                    g.DrawImage(logo.ProcessedImage, new RectangleF(x * U, y * U, logo.TargetWidthMm * U, logo.TargetHeightMm * U));
+                    g.DrawImage(logo.ProcessedImage, new RectangleF(x * UnidadesPorMm, y * UnidadesPorMm, logo.TargetWidthMm * UnidadesPorMm, logo.TargetHeightMm * UnidadesPorMm));
                     y += logo.TotalHeightConsumedMm;
                 }
                 finally
@@ -225,14 +225,14 @@ public class CrearTicket
                 if (Dgii_imgQR != null)
                 {
                     g.InterpolationMode = InterpolationMode.NearestNeighbor;
-                    g.DrawImage(Dgii_imgQR, new RectangleF((leftMargin + (AnchoImprimibleMm - AnchoQrMm) / 2f) * U, y * U, AnchoQrMm * U, AnchoQrMm * U));
+                    g.DrawImage(Dgii_imgQR, new RectangleF((leftMargin + (AnchoImprimibleMm - AnchoQrMm) / 2f) * UnidadesPorMm, y * UnidadesPorMm, AnchoQrMm * UnidadesPorMm, AnchoQrMm * UnidadesPorMm));
                 }
             }
             else if (!string.IsNullOrEmpty(e.Texto))
             {
                 using var trazo = new GraphicsPath();
-                trazo.AddString(e.Texto, familia, (int)(e.Negrita ? estiloNegrita : FontStyle.Regular), emMm * U,
-                    new PointF(leftMargin * U, y * U), StringFormat.GenericTypographic);
+                trazo.AddString(e.Texto, familia, (int)(e.Negrita ? estiloNegrita : FontStyle.Regular), emMm * UnidadesPorMm,
+                    new PointF(leftMargin * UnidadesPorMm, y * UnidadesPorMm), StringFormat.GenericTypographic);
                 g.FillPath(Brushes.Black, trazo);
             }
             y += alto;
