@@ -16,7 +16,7 @@ using static VelreFenERP.Tests.Infra.Ventanas;
 namespace VelreFenERP.Tests.AdministracionEmpresas
 {
     /// <summary>
-    /// Jobs 21, 22 y 51: la empresa administradora (1) factura su servicio a la empresa cliente
+    /// La empresa administradora (1) factura su servicio a la empresa cliente
     /// sembrada (3) por el bus fiscal y le avisa por correo (stubs/SmtpReceptor). Las pantallas las usa un usuario del rol administrador que no es ADMIN, con
     /// los derechos ADMIN_EMPRESAS_* de la opción de menú.
     /// </summary>

@@ -12,7 +12,7 @@ using static VelreFenERP.Tests.Infra.Ventanas;
 namespace VelreFenERP.Tests.BelbeLio
 {
     /// <summary>
-    /// Jobs 29–36: las pantallas de Caja Chica como las abre el menú (por el nombre del tipo),
+    /// Las pantallas de Caja Chica como las abre el menú (por el nombre del tipo),
     /// con los saldos que deja cada paso y el mensaje de cada entrada inválida.
     /// </summary>
     [Collection(DatabaseFixture.Coleccion)]
@@ -38,7 +38,7 @@ namespace VelreFenERP.Tests.BelbeLio
         private void Empleada() => _db.Db.EjecutarSQL("INSERT INTO TRRHH_EMPLEADOS (Empleado_Id, Empresa_Id, Nombres, Apellidos, Cedularnc) SELECT 7, 1, 'ANA', 'GOMEZ', '001-1234567-8' WHERE NOT EXISTS (SELECT 1 FROM TRRHH_EMPLEADOS WHERE Empleado_Id = 7)");
 
         [Fact]
-        public async Task Job29_Caja_SeCreaCerradaYSeEdita()
+        public async Task Caja_SeCreaCerradaYSeEdita()
         {
             Empleada();
             using var dlg = new Dialogos();
@@ -70,7 +70,7 @@ namespace VelreFenERP.Tests.BelbeLio
         }
 
         [Fact]
-        public async Task Job33_Arqueo_ComparaContadoYEsperadoSinTocarElBalance()
+        public async Task Arqueo_ComparaContadoYEsperadoSinTocarElBalance()
         {
             Empleada();
             int id = CrearCaja("CAJA ARQUEO", 3000m, abrir: true);
@@ -105,7 +105,7 @@ namespace VelreFenERP.Tests.BelbeLio
         }
 
         [Fact]
-        public async Task Job31_Apertura_AbreUnaCajaCerradaConSuFondo()
+        public async Task Apertura_AbreUnaCajaCerradaConSuFondo()
         {
             int id = CrearCaja("CAJA APERTURA", 5000m, abrir: false);
             using var dlg = new Dialogos();
@@ -128,7 +128,7 @@ namespace VelreFenERP.Tests.BelbeLio
             Assert.Equal(("ABIERTA", 3000m), ((string)Caja(id)["Estatus"], (decimal)Caja(id)["Balance"]));
         }
         [Fact]
-        public async Task Job30_Concepto_SeGrabaYSeLista()
+        public async Task Concepto_SeGrabaYSeLista()
         {
             using var dlg = new Dialogos();
             using (var frm = Abrir<FormCajaChicaConceptosR>("BelbeLio.FormCajaChicaConceptosR"))
@@ -145,7 +145,7 @@ namespace VelreFenERP.Tests.BelbeLio
         }
 
         [Fact]
-        public async Task Job32_Gasto_DescuentaElBalanceSeConsultaYSeImprime()
+        public async Task Gasto_DescuentaElBalanceSeConsultaYSeImprime()
         {
             int id = CrearCaja("CAJA GASTOS", 5000m, abrir: true);
             string msg = "";
@@ -188,7 +188,7 @@ namespace VelreFenERP.Tests.BelbeLio
         }
 
         [Fact]
-        public async Task Job34_Cierre_UsaElSaldoCargadoYDejaLaCajaCerrada()
+        public async Task Cierre_UsaElSaldoCargadoYDejaLaCajaCerrada()
         {
             CrearCaja("A CAJA CERRADA", 1000m, abrir: false);
             int id = CrearCaja("CAJA CIERRE", 2000m, abrir: true);
@@ -220,7 +220,7 @@ namespace VelreFenERP.Tests.BelbeLio
         }
 
         [Fact]
-        public void Job35_Reposicion_RestauraElBalance()
+        public void Reposicion_RestauraElBalance()
         {
             // La opción del menú lista las cajas; la que se repone está abierta y no es la primera.
             CrearCaja("CAJA A REPONER CERRADA", 5000m, abrir: false);
@@ -252,7 +252,7 @@ namespace VelreFenERP.Tests.BelbeLio
         }
 
         [Fact]
-        public void Job36_Dashboard_MuestraLosTotalesDeLasCajas()
+        public void Dashboard_MuestraLosTotalesDeLasCajas()
         {
             int id = CrearCaja("CAJA DASHBOARD", 1000m, abrir: true);
             DataTable cajas = _bll.GetCajasChicas(1);

@@ -19,7 +19,7 @@ using static VelreFenERP.Tests.SetPruebas.SetPruebasDGIITests;
 namespace VelreFenERP.Tests.Certificacion
 {
     /// <summary>
-    /// Jobs 27 y 50: la Certificación DGII Paso 4 abierta desde el menú importa un libro DGII, guarda
+    /// La Certificación DGII Paso 4 abierta desde el menú importa un libro DGII, guarda
     /// el lote (TDGII_CERT_*), registra terceros y productos, genera la venta, la factura de consumo,
     /// la compra y la nota de crédito con los procedimientos del ERP, regenera sus e-NCF, exige
     /// CONFIRMAR, emite al bus fiscal de stubs/JCSOFTERPWeb (vinculación de la empresa por su ruta de

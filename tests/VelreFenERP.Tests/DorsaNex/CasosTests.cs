@@ -11,7 +11,7 @@ using static VelreFenERP.Tests.Infra.Ventanas;
 
 namespace VelreFenERP.Tests.DorsaNex
 {
-    /// <summary>Job 37: el expediente del ticket, su bitácora, su estado y sus facturas, y la lista.</summary>
+    /// <summary>El expediente del ticket, su bitácora, su estado y sus facturas, y la lista.</summary>
     [Collection(DatabaseFixture.Coleccion)]
     public class CasosTests : IClassFixture<DatabaseFixture>
     {
@@ -25,7 +25,7 @@ namespace VelreFenERP.Tests.DorsaNex
                 new List<Parametro> { new Parametro("@Id", id), new Parametro("@Monto", monto), new Parametro("@Cobrado", cobrado) });
 
         [Fact]
-        public async Task Job37_Ticket_ComentariosEstadoYFacturaSeVenEnLaLista()
+        public async Task Ticket_ComentariosEstadoYFacturaSeVenEnLaLista()
         {
             Factura(900, 1000m, 400m);
             using var dlg = new Dialogos();
@@ -87,7 +87,7 @@ namespace VelreFenERP.Tests.DorsaNex
         }
     }
 
-    /// <summary>Job 38: las cifras del tablero sobre tickets en distintos estados y SLA.</summary>
+    /// <summary>Las cifras del tablero sobre tickets en distintos estados y SLA.</summary>
     [Collection(DatabaseFixture.Coleccion)]
     public class CasosDashboardTests : IClassFixture<DatabaseFixture>
     {
@@ -107,7 +107,7 @@ namespace VelreFenERP.Tests.DorsaNex
         }
 
         [Fact]
-        public void Job38_Dashboard_CuentaEstadosYSLA()
+        public void Dashboard_CuentaEstadosYSLA()
         {
             var bll = new CasosBLL(_db.Db);
             Caso("VENCIDO", "Alta", -2);
@@ -125,7 +125,7 @@ namespace VelreFenERP.Tests.DorsaNex
         }
     }
 
-    /// <summary>Jobs 39–41: estados, prioridades y SLA, con el mensaje de cada dato que falta.</summary>
+    /// <summary>Estados, prioridades y SLA, con el mensaje de cada dato que falta.</summary>
     [Collection(DatabaseFixture.Coleccion)]
     public class CasosCatalogosTests : IClassFixture<DatabaseFixture>
     {
@@ -134,7 +134,7 @@ namespace VelreFenERP.Tests.DorsaNex
         public CasosCatalogosTests(DatabaseFixture db) => _db = db;
 
         [Fact]
-        public void Job39_EstadoCaso_SeGrabaConCodigoYNombre()
+        public void EstadoCaso_SeGrabaConCodigoYNombre()
         {
             using var dlg = new Dialogos();
             using var frm = Abrir<FormMantenimientoEstadosCaso>("DorsaNex.FormMantenimientoEstadosCaso");
@@ -151,7 +151,7 @@ namespace VelreFenERP.Tests.DorsaNex
         }
 
         [Fact]
-        public void Job40_PrioridadCaso_SeGrabaConCodigoYNombre()
+        public void PrioridadCaso_SeGrabaConCodigoYNombre()
         {
             using var dlg = new Dialogos();
             using var frm = Abrir<FormMantenimientoPrioridadesCaso>("DorsaNex.FormMantenimientoPrioridadesCaso");
@@ -165,7 +165,7 @@ namespace VelreFenERP.Tests.DorsaNex
         }
 
         [Fact]
-        public void Job41_SLA_SeGrabaPorPrioridad()
+        public void SLA_SeGrabaPorPrioridad()
         {
             using var dlg = new Dialogos();
             using var frm = Abrir<FormMantenimientoSLA>("DorsaNex.FormMantenimientoSLA");

@@ -6,7 +6,7 @@ using ZXing;
 
 namespace VelreFenERP.Tests.DralaZo
 {
-    /// <summary>Job 59: la etiqueta PNG de GeneradorCodigoBarras se lee de vuelta con ZXing.Net.</summary>
+    /// <summary>La etiqueta PNG de GeneradorCodigoBarras se lee de vuelta con ZXing.Net.</summary>
     public class CodigoBarrasTests
     {
         [Fact]

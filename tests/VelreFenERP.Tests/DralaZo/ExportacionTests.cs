@@ -9,7 +9,7 @@ using Xunit;
 
 namespace VelreFenERP.Tests.DralaZo
 {
-    /// <summary>Job 57: ExportService lleva las filas de una grilla a Excel y a TXT.</summary>
+    /// <summary>ExportService lleva las filas de una grilla a Excel y a TXT.</summary>
     [Collection(Ventanas.Coleccion)]
     public class ExportacionTests
     {

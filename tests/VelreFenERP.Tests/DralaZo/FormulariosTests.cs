@@ -8,7 +8,7 @@ using Xunit;
 
 namespace VelreFenERP.Tests.DralaZo
 {
-    /// <summary>Jobs 10 y 11: diálogo de errores de validación e-CF y pantallas de demostración.</summary>
+    /// <summary>Diálogo de errores de validación e-CF y pantallas de demostración.</summary>
     [Collection(Ventanas.Coleccion)]
     public class FormulariosTests
     {

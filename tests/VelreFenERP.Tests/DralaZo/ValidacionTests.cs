@@ -7,7 +7,7 @@ using Xunit;
 
 namespace VelreFenERP.Tests.DralaZo
 {
-    /// <summary>Job 60: reglas de ValidationEngine sobre la fila de un registro.</summary>
+    /// <summary>Reglas de ValidationEngine sobre la fila de un registro.</summary>
     [Collection(Ventanas.Coleccion)]
     public class ValidacionTests
     {

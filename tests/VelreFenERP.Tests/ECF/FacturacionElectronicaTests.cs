@@ -51,7 +51,7 @@ namespace VelreFenERP.Tests.ECF
     }
 
     /// <summary>
-    /// Jobs 23, 24, 47, 48, 49 y 63: una venta guardada se envía con FiscalService (DgiiBL, Maps,
+    /// Una venta guardada se envía con FiscalService (DgiiBL, Maps,
     /// ServiciosDGII) al bus fiscal, que la acepta o rechaza; sin bus queda en contingencia y se
     /// recupera desde el monitor; la validación preventiva la detiene antes del envío; la prueba
     /// de conexión del Centro y las muestras ECF44Test/ECF45Test contra el mismo bus.

@@ -13,7 +13,7 @@ using static VelreFenERP.Tests.Infra.Ventanas;
 
 namespace VelreFenERP.Tests.GalraVio
 {
-    /// <summary>Jobs 2–8: alquileres de punta a punta sobre una base nueva.</summary>
+    /// <summary>Alquileres de punta a punta sobre una base nueva.</summary>
     [Collection(DatabaseFixture.Coleccion)]
     public class AlquileresTests : IClassFixture<DatabaseFixture>
     {

@@ -7,7 +7,7 @@ using Xunit;
 namespace VelreFenERP.Tests.IxteTro
 {
     /// <summary>
-    /// Job 52: el motor de descuentos de factura con la matriz de permisos por rol leída de una
+    /// El motor de descuentos de factura con la matriz de permisos por rol leída de una
     /// base nueva (TACCESOS_DESCUENTOS_X_ROLES) y la autorización de supervisor con la clave de ADMIN.
     /// </summary>
     [Collection(DatabaseFixture.Coleccion)]

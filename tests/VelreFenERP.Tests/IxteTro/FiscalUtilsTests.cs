@@ -3,7 +3,7 @@ using Xunit;
 
 namespace VelreFenERP.Tests.IxteTro
 {
-    /// <summary>Job 60: verificación de cédula y RNC, y monto en letras.</summary>
+    /// <summary>Verificación de cédula y RNC, y monto en letras.</summary>
     public class FiscalUtilsTests
     {
         [Theory]

@@ -9,7 +9,7 @@ using Xunit;
 namespace VelreFenERP.Tests.MireRio
 {
     /// <summary>
-    /// Jobs 13-20: cada listado de maestros abre su registro como lo hace el programa (Agregar),
+    /// Cada listado de maestros abre su registro como lo hace el programa (Agregar),
     /// el registro rechaza un dato inválido con su mensaje, graba el válido y la fila
     /// aparece en el listado. Los diálogos de mensaje se cierran desde un temporizador (Dialogos).
     /// </summary>
@@ -58,7 +58,7 @@ namespace VelreFenERP.Tests.MireRio
         #endregion
 
         [Fact]
-        public void Job13_Monedas_AgregaUnaMonedaYExigeSuNombre()
+        public void Monedas_AgregaUnaMonedaYExigeSuNombre()
         {
             using var listado = new FormMonedas();
             int vacio = -1, grabado = -1;
@@ -78,7 +78,7 @@ namespace VelreFenERP.Tests.MireRio
         }
 
         [Fact]
-        public void Job14_Municipios_AgregaUnMunicipioConSuProvincia()
+        public void Municipios_AgregaUnMunicipioConSuProvincia()
         {
             using var listado = new FormMunicipios();
             int sinProvincia = -1;
@@ -95,7 +95,7 @@ namespace VelreFenERP.Tests.MireRio
         }
 
         [Fact]
-        public void Job15_UnidadesMedidas_AgregaUnaUnidadConSuAbreviatura()
+        public void UnidadesMedidas_AgregaUnaUnidadConSuAbreviatura()
         {
             using var listado = new FormUnidadesMedidas();
             string mensajes = Registrar<FormUnidadesMedidasR>(listado, r =>
@@ -110,7 +110,7 @@ namespace VelreFenERP.Tests.MireRio
         }
 
         [Fact]
-        public void Job16_Cargos_AgregaUnCargoYReparaElTextoMalCodificado()
+        public void Cargos_AgregaUnCargoYReparaElTextoMalCodificado()
         {
             _bd.Db.EjecutarSQL("INSERT INTO TRRHH_CARGOS (Cargo_Id, Empresa_Id, Nombre) VALUES (50, 1, 'GERENTE DE PRODUCCIÃ“N')");
             using var listado = new FormCargos();
@@ -128,7 +128,7 @@ namespace VelreFenERP.Tests.MireRio
         }
 
         [Fact]
-        public void Job17_Representantes_AgregaUnGerenteConCedulaValida()
+        public void Representantes_AgregaUnGerenteConCedulaValida()
         {
             using var listado = new FormRepresentantes();
             string mensajes = Registrar<FormRepresentantesR>(listado, r =>
@@ -147,7 +147,7 @@ namespace VelreFenERP.Tests.MireRio
         }
 
         [Fact]
-        public void Job18_Almacenes_AgregaUnAlmacenConSuSupervisor()
+        public void Almacenes_AgregaUnAlmacenConSuSupervisor()
         {
             _bd.Db.EjecutarSQL("INSERT INTO TRRHH_EMPLEADOS (Empleado_Id, Empresa_Id, Nombres, Apellidos, Cedularnc) VALUES (7, 1, 'JUAN', 'MARTE', '00112345673')");
             using var listado = new FormUbicacionFisica();
@@ -176,7 +176,7 @@ namespace VelreFenERP.Tests.MireRio
         }
 
         [Fact]
-        public void Job19_TramosAlmacen_ExigenUnAlmacen()
+        public void TramosAlmacen_ExigenUnAlmacen()
         {
             _bd.Db.EjecutarSQL("INSERT INTO TUBICACIONES (Ubicacion_Id, Empresa_Id, Oficina_Id, Nombre) VALUES (20, 1, 1, 'ALMACEN NORTE')");
             using var listado = new FormUbicacionFisicaTramos();
@@ -194,7 +194,7 @@ namespace VelreFenERP.Tests.MireRio
         }
 
         [Fact]
-        public void Job20_CodigoBarra_SeCambiaDesdeProductos()
+        public void CodigoBarra_SeCambiaDesdeProductos()
         {
             _bd.Db.EjecutarSQL("INSERT INTO TCLASIFICADOR_PRODUCTOS (Producto_Id, Empresa_Id, Descripcion, Codigo_Barra) VALUES (101, 1, 'CABLE HDMI', '11111'), (102, 1, 'MOUSE USB', '22222')");
             using var listado = new FormProductos();

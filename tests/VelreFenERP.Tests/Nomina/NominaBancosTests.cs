@@ -13,7 +13,7 @@ using Xunit;
 namespace VelreFenERP.Tests.Nomina
 {
     /// <summary>
-    /// Jobs 28, 42 y 43: formato de cheque por cuenta bancaria, archivo ACH de una nómina aprobada
+    /// Formato de cheque por cuenta bancaria, archivo ACH de una nómina aprobada
     /// y préstamo a un empleado con su tabla de amortización.
     /// </summary>
     [Collection(DatabaseFixture.Coleccion)]

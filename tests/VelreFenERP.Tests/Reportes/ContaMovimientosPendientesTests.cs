@@ -6,7 +6,7 @@ using static VelreFenERP.Tests.Infra.Ventanas;
 
 namespace VelreFenERP.Tests.Reportes
 {
-    /// <summary>Job 1: líneas de asientos sin pasar al mayor, sus totales y si cuadran.</summary>
+    /// <summary>Líneas de asientos sin pasar al mayor, sus totales y si cuadran.</summary>
     [Collection(DatabaseFixture.Coleccion)]
     public class ContaMovimientosPendientesTests : IClassFixture<DatabaseFixture>
     {

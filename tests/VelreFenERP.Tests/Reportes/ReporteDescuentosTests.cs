@@ -9,7 +9,7 @@ using static VelreFenERP.Tests.Infra.Ventanas;
 
 namespace VelreFenERP.Tests.Reportes
 {
-    /// <summary>Job 12: indicadores de descuentos, detalle, productos más descontados e intentos rechazados.</summary>
+    /// <summary>Indicadores de descuentos, detalle, productos más descontados e intentos rechazados.</summary>
     [Collection(DatabaseFixture.Coleccion)]
     public class ReporteDescuentosTests : IClassFixture<DatabaseFixture>
     {

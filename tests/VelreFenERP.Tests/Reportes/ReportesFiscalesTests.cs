@@ -6,7 +6,7 @@ using Xunit;
 
 namespace VelreFenERP.Tests.Reportes
 {
-    /// <summary>Job 46: 606, 607 (con el resumen de facturas de consumo) y 608 de la DGII de marzo de 2025.</summary>
+    /// <summary>606, 607 (con el resumen de facturas de consumo) y 608 de la DGII de marzo de 2025.</summary>
     [Collection(DatabaseFixture.Coleccion)]
     public class ReportesFiscalesTests : IClassFixture<DatabaseFixture>
     {

@@ -8,7 +8,7 @@ using Xunit;
 namespace VelreFenERP.Tests.Servicios
 {
     /// <summary>
-    /// Job 54: los avisos del panel principal según los permisos del usuario. ADMIN entra como
+    /// Los avisos del panel principal según los permisos del usuario. ADMIN entra como
     /// superadministrador o con los permisos sembrados de su rol (1); CAJERO (rol 2) no tiene
     /// permisos del panel y solo ve lo que se le dirige.
     /// </summary>

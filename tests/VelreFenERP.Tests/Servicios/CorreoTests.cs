@@ -8,7 +8,7 @@ using Xunit;
 namespace VelreFenERP.Tests.Servicios
 {
     /// <summary>
-    /// Job 58: Correos envía por el servidor SMTP de mailSettings; aquí el receptor de
+    /// Correos envía por el servidor SMTP de mailSettings; aquí el receptor de
     /// stubs/SmtpReceptor en un puerto libre, que guarda cada mensaje como .eml. El aviso de cobro
     /// (NotificacionEmailSmtpSender) lo envía el ciclo diario (AdministracionEmpresasTests).
     /// </summary>

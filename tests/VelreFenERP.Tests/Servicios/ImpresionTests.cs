@@ -11,7 +11,7 @@ using Xunit;
 namespace VelreFenERP.Tests.Servicios
 {
     /// <summary>
-    /// Job 53: impresión en la impresora real del equipo (la cola PDF de CUPS con cups-pdf, que
+    /// Impresión en la impresora real del equipo (la cola PDF de CUPS con cups-pdf, que
     /// .ci/run instala), la cascada de perfiles, los permisos y la auditoría de impresión, y la
     /// emisión idempotente de comandas. ADMIN (rol 1) tiene los permisos de impresión sembrados;
     /// CAJERO (rol 2) ninguno.

@@ -9,7 +9,7 @@ using Xunit;
 namespace VelreFenERP.Tests.Servicios
 {
     /// <summary>
-    /// Job 55: la actualización diaria del padrón RNC descarga el ZIP de PADRON_RNC_URL (aquí el
+    /// La actualización diaria del padrón RNC descarga el ZIP de PADRON_RNC_URL (aquí el
     /// bus fiscal de stubs/JCSOFTERPWeb en un puerto libre, que lo arma de su DGII_RNC.txt), lo
     /// carga en TSISTEMA_PADRON_JURIDICO y no vuelve a correr el mismo día.
     /// </summary>

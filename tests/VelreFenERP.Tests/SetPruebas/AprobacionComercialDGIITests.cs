@@ -12,7 +12,7 @@ using static VelreFenERP.Tests.SetPruebas.SetPruebasDGIITests;
 namespace VelreFenERP.Tests.SetPruebas
 {
     /// <summary>
-    /// Job 26: el set de aprobación comercial (ACECF) se carga en UCAprobacionComercialDGII (pestaña
+    /// El set de aprobación comercial (ACECF) se carga en UCAprobacionComercialDGII (pestaña
     /// 2 del Set de Pruebas, en el Centro de Facturación Electrónica) y se envía en lote al bus
     /// fiscal de stubs/JCSOFTERPWeb, que registra la aprobación y el rechazo comercial y devuelve
     /// rechazado el envío al que le falta el motivo; cada respuesta se ve en la grilla y va al CSV.

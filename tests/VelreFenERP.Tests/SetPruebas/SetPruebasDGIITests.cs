@@ -18,7 +18,7 @@ using static VelreFenERP.Tests.Infra.Ventanas;
 namespace VelreFenERP.Tests.SetPruebas
 {
     /// <summary>
-    /// Job 25: el Set de Pruebas e-CF (hoja "ECF") se carga en FormAdminEmpresasSetPruebasDGII,
+    /// El Set de Pruebas e-CF (hoja "ECF") se carga en FormAdminEmpresasSetPruebasDGII,
     /// abierto como lo abre el menú (pestaña del Centro de Facturación Electrónica), se envía en
     /// secuencia al bus fiscal de stubs/JCSOFTERPWeb (facturas primero, notas después), cada fila
     /// muestra su TrackId y estado y se exportan el XML y los resultados; una fila con el total

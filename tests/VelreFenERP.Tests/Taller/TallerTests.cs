@@ -10,7 +10,7 @@ using static VelreFenERP.Tests.Infra.Ventanas;
 namespace VelreFenERP.Tests.Taller
 {
     /// <summary>
-    /// Jobs 44 y 45: recepción de un equipo con su bitácora, un gasto cargado a la orden y el
+    /// Recepción de un equipo con su bitácora, un gasto cargado a la orden y el
     /// rechazo de gastos cuando la orden ya fue facturada.
     /// </summary>
     [Collection(DatabaseFixture.Coleccion)]

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace VelreFenERP.Tests.WelneRa
 {
-    /// <summary>Job 47: e-CF armado con Maps desde las entidades del ERP y serializado como el XML de la DGII.</summary>
+    /// <summary>E-CF armado con Maps desde las entidades del ERP y serializado como el XML de la DGII.</summary>
     public class EcfMapsTests
     {
         static Tventas Venta(int tipoNcf, string ncf) => new Tventas
