@@ -463,11 +463,11 @@ namespace DralaZo.Servicios
 
                                 // Messages go to the helper as (code, text) tuples. The value is
                                 // null when there are none.
-                                var messagesDying = respuesta.RespuestaResumen.Mensajes?.Select(m => (Convert.ToString(m.Codigo), m.Valor));
+                                var mensajesDgii = respuesta.RespuestaResumen.Mensajes?.Select(m => (Convert.ToString(m.Codigo), m.Valor));
 
                                 // The full message text, including the appended lines, is passed
                                 // so the helper can also inspect it.
-                                if (SecuenciaFiscalHelper.EsSecuenciaUtilizadaPorDgii(respuesta.RespuestaResumen.SecuenciaUtilizada, messagesDying, mensajeRetorno))
+                                if (SecuenciaFiscalHelper.EsSecuenciaUtilizadaPorDgii(respuesta.RespuestaResumen.SecuenciaUtilizada, mensajesDgii, mensajeRetorno))
                                 {
                                     // The number from the response is preferred. The pre-read
                                     // e-NCF is used only when the response has none.
@@ -522,9 +522,9 @@ namespace DralaZo.Servicios
                             mensajeRetorno = $"La factura no fue registrada correctamente en la DGII.\n{mensajeRetorno}";
                             registroExitoso = false;
 
-                            var messagesDying = resultadoConsulta.Mensajes?.Select(m => (Convert.ToString(m.Codigo), m.Valor));
+                            var mensajesDgii = resultadoConsulta.Mensajes?.Select(m => (Convert.ToString(m.Codigo), m.Valor));
 
-                            if (SecuenciaFiscalHelper.EsSecuenciaUtilizadaPorDgii(resultadoConsulta.SecuenciaUtilizada, messagesDying, mensajeRetorno))
+                            if (SecuenciaFiscalHelper.EsSecuenciaUtilizadaPorDgii(resultadoConsulta.SecuenciaUtilizada, mensajesDgii, mensajeRetorno))
                             {
                                 string ncfFinal = !string.IsNullOrEmpty(resultadoConsulta.Encf) ? resultadoConsulta.Encf : encfDocumento;
                                 var resultado = AvanzarSecuenciaSiFueUtilizada(_db, tipoNCF, ncfFinal, mensajeRetorno, empresaId, spGraba, idRegistrado, secuenciaUtilizadaDirecta: true);

@@ -230,8 +230,8 @@ namespace DralaZo.Utilidades
                 if (resolved == null && fn.StartsWith("ri-", StringComparison.OrdinalIgnoreCase))
                 {
                     // For example, "ri-pencil-line.svg" is retried as "pencil-line.svg".
-                    string alferaFilename = fn.Substring(3);
-                    resolved = FindFileRecursive(IconsDirectory, alferaFilename);
+                    string nombreSinPrefijo = fn.Substring(3);
+                    resolved = FindFileRecursive(IconsDirectory, nombreSinPrefijo);
                 }
                 // Unresolved names take the question icon's path, cached under its own key. If
                 // that icon is missing too, null is stored.
