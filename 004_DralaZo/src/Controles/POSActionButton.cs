@@ -205,10 +205,10 @@ public class POSActionButton : Control, IThemeable
             if (hasShortcut)
             {
                 // The shortcut row sits in the bottom 18 px, inside the 20 px kept free above.
-                var scRect3 = new RectangleF(4, Height - 18, Width - 8, 16);
+                var scRect = new RectangleF(4, Height - 18, Width - 8, 16);
                 // Alpha 200 dims the shortcut relative to the title.
                 using (var abgBrush = new SolidBrush(Color.FromArgb(200, textColor)))
-                    g.DrawString(_shortcutLabel, TypographyTokens.Caption, abgBrush, scRect3,
+                    g.DrawString(_shortcutLabel, TypographyTokens.Caption, abgBrush, scRect,
                         new StringFormat { Alignment = StringAlignment.Center });
             }
         }

@@ -786,9 +786,9 @@ namespace DralaZo.Servicios
                     if (IxteTro.DGII.ServiciosDGII.EsErrorConexion(errorFinal)
                         || IxteTro.DGII.ServiciosDGII.EsErrorAutenticacion(errorFinal))
                     {
-                        string urlApi2 = _db.GetValorVariableAsString("DGII_API_URL", "https://localhost:7246", 0);
-                        int timeout2 = _db.GetValorVariableAsInt("DGII_TIMEOUT_MS", 3000, 0);
-                        errorFinal = IxteTro.DGII.ServiciosDGII.FormatearMensajeErrorServicio(errorFinal, urlApi2, timeout2);
+                        string urlApi = _db.GetValorVariableAsString("DGII_API_URL", "https://localhost:7246", 0);
+                        int timeout = _db.GetValorVariableAsInt("DGII_TIMEOUT_MS", 3000, 0);
+                        errorFinal = IxteTro.DGII.ServiciosDGII.FormatearMensajeErrorServicio(errorFinal, urlApi, timeout);
                     }
                 }
 
