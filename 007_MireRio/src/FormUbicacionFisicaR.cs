@@ -148,7 +148,6 @@ namespace MireRio
 
         private void btnBuscarSupervisor_Click(object sender, EventArgs e)
         {
-            Button btn = (Button)sender;
             try
             {
                 GetEmpleado();

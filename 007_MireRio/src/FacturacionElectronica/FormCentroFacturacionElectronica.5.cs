@@ -211,7 +211,7 @@ namespace MireRio.FacturacionElectronica
             // When _dbInyectada is set, no dialog is ever shown: the message goes to the status
             // label as "titulo: mensaje". If that label is null, the message is not shown
             // anywhere.
-            if ((object?)_dbInyectada != null)
+            if (_dbInyectada != null)
             {
                 if (_lblEstadoOperacion != null)
                     _lblEstadoOperacion.Text = titulo + ": " + mensaje;
