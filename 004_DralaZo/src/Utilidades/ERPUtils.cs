@@ -218,8 +218,7 @@ namespace DralaZo.Utilidades
             {
                 Encoding origen;
                 try { origen = Encoding.GetEncoding(1252); } catch (Exception) { origen = Encoding.GetEncoding(28591); }
-                string reparado = new UTF8Encoding(false, true).GetString(origen.GetBytes(texto));
-                return reparado;
+                return new UTF8Encoding(false, true).GetString(origen.GetBytes(texto));
             }
             catch (Exception)
             {
