@@ -1,4 +1,4 @@
--- Caja Chica (010_BelbeLio): fondos, conceptos de gasto, movimientos, arqueos, cierres y
+-- Caja Chica (BelbeLio): fondos, conceptos de gasto, movimientos, arqueos, cierres y
 -- reposiciones. Las tablas llevan los nombres que usan los formularios (TCAJA_CHICA*); las
 -- entidades de WelneRa son Tcajas_Chicas* (columna por propiedad). TCAJA_CHICA_CIERRES no tiene
 -- entidad: sus columnas son las que leen los formularios.

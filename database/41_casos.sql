@@ -1,4 +1,4 @@
--- Casos de soporte (011_DorsaNex): tickets, comentarios, historial, facturas vinculadas, estados,
+-- Casos de soporte (DorsaNex): tickets, comentarios, historial, facturas vinculadas, estados,
 -- prioridades y SLA. Las tablas siguen las entidades de WelneRa (Tcasos, Tcaso_*, Testado_Caso,
 -- Ttipo_Estado_Caso, Tcasos_Prioridad, Tsla_Config); el expediente se edita en
 -- TTEMPORAL_CASOS/TTEMPORAL_CASO_VENTAS (SP_CASOS_CARGAR_A_TEMPORAL y SP_CASOS_GRABAR).

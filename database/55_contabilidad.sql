@@ -1,6 +1,6 @@
--- Contabilidad (001_ElvaLix): catálogo de cuentas, diario (encabezado y líneas) y control de
+-- Contabilidad (ElvaLix): catálogo de cuentas, diario (encabezado y líneas) y control de
 -- cierres; movimientos pendientes de pase al mayor y el pase al mayor de un período.
--- Columnas según las entidades Tconta_* de 008_WelneRa.
+-- Columnas según las entidades Tconta_* de WelneRa.
 -- Se ejecuta con sqlcmd sobre una base de datos nueva (ver README).
 
 CREATE TABLE dbo.TCONTA_CATALOGO

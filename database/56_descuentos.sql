@@ -1,4 +1,4 @@
--- Descuentos de facturación (006_WelviLia): la vista de indicadores del reporte de descuentos
+-- Descuentos de facturación (WelviLia): la vista de indicadores del reporte de descuentos
 -- (los permisos y la auditoría de descuentos están en 11_descuentos_impresion.sql).
 -- Se ejecuta con sqlcmd sobre una base de datos nueva (ver README).
 

@@ -1,6 +1,6 @@
 -- Reportes fiscales de la DGII (ReportesFiscalesBLL): 606 compras y gastos, 607 ventas (detalle y
 -- resumen de facturas de consumo) y 608 comprobantes anulados, en tablas temporales por
--- IdentificadorTemp y empresa. Columnas según las entidades Ttemporal_Dgii_* de 008_WelneRa.
+-- IdentificadorTemp y empresa. Columnas según las entidades Ttemporal_Dgii_* de WelneRa.
 -- Los procedimientos reciben el período como enteros AAAAMMDD; Estatus lleva el error de la fila
 -- (vacío = fila válida). RETURN: filas generadas; -1 si la empresa no existe.
 -- Se ejecuta con sqlcmd sobre una base de datos nueva (ver README).
