@@ -7,10 +7,11 @@ using System.Windows.Forms;
 namespace DralaZo.Forms
 {
     /// <summary>
-    /// Forma de pago de un cobro: el monto a pagar (aPagar, de al menos MontoMinimoDeposito) se
-    /// reparte en efectivo, cheques, tarjetas y transferencia. Lo que falta del monto queda como
-    /// crédito (montoDeduda); recibir menos de aPagar exige PermiteCredito; lo que sobra del efectivo
-    /// es la devuelta. Aceptar deja LOK en true.
+    /// Forma de pago de un cobro: el monto a pagar (aPagar, de al menos MontoMinimoDeposito o, si es
+    /// menor, el monto sugerido) se reparte en efectivo, cheques, tarjetas y transferencia. Recibir
+    /// menos de aPagar exige PermiteCredito, y entonces lo pagado es lo recibido; lo que falta del
+    /// monto queda como crédito (montoDeduda); lo que sobra del efectivo es la devuelta. Aceptar
+    /// deja LOK en true.
     /// </summary>
     public class ERPFormDesglosePago : ERPFromSuperBase
     {
@@ -25,7 +26,7 @@ namespace DralaZo.Forms
         public double monto { get; set; }
         public double MontoMinimoDeposito { get; set; }
 
-        /// <summary>Monto a pagar ahora (lo puede cambiar el usuario).</summary>
+        /// <summary>Monto a pagar ahora (lo puede cambiar el usuario); al aceptar, lo pagado, nunca más de lo recibido.</summary>
         public double aPagar { get; set; }
         public bool PermiteCredito { get; set; }
 
@@ -95,14 +96,15 @@ namespace DralaZo.Forms
         {
             decimal pagar = numAPagar.Value;
             decimal recibido = Recibido;
+            double minimo = Math.Min(MontoMinimoDeposito, aPagar);
             if (pagar <= 0)
             {
                 objUtil.MostrarMensajeAdvertencia("El monto a pagar debe ser mayor que cero.");
                 return;
             }
-            if (pagar < (decimal)MontoMinimoDeposito)
+            if (pagar < (decimal)minimo)
             {
-                objUtil.MostrarMensajeAdvertencia("El monto a pagar no puede ser menor que el depósito mínimo de " + MontoMinimoDeposito.ToString("N2", CultureInfo.CurrentCulture) + ".");
+                objUtil.MostrarMensajeAdvertencia("El monto a pagar no puede ser menor que el depósito mínimo de " + minimo.ToString("N2", CultureInfo.CurrentCulture) + ".");
                 return;
             }
             if (recibido < pagar && !PermiteCredito)
@@ -116,7 +118,7 @@ namespace DralaZo.Forms
                 objUtil.MostrarMensajeAdvertencia("Cheques, tarjetas y transferencias no pueden pasar del monto a pagar.");
                 return;
             }
-            aPagar = (double)pagar;
+            aPagar = (double)Math.Min(pagar, recibido);
             enCheques = (double)numCheques.Value;
             enTarjetas = (double)numTarjetas.Value;
             enTransferencia = (double)numTransferencia.Value;

@@ -177,6 +177,34 @@ namespace VelreFenERP.Tests.GalraVio
         }
 
         [Fact]
+        public void Entrega_CobraElDepositoQueFaltaTrasAgregarUnaUnidad_YDespacha()
+        {
+            DateTime inicio = Inicio.AddDays(180);
+            using var dialogos = new Dialogos();
+            using var ficha = new FormAlquileresR();
+            ficha.Show();
+            Campo<DateTimePicker>(ficha, "dtpFechaInicio").Value = inicio;
+            Campo<DateTimePicker>(ficha, "dtpFechaFin").Value = inicio.AddDays(1);
+            var alq = Campo<Talquileres>(ficha, "_alquilerActual");
+            alq.Entidad_Id = 7;
+            Campo<TextBox>(ficha, "txtNombreCliente").Text = "JUAN PEREZ";
+            Assert.True((bool)Llamar(ficha, "AgregarUnidad", 1));
+            Assert.True(ficha.Grabar());
+            int id = alq.Alquiler_Id;
+            using (AlAbrir<ERPFormDesglosePago>(d => Clic(d, "btnAceptar")))
+                Assert.True(ficha.RegistrarCobroDepositoDirecto());
+            Assert.True((bool)Llamar(ficha, "AgregarUnidad", 2));
+            Assert.True(ficha.Grabar());
+
+            // La entrega pide el depósito de la unidad agregada y el desglose cobra lo que falta (si lo
+            // rehúsa, se cierra sin cobrar).
+            using (AlAbrir<ERPFormDesglosePago>(d => { Clic(d, "btnAceptar"); if (!d.LOK) d.Close(); }))
+                Llamar(ficha, "EjecutarEntrega");
+            alq = _bll.ObtenerAlquiler(1, id);
+            Assert.Equal(("En_Alquiler", 4000m, 4000m), (alq.Estado_Id, alq.Total_Deposito_Requerido, alq.Total_Deposito_Recibido));
+        }
+
+        [Fact]
         public void Calendario_MuestraLaReserva_YAlCancelarseLaUnidadQuedaLibre()
         {
             DateTime inicio = Inicio.AddDays(10);
