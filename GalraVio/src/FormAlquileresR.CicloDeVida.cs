@@ -470,13 +470,13 @@ namespace GalraVio
 
             // Pasar montos pendientes y mínimo de depósito requerido al modal de cobro
             double montoTotal = (double)_alquilerActual.Total;
-            double depositoReq = (double)_alquilerActual.Total_Deposito_Requerido;
+            double depositoReq = Math.Max(0, (double)(_alquilerActual.Total_Deposito_Requerido - _alquilerActual.Total_Deposito_Recibido));
 
             var frm = new ERPFormDesglosePago();
             frm.monto = montoTotal;
             frm.MontoMinimoDeposito = depositoReq;
             frm.PermiteCredito = true;
-            // The dialog suggests the required deposit when there is one, otherwise the full
+            // The dialog suggests the deposit still missing when there is one, otherwise the full
             // total. The user can change the amount, and frm.aPagar is read back after the dialog
             // closes.
             frm.aPagar = depositoReq > 0 ? depositoReq : montoTotal;

@@ -8,10 +8,10 @@ namespace DralaZo.Forms
 {
     /// <summary>
     /// Forma de pago de un cobro: el monto a pagar (aPagar, de al menos MontoMinimoDeposito o, si es
-    /// menor, el monto sugerido) se reparte en efectivo, cheques, tarjetas y transferencia. Recibir
-    /// menos de aPagar exige PermiteCredito, y entonces lo pagado es lo recibido; lo que falta del
-    /// monto queda como crédito (montoDeduda); lo que sobra del efectivo es la devuelta. Aceptar
-    /// deja LOK en true.
+    /// menor, el monto sugerido; cero solo con PermiteCredito) se reparte en efectivo, cheques,
+    /// tarjetas y transferencia. Recibir menos de aPagar exige PermiteCredito, y entonces lo pagado
+    /// es lo recibido; lo que falta del monto queda como crédito (montoDeduda); lo que sobra del
+    /// efectivo es la devuelta. Aceptar deja LOK en true.
     /// </summary>
     public class ERPFormDesglosePago : ERPFromSuperBase
     {
@@ -97,7 +97,7 @@ namespace DralaZo.Forms
             decimal pagar = numAPagar.Value;
             decimal recibido = Recibido;
             double minimo = Math.Min(MontoMinimoDeposito, aPagar);
-            if (pagar <= 0)
+            if (pagar <= 0 && !PermiteCredito)
             {
                 objUtil.MostrarMensajeAdvertencia("El monto a pagar debe ser mayor que cero.");
                 return;

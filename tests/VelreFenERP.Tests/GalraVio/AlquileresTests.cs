@@ -79,6 +79,22 @@ namespace VelreFenERP.Tests.GalraVio
             return frm;
         }
 
+        /// <summary>Ficha con el alquiler de un día de la unidad grabado y su depósito cobrado en el desglose.</summary>
+        private static FormAlquileresR FichaConDepositoCobrado(int unidadId, DateTime inicio)
+        {
+            var ficha = new FormAlquileresR();
+            ficha.Show();
+            Campo<DateTimePicker>(ficha, "dtpFechaInicio").Value = inicio;
+            Campo<DateTimePicker>(ficha, "dtpFechaFin").Value = inicio.AddDays(1);
+            Campo<Talquileres>(ficha, "_alquilerActual").Entidad_Id = 7;
+            Campo<TextBox>(ficha, "txtNombreCliente").Text = "JUAN PEREZ";
+            Assert.True((bool)Llamar(ficha, "AgregarUnidad", unidadId));
+            Assert.True(ficha.Grabar());
+            using (AlAbrir<ERPFormDesglosePago>(d => Clic(d, "btnAceptar")))
+                Assert.True(ficha.RegistrarCobroDepositoDirecto());
+            return ficha;
+        }
+
         private static void Fijar(object frm, string nombre, object valor) => frm.GetType().GetField(nombre, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(frm, valor);
         private static object Llamar(object frm, string metodo, params object[] args) => frm.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, args);
 
@@ -179,20 +195,9 @@ namespace VelreFenERP.Tests.GalraVio
         [Fact]
         public void Entrega_CobraElDepositoQueFaltaTrasAgregarUnaUnidad_YDespacha()
         {
-            DateTime inicio = Inicio.AddDays(180);
             using var dialogos = new Dialogos();
-            using var ficha = new FormAlquileresR();
-            ficha.Show();
-            Campo<DateTimePicker>(ficha, "dtpFechaInicio").Value = inicio;
-            Campo<DateTimePicker>(ficha, "dtpFechaFin").Value = inicio.AddDays(1);
-            var alq = Campo<Talquileres>(ficha, "_alquilerActual");
-            alq.Entidad_Id = 7;
-            Campo<TextBox>(ficha, "txtNombreCliente").Text = "JUAN PEREZ";
-            Assert.True((bool)Llamar(ficha, "AgregarUnidad", 1));
-            Assert.True(ficha.Grabar());
-            int id = alq.Alquiler_Id;
-            using (AlAbrir<ERPFormDesglosePago>(d => Clic(d, "btnAceptar")))
-                Assert.True(ficha.RegistrarCobroDepositoDirecto());
+            using var ficha = FichaConDepositoCobrado(1, Inicio.AddDays(180));
+            int id = Campo<Talquileres>(ficha, "_alquilerActual").Alquiler_Id;
             Assert.True((bool)Llamar(ficha, "AgregarUnidad", 2));
             Assert.True(ficha.Grabar());
 
@@ -200,8 +205,25 @@ namespace VelreFenERP.Tests.GalraVio
             // rehúsa, se cierra sin cobrar).
             using (AlAbrir<ERPFormDesglosePago>(d => { Clic(d, "btnAceptar"); if (!d.LOK) d.Close(); }))
                 Llamar(ficha, "EjecutarEntrega");
-            alq = _bll.ObtenerAlquiler(1, id);
+            var alq = _bll.ObtenerAlquiler(1, id);
             Assert.Equal(("En_Alquiler", 4000m, 4000m), (alq.Estado_Id, alq.Total_Deposito_Requerido, alq.Total_Deposito_Recibido));
+        }
+
+        [Fact]
+        public void Facturar_ConElDepositoYaCobrado_EmiteLaFacturaACreditoSinCobrarloDeNuevo()
+        {
+            CrearUnidad(3, "RET-03");
+            using var dialogos = new Dialogos();
+            using var ficha = FichaConDepositoCobrado(3, Inicio.AddDays(200));
+            int id = Campo<Talquileres>(ficha, "_alquilerActual").Alquiler_Id;
+
+            // Con el depósito cubierto, Monto a Pagar 0 emite la factura a crédito total (si el
+            // desglose lo rehúsa, se cierra sin facturar).
+            using (AlAbrir<ERPFormDesglosePago>(d => { Campo<NumericUpDown>(d, "numAPagar").Value = 0; Clic(d, "btnAceptar"); if (!d.LOK) d.Close(); }))
+                Llamar(ficha, "EjecutarConfirmacionFacturacion");
+            var alq = _bll.ObtenerAlquiler(1, id);
+            var depositos = Valor("SELECT COUNT(*) FROM TALQUILERES_DEPOSITOS WHERE Empresa_Id = 1 AND Alquiler_Id = @Id", new Parametro("@Id", id));
+            Assert.Equal((true, 2000m, 1m), (alq.Factura_Id > 0, alq.Total_Deposito_Recibido, depositos));
         }
 
         [Fact]
