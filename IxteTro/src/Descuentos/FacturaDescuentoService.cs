@@ -970,8 +970,7 @@ namespace IxteTro.Descuentos
                     DescuentoUnitario        = montDesc,
                     MotivoDescuento          = GetString(row, "Motivo_Descuento"),
                     UsuarioAutorizador       = GetString(row, "Usuario_Autoriza_Descuento"),
-                    PorcentajeAutorizadoSupervisor = string.IsNullOrWhiteSpace(GetString(row, "Usuario_Autoriza_Descuento"))
-                                                     ? null : (decimal?)(100m) // con autorizador registrado: margen 100%
+                    PorcentajeAutorizadoSupervisor = null // la fila no trae una autorización verificable: aplica el límite del rol
                 });
             }
 

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Data;
 using IxteTro.Descuentos;
 using VelreFenDAL;
 using VelreFenERP.Tests.Infra;
@@ -64,6 +65,20 @@ namespace VelreFenERP.Tests.IxteTro
             autorizado.UsuarioAutorizador = "ADMIN";
             autorizado.PorcentajeAutorizadoSupervisor = tope;
             Assert.True(FacturaDescuentoService.ValidarYCalcularLinea(autorizado, new ConfiguracionDescuentosDTO(), permisos).EsValido);
+        }
+
+        [Fact]
+        public void Revalidacion_UnAutorizadorEscritoEnLaFilaNoSubeElTopeDelRol()
+        {
+            var detalle = new DataTable();
+            foreach (var c in new[] { "Descripcion", "Tipo_Descuento", "Usuario_Autoriza_Descuento" }) detalle.Columns.Add(c, typeof(string));
+            foreach (var c in new[] { "Cantidad", "Precio", "Precio_Original", "Precio_Minimo_Autorizado", "Tasa_Itbis", "Porc_Descuento", "Descuento_Unitario" }) detalle.Columns.Add(c, typeof(decimal));
+            detalle.Rows.Add("Producto", "P", "ADMIN", 2m, 94.40m, 118m, 82.60m, 18m, 20m, 23.60m);
+
+            var resumen = new FacturaDescuentoService(_db).RevalidarFacturaAntesDeGuardar(1, detalle, null,
+                new ContextoDescuentoUsuario { EmpresaId = 1, OficinaId = 1, NombreUsuario = "CAJERO" });
+
+            Assert.False(resumen.EsValido);
         }
 
         [Fact]
