@@ -110,10 +110,10 @@ namespace IxteTro.DGII
                 {
                     // With no eNCF passed in, the quoted "encf" field in the response is tried
                     // first. A bare E/B number anywhere in the text is the fallback.
-                    var mCodigo1214 = System.Text.RegularExpressions.Regex.Match(respuestaOError, @"[""']encf[""']\s*:\s*[""']([^""']+)[""']", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
-                    if (mCodigo1214.Success)
+                    var mCampoEncf = System.Text.RegularExpressions.Regex.Match(respuestaOError, @"[""']encf[""']\s*:\s*[""']([^""']+)[""']", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+                    if (mCampoEncf.Success)
                     {
-                        encfUtilizado = mCodigo1214.Groups[1].Value.Trim();
+                        encfUtilizado = mCampoEncf.Groups[1].Value.Trim();
                     }
                     else
                     {
