@@ -657,9 +657,9 @@ public partial class EmpresaAdminBLL
         }
         catch (Exception ex)
         {
-            string proof;
-            var safeEx = SanitizarExcepcionParaLog(ex, out proof);
-            errorGeneral = proof;
+            string mensajeSeguro;
+            var safeEx = SanitizarExcepcionParaLog(ex, out mensajeSeguro);
+            errorGeneral = mensajeSeguro;
             ERPLogger.LogError(safeEx, "EmpresaAdminBLL.ActualizarFacturasVencidasConFecha", actor, adminId);
             return 0;
         }
