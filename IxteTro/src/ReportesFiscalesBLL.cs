@@ -72,9 +72,9 @@ namespace IxteTro
     /// para la construcción de los reportes fiscales DGII (606, 607, 608).
     /// 
     /// REGLAS TÉCNICAS:
-    /// - Mandamiento 3: Formato correcto de fechas y parámetros SQL.
-    /// - Mandamiento 5: Lógica estrictamente parametrizada por EMPRESA_ID.
-    /// - Mandamiento 7: No envía .Trim() ni ToUpper() a columnas o parámetros de fechas.
+    /// - Formato correcto de fechas y parámetros SQL.
+    /// - Lógica estrictamente parametrizada por EMPRESA_ID.
+    /// - No envía .Trim() ni ToUpper() a columnas o parámetros de fechas.
     /// - Rendimiento: Uso de tablas TTEMPORAL.
     /// - Automatización: Limpieza automática de residuos temporales del usuario.
     /// </summary>

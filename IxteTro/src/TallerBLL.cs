@@ -9,7 +9,7 @@ namespace IxteTro
 {
     /// <summary>
     /// Capa de Lógica de Negocios para el Módulo de Taller Mecánico.
-    /// MANDAMIENTO 3: Nombres de tablas SQL explícitos y descriptivos.
+    /// Nombres de tablas SQL explícitos y descriptivos.
     /// </summary>
     public class TallerBLL
     {
