@@ -193,7 +193,7 @@ namespace IxteTro.Impresion
             FormatoPapelImpresion formatoPredet = FormatoPapelImpresion.Ticket80mm;
             // Matricial wins when its flag is set or the method is 2. Letter RDLC applies only
             // when tickets are off and the method is 3. Everything else stays Ticket80mm.
-            if (esMatricial || metodoSql == 2)
+            if (esMatricial || metodoSql == (int)MetodoImpresion.Matricial80)
                 formatoPredet = FormatoPapelImpresion.Matricial80;
             else if (!ticketHabilitado && metodoSql == 3)
                 formatoPredet = FormatoPapelImpresion.RdlcCarta;
@@ -1635,7 +1635,7 @@ namespace IxteTro.Impresion
                     // Matricial wins when its flag is true or the method is 2. A ticket flag that
                     // is set but not true means letter-size RDLC. Otherwise the catalog format
                     // stays.
-                    if (EsTrue(rawMat) || metDef == 2) fmtDef = FormatoPapelImpresion.Matricial80;
+                    if (EsTrue(rawMat) || metDef == (int)MetodoImpresion.Matricial80) fmtDef = FormatoPapelImpresion.Matricial80;
                     else if (!string.IsNullOrWhiteSpace(rawTic) && !EsTrue(rawTic)) fmtDef = FormatoPapelImpresion.RdlcCarta;
                 }
                 else
@@ -1643,8 +1643,8 @@ namespace IxteTro.Impresion
                     // Other documents switch format only when the method asks for it and the
                     // document supports it. Method 2 maps to Matricial80 and method 1 to
                     // Ticket80mm.
-                    if (metDef == 2 && def.SoportaMatricial) fmtDef = FormatoPapelImpresion.Matricial80;
-                    else if (metDef == 1 && def.SoportaTicket) fmtDef = FormatoPapelImpresion.Ticket80mm;
+                    if (metDef == (int)MetodoImpresion.Matricial80 && def.SoportaMatricial) fmtDef = FormatoPapelImpresion.Matricial80;
+                    else if (metDef == (int)MetodoImpresion.Ticket && def.SoportaTicket) fmtDef = FormatoPapelImpresion.Ticket80mm;
                 }
 
                 // Copias
