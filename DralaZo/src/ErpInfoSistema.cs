@@ -13,7 +13,7 @@ namespace DralaZo
     /// </summary>
     public static class ErpInfoSistema
     {
-        // ║ PHASE 1.3 — CACHE TSISTEMA_VARIABLES
+        // CACHE TSISTEMA_VARIABLES
         // Cache local en memoria para evitar lecturas repetidas de TSISTEMA_VARIABLES
         // Solo BD es la fuente de verdad. El cache se limpia al cambiar empresa/oficina/fecha de trabajo.
         private static readonly ConcurrentDictionary<string, string> _cacheParametros = 
@@ -30,7 +30,7 @@ namespace DralaZo
             // Inyectar resolutor hacia capa DAL (datos)
             DataDB.ParameterValueResolver = (variable, empresaId) => GetString(variable, null, empresaId);
 
-            // PHASE 1.3: Cuando una capa BLL actualiza una variable de sistema,
+            // Cuando una capa BLL actualiza una variable de sistema,
             // sincronizar el cache en memoria con los valores vigentes.
             // Esto evita que configuraciones recién guardadas queden viejas por cache.
             IxteTro.Impresion.ImpresionConfigService.OnVariableSistemaActualizada += (variable, valor, empId) =>
@@ -244,7 +244,7 @@ namespace DralaZo
         public static event Action OnFechaTrabajoCambiada;
 
         /// <summary>
-        /// PHASE 1.3 — Evento que se dispara cuando cambia cualquier estado del sistema
+        /// Evento que se dispara cuando cambia cualquier estado del sistema
         /// (oficina, empresa, fecha de trabajo o caja).
         /// </summary>
         public static event Action OnEstadoSistemaCambiado;
@@ -387,7 +387,7 @@ namespace DralaZo
                 }
                 catch (Exception) { }
 
-                // PHASE 4.2: Limpiar caches cuando cambia EMPRESA_ID, OFICINA_ID o la fecha de trabajo
+                // Limpiar caches cuando cambia EMPRESA_ID, OFICINA_ID o la fecha de trabajo
                 // Esto evita que parámetros de otra empresa/oficina se reutilicen en cache
                 if (hayCambio)
                 {
@@ -533,7 +533,7 @@ namespace DralaZo
         }
 
         /// <summary>
-        /// PHASE 1.3 — Método para establecer la fecha de trabajo (con notificación de cambio)
+        /// Método para establecer la fecha de trabajo (con notificación de cambio)
         /// </summary>
         public static void ActualizarFechaTrabajo(DateTime nuevaFecha)
         {
@@ -569,7 +569,7 @@ namespace DralaZo
         }
 
         /// <summary>
-        /// PHASE 1.3 — Limpia TODOS los caches en memoria.
+        /// Limpia TODOS los caches en memoria.
         /// Se llama cuando empresa/oficina o la fecha de trabajo cambia.
         /// </summary>
         public static void InvalidarCache()
@@ -629,7 +629,7 @@ namespace DralaZo
         }
 
         /// <summary>
-        /// PHASE 1.3 — Actualiza un parámetro SOLO en memoria local (cache volátil).
+        /// Actualiza un parámetro SOLO en memoria local (cache volátil).
         /// BD siempre es fuente de verdad.
         /// </summary>
         public static void ActualizarParametro(string variable, string valor, int empresaId = -1)
