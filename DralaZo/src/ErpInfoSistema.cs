@@ -272,33 +272,33 @@ namespace DralaZo
                 // These locals hold the values read from the row, starting from the current ones.
                 // int.TryParse writes 0 on failure, and the > 0 checks further down then keep the
                 // current ID.
-                int oficinaIdAnterior = OFICINA_ID;
+                int nuevaOficinaId = OFICINA_ID;
                 if (filaOficina.Table.Columns.Contains("Oficina_Id") && filaOficina["Oficina_Id"] != DBNull.Value)
                 {
-                    int.TryParse(filaOficina["Oficina_Id"].ToString(), out oficinaIdAnterior);
+                    int.TryParse(filaOficina["Oficina_Id"].ToString(), out nuevaOficinaId);
                 }
 
-                int empresaIdAnterior = EMPRESA_ID;
+                int nuevaEmpresaId = EMPRESA_ID;
                 if (filaOficina.Table.Columns.Contains("Empresa_Id") && filaOficina["Empresa_Id"] != DBNull.Value)
                 {
-                    int.TryParse(filaOficina["Empresa_Id"].ToString(), out empresaIdAnterior);
+                    int.TryParse(filaOficina["Empresa_Id"].ToString(), out nuevaEmpresaId);
                 }
 
                 // Only the date part is kept. An unparsable date leaves the current work date.
-                DateTime fechaTrabajoAnterior = FECHA_TRABAJO;
+                DateTime nuevaFechaTrabajo = FECHA_TRABAJO;
                 if (filaOficina.Table.Columns.Contains("Fecha_Trabajo") && filaOficina["Fecha_Trabajo"] != DBNull.Value)
                 {
                     if (DateTime.TryParse(filaOficina["Fecha_Trabajo"].ToString(), out DateTime fechaTrabajo))
                     {
-                        fechaTrabajoAnterior = fechaTrabajo.Date;
+                        nuevaFechaTrabajo = fechaTrabajo.Date;
                     }
                 }
 
                 // The change test must run before the assignments below. After them, it would
                 // always compare equal values.
-                bool hayCambio = (OFICINA_ID != oficinaIdAnterior) ||
-                                (EMPRESA_ID != empresaIdAnterior) ||
-                                  (FECHA_TRABAJO.Date != fechaTrabajoAnterior.Date);
+                bool hayCambio = (OFICINA_ID != nuevaOficinaId) ||
+                                (EMPRESA_ID != nuevaEmpresaId) ||
+                                  (FECHA_TRABAJO.Date != nuevaFechaTrabajo.Date);
 
                 // Tabla de oficinas: la pasada como argumento o la tabla de la fila
                 if (dtOficina != null)
@@ -311,17 +311,17 @@ namespace DralaZo
                 }
 
                 // A zero or missing ID never overwrites the active one.
-                if (oficinaIdAnterior > 0)
+                if (nuevaOficinaId > 0)
                 {
-                    OFICINA_ID = oficinaIdAnterior;
+                    OFICINA_ID = nuevaOficinaId;
                 }
-                if (empresaIdAnterior > 0)
+                if (nuevaEmpresaId > 0)
                 {
-                    EMPRESA_ID = empresaIdAnterior;
+                    EMPRESA_ID = nuevaEmpresaId;
                 }
                 // This is assigned directly, not through ActualizarFechaTrabajo, so
                 // OnFechaTrabajoCambiada is not raised from here.
-                FECHA_TRABAJO = fechaTrabajoAnterior;
+                FECHA_TRABAJO = nuevaFechaTrabajo;
 
 
                 // A missing or null column keeps the value from the previously active office.
