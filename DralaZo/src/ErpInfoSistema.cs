@@ -127,9 +127,9 @@ namespace DralaZo
         /// <summary>
         /// Método para establecer la fecha de trabajo (con notificación de cambio)
         /// </summary>
-        public static void SET_FECHA_TRABAJO(DateTime fehca)
+        public static void SET_FECHA_TRABAJO(DateTime fecha)
         {
-            ActualizarFechaTrabajo(fehca);
+            ActualizarFechaTrabajo(fecha);
         }
 
         /// <summary>
