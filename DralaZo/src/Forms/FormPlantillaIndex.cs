@@ -141,8 +141,7 @@ namespace DralaZo.Forms
             tsbAgregar = Boton("Agregar", "ri-add-line", (s, e) => Agregar());
             tsbModificar = Boton("Modificar", "ri-pencil-line", (s, e) => Modificar());
             tsbAnular = Boton("Anular", "ri-delete-bin-line", (s, e) => Anular());
-            var imprimir = Boton("Imprimir", "ri-printer-line", (s, e) => Imprimir());
-            tsbImprimir = imprimir;
+            tsbImprimir = Boton("Imprimir", "ri-printer-line", (s, e) => Imprimir());
             tsbPreview = Boton("Vista Previa", "ri-eye-line", (s, e) => ShowPreview());
             tsbExcel = Boton("Excel", "ri-file-excel-2-line", async (s, e) => await ExportarExcelAsync());
             tsbTXT = Boton("TXT", "ri-file-text-line", async (s, e) => await ExportarTxtAsync());
