@@ -328,7 +328,7 @@ namespace DralaZo.Utilidades
                     g.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
                     
                     // Ajustar el borde por DPI para alta densidad
-                    float dpiScale = panel.DeviceDpi / 96.0f;
+                    float dpiScale = panel.DeviceDpi / DpiHelper.StandardDpi;
                     // Example: at 120 DPI the scale is 1.25, so radius 8 becomes 10 and the pen is
                     // 1.25 px wide.
                     int scaledRadius = (int)(borderRadius * dpiScale);

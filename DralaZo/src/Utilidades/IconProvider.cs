@@ -182,7 +182,7 @@ namespace DralaZo.Utilidades
             {
                 // DeviceDpi refleja el monitor actual del control; más fiable que
                 // CreateGraphics().DpiX que puede devolver 96 en contextos de diseño.
-                dpiMultiplier = control.DeviceDpi / 96f;
+                dpiMultiplier = control.DeviceDpi / DpiHelper.StandardDpi;
             }
             // Worked numbers: 16 px at 144 DPI gives 24. Math.Round rounds halves to even, so 18
             // px at 120 DPI is 22.5, which becomes 22.
