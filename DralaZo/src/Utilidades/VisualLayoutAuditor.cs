@@ -132,7 +132,7 @@ namespace DralaZo.Utilidades
                     {
                         // Reflection on the non-public GetState. If the lookup returned null or
                         // the call throws, the plain Visible value is used.
-                        visible = (bool)_getStateMethod.Invoke(current, new object[] { 2 });
+                        visible = (bool)_getStateMethod.Invoke(current, new object[] { StateVisibleFlag });
                     }
                     catch
                     {
