@@ -25,7 +25,7 @@ namespace DralaZo.Utilidades
         public static bool EjecutarValidacion(Valida item, System.Data.DataRow drDataGlobal, Utilidades.ERPUtils objUtil, System.Windows.Forms.ErrorProvider errorProvider, ref int cantErrores, ref string mensajeGeneral, string valorTextoSecundario = "")
         {
             // Reviews one rule against one row and stops at the first failure. Each failing path
-            // calls MarcarErrorYRetornar exactly once, so a failed rule adds exactly one to
+            // calls MarcarError exactly once, so a failed rule adds exactly one to
             // cantErrores.
             bool esValido = true;
             string valor = "";
@@ -38,7 +38,7 @@ namespace DralaZo.Utilidades
                 if (item.comtrol is System.Windows.Forms.TextBox || item.comtrol.GetType().Name == "VelreFenTextBox")
                 {
                     // Resets the error tint before any checks so a control that passes now loses
-                    // the colour from an earlier failed run. MarcarErrorYRetornar repaints it if
+                    // the colour from an earlier failed run. MarcarError repaints it if
                     // this run fails.
                     item.comtrol.BackColor = System.Drawing.Color.White;
                 }
@@ -51,7 +51,7 @@ namespace DralaZo.Utilidades
                 // runs ahead of the type switch; EMail rules are exempt so a blank address is allowed.
                 if (drDataGlobal[targetField] is System.DBNull && item.TipoValidacion != TbTipoValidacion.EMail)
                 {
-                    MarcarErrorYRetornar(item, targetField + ", No Puede Estar Nulo", errorProvider, ref cantErrores, ref mensajeGeneral);
+                    MarcarError(item, targetField + ", No Puede Estar Nulo", errorProvider, ref cantErrores, ref mensajeGeneral);
                     return false;
                 }
                 else
@@ -71,7 +71,7 @@ namespace DralaZo.Utilidades
                 {
                     if (combo.SelectedValue == null || combo.SelectedValue.ToString() == "0")
                     {
-                        MarcarErrorYRetornar(item, targetField + ", No Puede Estar Nulo", errorProvider, ref cantErrores, ref mensajeGeneral);
+                        MarcarError(item, targetField + ", No Puede Estar Nulo", errorProvider, ref cantErrores, ref mensajeGeneral);
                         return false;
                     }
                 }
@@ -84,7 +84,7 @@ namespace DralaZo.Utilidades
                 // also skips empty values.
                 if (item.TipoValidacion != TbTipoValidacion.EMail)
                 {
-                    MarcarErrorYRetornar(item, targetField + ", No Puede Estar Vacío", errorProvider, ref cantErrores, ref mensajeGeneral);
+                    MarcarError(item, targetField + ", No Puede Estar Vacío", errorProvider, ref cantErrores, ref mensajeGeneral);
                     return false;
                 }
             }
@@ -198,7 +198,7 @@ namespace DralaZo.Utilidades
             // message the rule already carries.
             if (!esValido)
             {
-                MarcarErrorYRetornar(item, item.Mensaje, errorProvider, ref cantErrores, ref mensajeGeneral);
+                MarcarError(item, item.Mensaje, errorProvider, ref cantErrores, ref mensajeGeneral);
             }
 
             return esValido;
@@ -208,7 +208,7 @@ namespace DralaZo.Utilidades
         /// Records the error only and never returns early; each caller returns on its own. Each
         /// message ends its own line.
         /// </summary>
-        private static void MarcarErrorYRetornar(Valida item, string mensaje, System.Windows.Forms.ErrorProvider errorProvider, ref int cantErrores, ref string mensajeGeneral)
+        private static void MarcarError(Valida item, string mensaje, System.Windows.Forms.ErrorProvider errorProvider, ref int cantErrores, ref string mensajeGeneral)
         {
             cantErrores++;
             mensajeGeneral += mensaje + "\r\n";
