@@ -824,19 +824,19 @@ namespace DralaZo.Servicios.Fiscal
 
                 // Otra Moneda por Item
                 var precioOtraRaw = GetDecimalMayorIgualCero(dr, $"PrecioOtraMoneda[{k}]");
-                var dToraRaw = GetDecimalMayorIgualCero(dr, $"DescuentoOtraMoneda[{k}]");
+                var dOtraRaw = GetDecimalMayorIgualCero(dr, $"DescuentoOtraMoneda[{k}]");
                 var rOtraRaw = GetDecimalMayorIgualCero(dr, $"RecargoOtraMoneda[{k}]");
                 var montoItemOtraRaw = GetDecimalMayorIgualCero(dr, $"MontoItemOtraMoneda[{k}]");
 
                 OtraMonedaDetalle omDetItem = null;
                 // Foreign-currency item detail is created only when at least one of its four
                 // amounts is present and not negative.
-                if (precioOtraRaw.HasValue || dToraRaw.HasValue || rOtraRaw.HasValue || montoItemOtraRaw.HasValue)
+                if (precioOtraRaw.HasValue || dOtraRaw.HasValue || rOtraRaw.HasValue || montoItemOtraRaw.HasValue)
                 {
                     omDetItem = new OtraMonedaDetalle
                     {
                         PrecioOtraMoneda = precioOtraRaw,
-                        DescuentoOtraMoneda = dToraRaw,
+                        DescuentoOtraMoneda = dOtraRaw,
                         RecargoOtraMoneda = rOtraRaw,
                         MontoItemOtraMoneda = montoItemOtraRaw
                     };
