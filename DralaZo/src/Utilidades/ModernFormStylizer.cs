@@ -315,12 +315,12 @@ namespace DralaZo.Utilidades
 
                     // A label is flagged from its name or its text. "subtotal" also contains
                     // "total", so subtotals set esMonto as well.
-                    bool esTotal = lblName.Contains("itbis") || txtLower.Contains("itbis");
+                    bool esItbis = lblName.Contains("itbis") || txtLower.Contains("itbis");
                     bool esSubTotal = lblName.Contains("subtotal") || lblName.Contains("sub_total") || txtLower.Contains("subtotal") || txtLower.Contains("sub total");
                     bool esDescuento = lblName.Contains("descuento") || lblName.Contains("descto") || txtLower.Contains("descuento");
                     bool esMonto = lblName.Contains("total") || lblName.Contains("monto") || lblName.Contains("balance") || lblName.Contains("suma") || txtLower.Contains("total") || txtLower.Contains("monto") || txtLower.Contains("balance");
 
-                    if (esTotal || esSubTotal || esDescuento || esMonto)
+                    if (esItbis || esSubTotal || esDescuento || esMonto)
                     {
                         // Money labels are at least 10.5 pt bold; 9 pt becomes 10.5, while 14 pt
                         // stays 14.
@@ -345,7 +345,7 @@ namespace DralaZo.Utilidades
                     bool isDarkParent = (0.299 * parentBg.R + 0.587 * parentBg.G + 0.114 * parentBg.B) < 128;
 
                     // Resaltar textos de totales, descuentos, itbis y subtotal con colores semánticos de VELREFEN
-                    if ((esTotal || esMonto) && !esSubTotal)
+                    if ((esItbis || esMonto) && !esSubTotal)
                     {
                         lbl.ForeColor = ThemeManager.Success; // Color verde corporativo para totales
                     }
