@@ -116,8 +116,7 @@ namespace DralaZo.Servicios
                     }
                 }
 
-                VelreFenDAL.Interfaces.IDataBD iDb = _db;
-                var dgiiBL = new DgiiBL(idRegistrado, iDb);
+                var dgiiBL = new DgiiBL(idRegistrado, _db);
                 RespuestaRecepcionDGII respuesta = null;
                 string updateDGII = string.Empty;
                 string urlConsultaTimbre = string.Empty;
