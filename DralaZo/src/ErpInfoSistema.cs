@@ -13,7 +13,7 @@ namespace DralaZo
     /// </summary>
     public static class ErpInfoSistema
     {
-        // ║ PHASE 1.3 — CACHE TSISTEMA_VARIABLES
+        // CACHE TSISTEMA_VARIABLES
         // Cache local en memoria para evitar lecturas repetidas de TSISTEMA_VARIABLES
         // Solo BD es la fuente de verdad. El cache se limpia al cambiar empresa/oficina/fecha de trabajo.
         private static readonly ConcurrentDictionary<string, string> _cacheParametros = 
@@ -30,7 +30,7 @@ namespace DralaZo
             // Inyectar resolutor hacia capa DAL (datos)
             DataDB.ParameterValueResolver = (variable, empresaId) => GetString(variable, null, empresaId);
 
-            // PHASE 1.3: Cuando una capa BLL actualiza una variable de sistema,
+            // Cuando una capa BLL actualiza una variable de sistema,
             // sincronizar el cache en memoria con los valores vigentes.
             // Esto evita que configuraciones recién guardadas queden viejas por cache.
             IxteTro.Impresion.ImpresionConfigService.OnVariableSistemaActualizada += (variable, valor, empId) =>
@@ -127,9 +127,9 @@ namespace DralaZo
         /// <summary>
         /// Método para establecer la fecha de trabajo (con notificación de cambio)
         /// </summary>
-        public static void SET_FECHA_TRABAJO(DateTime fehca)
+        public static void SET_FECHA_TRABAJO(DateTime fecha)
         {
-            ActualizarFechaTrabajo(fehca);
+            ActualizarFechaTrabajo(fecha);
         }
 
         /// <summary>
@@ -244,7 +244,7 @@ namespace DralaZo
         public static event Action OnFechaTrabajoCambiada;
 
         /// <summary>
-        /// PHASE 1.3 — Evento que se dispara cuando cambia cualquier estado del sistema
+        /// Evento que se dispara cuando cambia cualquier estado del sistema
         /// (oficina, empresa, fecha de trabajo o caja).
         /// </summary>
         public static event Action OnEstadoSistemaCambiado;
@@ -272,33 +272,33 @@ namespace DralaZo
                 // These locals hold the values read from the row, starting from the current ones.
                 // int.TryParse writes 0 on failure, and the > 0 checks further down then keep the
                 // current ID.
-                int oficinaIdAnterior = OFICINA_ID;
+                int nuevaOficinaId = OFICINA_ID;
                 if (filaOficina.Table.Columns.Contains("Oficina_Id") && filaOficina["Oficina_Id"] != DBNull.Value)
                 {
-                    int.TryParse(filaOficina["Oficina_Id"].ToString(), out oficinaIdAnterior);
+                    int.TryParse(filaOficina["Oficina_Id"].ToString(), out nuevaOficinaId);
                 }
 
-                int empresaIdAnterior = EMPRESA_ID;
+                int nuevaEmpresaId = EMPRESA_ID;
                 if (filaOficina.Table.Columns.Contains("Empresa_Id") && filaOficina["Empresa_Id"] != DBNull.Value)
                 {
-                    int.TryParse(filaOficina["Empresa_Id"].ToString(), out empresaIdAnterior);
+                    int.TryParse(filaOficina["Empresa_Id"].ToString(), out nuevaEmpresaId);
                 }
 
                 // Only the date part is kept. An unparsable date leaves the current work date.
-                DateTime fechaTrabajoAnterior = FECHA_TRABAJO;
+                DateTime nuevaFechaTrabajo = FECHA_TRABAJO;
                 if (filaOficina.Table.Columns.Contains("Fecha_Trabajo") && filaOficina["Fecha_Trabajo"] != DBNull.Value)
                 {
                     if (DateTime.TryParse(filaOficina["Fecha_Trabajo"].ToString(), out DateTime fechaTrabajo))
                     {
-                        fechaTrabajoAnterior = fechaTrabajo.Date;
+                        nuevaFechaTrabajo = fechaTrabajo.Date;
                     }
                 }
 
                 // The change test must run before the assignments below. After them, it would
                 // always compare equal values.
-                bool hayCambio = (OFICINA_ID != oficinaIdAnterior) ||
-                                (EMPRESA_ID != empresaIdAnterior) ||
-                                  (FECHA_TRABAJO.Date != fechaTrabajoAnterior.Date);
+                bool hayCambio = (OFICINA_ID != nuevaOficinaId) ||
+                                (EMPRESA_ID != nuevaEmpresaId) ||
+                                  (FECHA_TRABAJO.Date != nuevaFechaTrabajo.Date);
 
                 // Tabla de oficinas: la pasada como argumento o la tabla de la fila
                 if (dtOficina != null)
@@ -311,17 +311,17 @@ namespace DralaZo
                 }
 
                 // A zero or missing ID never overwrites the active one.
-                if (oficinaIdAnterior > 0)
+                if (nuevaOficinaId > 0)
                 {
-                    OFICINA_ID = oficinaIdAnterior;
+                    OFICINA_ID = nuevaOficinaId;
                 }
-                if (empresaIdAnterior > 0)
+                if (nuevaEmpresaId > 0)
                 {
-                    EMPRESA_ID = empresaIdAnterior;
+                    EMPRESA_ID = nuevaEmpresaId;
                 }
                 // This is assigned directly, not through ActualizarFechaTrabajo, so
                 // OnFechaTrabajoCambiada is not raised from here.
-                FECHA_TRABAJO = fechaTrabajoAnterior;
+                FECHA_TRABAJO = nuevaFechaTrabajo;
 
 
                 // A missing or null column keeps the value from the previously active office.
@@ -387,7 +387,7 @@ namespace DralaZo
                 }
                 catch (Exception) { }
 
-                // PHASE 4.2: Limpiar caches cuando cambia EMPRESA_ID, OFICINA_ID o la fecha de trabajo
+                // Limpiar caches cuando cambia EMPRESA_ID, OFICINA_ID o la fecha de trabajo
                 // Esto evita que parámetros de otra empresa/oficina se reutilicen en cache
                 if (hayCambio)
                 {
@@ -533,7 +533,7 @@ namespace DralaZo
         }
 
         /// <summary>
-        /// PHASE 1.3 — Método para establecer la fecha de trabajo (con notificación de cambio)
+        /// Método para establecer la fecha de trabajo (con notificación de cambio)
         /// </summary>
         public static void ActualizarFechaTrabajo(DateTime nuevaFecha)
         {
@@ -569,7 +569,7 @@ namespace DralaZo
         }
 
         /// <summary>
-        /// PHASE 1.3 — Limpia TODOS los caches en memoria.
+        /// Limpia TODOS los caches en memoria.
         /// Se llama cuando empresa/oficina o la fecha de trabajo cambia.
         /// </summary>
         public static void InvalidarCache()
@@ -629,7 +629,7 @@ namespace DralaZo
         }
 
         /// <summary>
-        /// PHASE 1.3 — Actualiza un parámetro SOLO en memoria local (cache volátil).
+        /// Actualiza un parámetro SOLO en memoria local (cache volátil).
         /// BD siempre es fuente de verdad.
         /// </summary>
         public static void ActualizarParametro(string variable, string valor, int empresaId = -1)
