@@ -265,9 +265,9 @@ namespace WelneRa.DGII
             if (venta.Enefectivo > 0)
                 formasDePago.Add(new FormaDePago { FormaPago = FormaPagoType.Efectivo, MontoPago = Math.Round(venta.Enefectivo.Value, 2) });
 
-            decimal dChrDeposipago = (venta.Encheques ?? 0) + (venta.Entransferencia ?? 0);
-            if (dChrDeposipago > 0)
-                formasDePago.Add(new FormaDePago { FormaPago = FormaPagoType.ChequeTransferenciaDeposito, MontoPago = Math.Round(dChrDeposipago, 2) });
+            decimal montoChequesTransferencias = (venta.Encheques ?? 0) + (venta.Entransferencia ?? 0);
+            if (montoChequesTransferencias > 0)
+                formasDePago.Add(new FormaDePago { FormaPago = FormaPagoType.ChequeTransferenciaDeposito, MontoPago = Math.Round(montoChequesTransferencias, 2) });
 
             if (venta.Entarjeta > 0)
                 formasDePago.Add(new FormaDePago { FormaPago = FormaPagoType.TarjetaDebitoCredito, MontoPago = Math.Round(venta.Entarjeta.Value, 2) });
