@@ -1600,14 +1600,14 @@ namespace WelneRa.DGII
                         // over bases of 300.00 and 700.00 gives 30.00 and 70.00. Rounding each
                         // share can leave a remainder: three equal lines get 33.33 each, which is
                         // 99.99 in total.
-                        decimal? monttoRetenido_Itbis = compra.Dretencion_Neto;
+                        decimal? isrRetenidoLinea = compra.Dretencion_Neto;
                         if (compra.Dretencion_Neto == null || compra.Dretencion_Neto <= 0)
                         {
                             if (compra.Retencion_Neto != null && compra.Retencion_Neto > 0)
                             {
                                 if (detallesCompra.Count == 1)
                                 {
-                                    monttoRetenido_Itbis = compra.Retencion_Neto.Value;
+                                    isrRetenidoLinea = compra.Retencion_Neto.Value;
                                 }
                                 else
                                 {
@@ -1619,7 +1619,7 @@ namespace WelneRa.DGII
                                     decimal totalBaseNeta = detallesCompra.Sum(d => d.Dsub_Total ?? ((d.Cantidad.GetValueOrDefault()) * (d.Precio ?? 0m) - (d.Ddescuento ?? d.Descuento ?? 0m)));
                                     if (totalBaseNeta > 0m)
                                     {
-                                        monttoRetenido_Itbis = Math.Round(compra.Retencion_Neto.Value * importeLinea / totalBaseNeta, 2);
+                                        isrRetenidoLinea = Math.Round(compra.Retencion_Neto.Value * importeLinea / totalBaseNeta, 2);
                                     }
                                 }
                             }
@@ -1634,7 +1634,7 @@ namespace WelneRa.DGII
                             Retencion = new Retencion
                             {
                                 IndicadorAgenteRetencionoPercepcion = IndicadorAgenteRetencionoPercepcionType.Retencion,
-                                MontoISRRetenido = Math.Round(monttoRetenido_Itbis ?? 0.0M, 2),
+                                MontoISRRetenido = Math.Round(isrRetenidoLinea ?? 0.0M, 2),
                                 MontoITBISRetenido = null
                             },
                             NombreItem = compra.Descripcion,
