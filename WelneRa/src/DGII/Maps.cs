@@ -740,9 +740,9 @@ namespace WelneRa.DGII
             decimal? TotalISRRetencion = null;
             decimal? TotalITBISPercepcion = null;
             decimal? TotalISRPercepcion = null;
-            int? monto18 = null;
-            int? monto16 = null;
-            int? monto0 = null;
+            int? tasaItbis18 = null;
+            int? tasaItbis16 = null;
+            int? tasaItbis0 = null;
             decimal? MontoTotal = 0.0M;
 
             foreach (var venta in detallesVenta)
@@ -787,7 +787,7 @@ namespace WelneRa.DGII
                 switch (indicadorFacturacion)
                 {
                     case 1:
-                        monto18 = 18;
+                        tasaItbis18 = 18;
                         if (TotalITBIS18 == null)
                         {
                             TotalITBIS18 = 0.0M;
@@ -797,7 +797,7 @@ namespace WelneRa.DGII
                         MontoGravado18 += montoLinea;
                         break;
                     case 2:
-                        monto16 = 16;
+                        tasaItbis16 = 16;
                         if (TotalITBIS16 == null)
                         {
                             TotalITBIS16 = 0.0M;
@@ -807,7 +807,7 @@ namespace WelneRa.DGII
                         MontoGravado16 += montoLinea;
                         break;
                     case 3:
-                        monto0 = 0;
+                        tasaItbis0 = 0;
                         if (TotalITBIS0 == null)
                         {
                             TotalITBIS0 = 0.0M;
@@ -824,7 +824,7 @@ namespace WelneRa.DGII
                     case 0:
                         break;
                     default:
-                        monto18 = 18;
+                        tasaItbis18 = 18;
                         if (TotalITBIS18 == null)
                         {
                             TotalITBIS18 = 0.0M;
@@ -929,9 +929,9 @@ namespace WelneRa.DGII
                 TotalITBIS1 = TotalITBIS18 <= 0.0m ? null : TotalITBIS18,
                 TotalITBIS2 = TotalITBIS16 <= 0.0m ? null : TotalITBIS16,
                 TotalITBIS3 = TotalITBIS0,
-                ITBIS1 = monto18 <= 0 ? null : monto18,
-                ITBIS2 = monto16 <= 0 ? null : monto16,
-                ITBIS3 = MontoExento <= 0.0m ? null : monto0,
+                ITBIS1 = tasaItbis18 <= 0 ? null : tasaItbis18,
+                ITBIS2 = tasaItbis16 <= 0 ? null : tasaItbis16,
+                ITBIS3 = MontoExento <= 0.0m ? null : tasaItbis0,
                 MontoExento = MontoExento <= 0m ? null : MontoExento,
                 MontoImpuestoAdicional = MontoImpuestoAdicional <= 0m ? null : MontoImpuestoAdicional,
                 TotalITBISRetenido = TotalITBISRetenido <= 0m ? null : TotalITBISRetenido,
@@ -970,9 +970,9 @@ namespace WelneRa.DGII
             decimal? TotalITBISPercepcion = null;
             decimal? TotalISRPercepcion = null;
 
-            int? monto18 = null;
-            int? monto16 = null;
-            int? monto0 = null;
+            int? tasaItbis18 = null;
+            int? tasaItbis16 = null;
+            int? tasaItbis0 = null;
             decimal? MontoImpuestoAdicional = null;
             decimal MontoGravadoTotal = 0.0M;
 
@@ -993,7 +993,7 @@ namespace WelneRa.DGII
                         break;
 
                     case 1:
-                        monto18 = 18;
+                        tasaItbis18 = 18;
                         if (!TotalITBIS18.HasValue)
                         {
                             TotalITBIS18 = 0.0M;
@@ -1004,7 +1004,7 @@ namespace WelneRa.DGII
                         break;
 
                     case 2:
-                        monto16 = 16;
+                        tasaItbis16 = 16;
                         if (!TotalITBIS16.HasValue)
                         {
                             TotalITBIS16 = 0.0M;
@@ -1015,7 +1015,7 @@ namespace WelneRa.DGII
                         break;
 
                     case 3:
-                        monto0 = 0;
+                        tasaItbis0 = 0;
                         if (!TotalITBIS0.HasValue)
                         {
                             TotalITBIS0 = 0.0M;
@@ -1030,7 +1030,7 @@ namespace WelneRa.DGII
                         break;
 
                     default:
-                        monto18 = 18;
+                        tasaItbis18 = 18;
                         if (!TotalITBIS18.HasValue)
                         {
                             TotalITBIS18 = 0.0M;
@@ -1106,9 +1106,9 @@ namespace WelneRa.DGII
                 TotalITBIS1 = TotalITBIS18,
                 TotalITBIS2 = TotalITBIS16,
                 TotalITBIS3 = TotalITBIS0,
-                ITBIS1 = monto18,
-                ITBIS2 = monto16,
-                ITBIS3 = monto0,
+                ITBIS1 = tasaItbis18,
+                ITBIS2 = tasaItbis16,
+                ITBIS3 = tasaItbis0,
                 MontoExento = MontoExento,
                 MontoImpuestoAdicional = MontoImpuestoAdicional,
                 TotalITBISRetenido = TotalITBISRetenido,
@@ -1844,9 +1844,9 @@ namespace WelneRa.DGII
             decimal? TotalISRRetencion = null;
             decimal? TotalITBISPercepcion = null;
             decimal? TotalISRPercepcion = null;
-            int? monto18 = null;
-            int? monto16 = null;
-            int? monto0 = null;
+            int? tasaItbis18 = null;
+            int? tasaItbis16 = null;
+            int? tasaItbis0 = null;
             decimal? MontoTotal = 0.0M;
 
             foreach (var venta in detallesVenta)
@@ -1863,7 +1863,7 @@ namespace WelneRa.DGII
                 switch (indicadorFacturacion)
                 {
                     case 1:
-                        monto18 = 18;
+                        tasaItbis18 = 18;
                         if (TotalITBIS18 == null)
                         {
                             TotalITBIS18 = 0.0M;
@@ -1873,7 +1873,7 @@ namespace WelneRa.DGII
                         MontoGravado18 += venta.Sub_Total ?? 0.0M;
                         break;
                     case 2:
-                        monto16 = 16;
+                        tasaItbis16 = 16;
                         if (TotalITBIS16 == null)
                         {
                             TotalITBIS16 = 0.0M;
@@ -1883,7 +1883,7 @@ namespace WelneRa.DGII
                         MontoGravado16 += venta.Sub_Total ?? 0.0M;
                         break;
                     case 3:
-                        monto0 = 0;
+                        tasaItbis0 = 0;
                         if (TotalITBIS0 == null)
                         {
                             TotalITBIS0 = 0.0M;
@@ -1900,7 +1900,7 @@ namespace WelneRa.DGII
                     case 0:
                         break;
                     default:
-                        monto18 = 18;
+                        tasaItbis18 = 18;
                         if (TotalITBIS18 == null)
                         {
                             TotalITBIS18 = 0.0M;
@@ -1941,9 +1941,9 @@ namespace WelneRa.DGII
                 TotalITBIS1 = TotalITBIS18 <= 0 ? null : TotalITBIS18,
                 TotalITBIS2 = TotalITBIS16 <= 0 ? null : TotalITBIS16,
                 TotalITBIS3 = TotalITBIS0,
-                ITBIS1 = monto18 <= 0 ? null : monto18,
-                ITBIS2 = monto16 <= 0 ? null : monto16,
-                ITBIS3 = monto0,
+                ITBIS1 = tasaItbis18 <= 0 ? null : tasaItbis18,
+                ITBIS2 = tasaItbis16 <= 0 ? null : tasaItbis16,
+                ITBIS3 = tasaItbis0,
                 MontoExento = MontoExento <= 0 ? null : MontoExento,
                 MontoImpuestoAdicional = MontoImpuestoAdicional <= 0 ? null : MontoImpuestoAdicional,
                 TotalITBISRetenido = TotalITBISRetenido <= 0 ? null : TotalITBISRetenido,
