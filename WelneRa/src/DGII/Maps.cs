@@ -1057,14 +1057,13 @@ namespace WelneRa.DGII
                     // MontoTotal, MontoPeriodo and ValorPagar.
                     case 43:
                         decimal MontoGtotal43 = MontoGravadoTotal + TotalITBIS + MontoExento;
-                        var regimenEspecial43 = new Totales
+                        return new Totales
                         {
                             MontoExento = MontoGtotal43,
                             MontoTotal = MontoGtotal43,
                             MontoPeriodo = MontoGtotal43,
                             ValorPagar = MontoGtotal43,
                         };
-                        return regimenEspecial43;
 
                     // Type 47 puts the whole amount into MontoExento and MontoTotal and carries
                     // the ISR retention as its only tax field.
@@ -1080,7 +1079,7 @@ namespace WelneRa.DGII
                         // InvalidOperationException.
                         if (isrRetencion47 <= 0m && detallesCompras.Any())
                             isrRetencion47 = detallesCompras.Max(d => d.Retencion_Neto ?? 0.0m);
-                        var regimenExterior47 = new Totales
+                        return new Totales
                         {
                             MontoExento = MontoGtotal47,
                             MontoTotal = MontoGtotal47,
@@ -1091,7 +1090,6 @@ namespace WelneRa.DGII
                             ValorPagar = null,
                             TotalISRRetencion = isrRetencion47 > 0m ? isrRetencion47 : null,
                         };
-                        return regimenExterior47;
                 }
             }
 
