@@ -23,7 +23,7 @@ namespace WelneRa.DGII.RFCE
         {
             // New IdDoc, Emisor, Comprador and Totales objects are created rather than reused, so
             // fields left out here stay at their defaults in the summary.
-            var rfce = new Rfce()
+            return new Rfce()
             {
                 Encabezado = new Encabezado()
                 {
@@ -67,7 +67,6 @@ namespace WelneRa.DGII.RFCE
                     Version = ecf.Encabezado.Version
                 }
             };
-            return rfce;
         }
     }
 }
