@@ -2082,14 +2082,14 @@ namespace WelneRa.DGII
                 // the indicator; Tasa_Itbis only matters for the fallback at 1741. For example,
                 // 118.00 at indicator 1 gives 100.00. A null Precio leaves the unit price null,
                 // which becomes 0 below.
-                decimal? montoTasaImpuesto = venta.Precio / (1 + Impuesto / 100);
-                precioUnitarioLinea = montoTasaImpuesto;
+                decimal? precioSinItbis = venta.Precio / (1 + Impuesto / 100);
+                precioUnitarioLinea = precioSinItbis;
 
                 decimal? cantidadLinea = venta.Cantidad ?? 0.0M;
                 // MontoItem comes from the unrounded unit price, while PrecioUnitarioItem is
                 // rounded to 2 places. For example, 10.00 at 18% gives 8.474576…, so the price is
                 // 8.47 but a quantity of 3 gives 25.42, not 25.41.
-                montoItemTotalLinea = cantidadLinea * montoTasaImpuesto;
+                montoItemTotalLinea = cantidadLinea * precioSinItbis;
 
                 var item = new Item
                 {
