@@ -265,9 +265,9 @@ namespace WelneRa.DGII
             if (venta.Enefectivo > 0)
                 formasDePago.Add(new FormaDePago { FormaPago = FormaPagoType.Efectivo, MontoPago = Math.Round(venta.Enefectivo.Value, 2) });
 
-            decimal dChrDeposipago = (venta.Encheques ?? 0) + (venta.Entransferencia ?? 0);
-            if (dChrDeposipago > 0)
-                formasDePago.Add(new FormaDePago { FormaPago = FormaPagoType.ChequeTransferenciaDeposito, MontoPago = Math.Round(dChrDeposipago, 2) });
+            decimal montoChequesTransferencias = (venta.Encheques ?? 0) + (venta.Entransferencia ?? 0);
+            if (montoChequesTransferencias > 0)
+                formasDePago.Add(new FormaDePago { FormaPago = FormaPagoType.ChequeTransferenciaDeposito, MontoPago = Math.Round(montoChequesTransferencias, 2) });
 
             if (venta.Entarjeta > 0)
                 formasDePago.Add(new FormaDePago { FormaPago = FormaPagoType.TarjetaDebitoCredito, MontoPago = Math.Round(venta.Entarjeta.Value, 2) });
@@ -740,9 +740,9 @@ namespace WelneRa.DGII
             decimal? TotalISRRetencion = null;
             decimal? TotalITBISPercepcion = null;
             decimal? TotalISRPercepcion = null;
-            int? monto18 = null;
-            int? monto16 = null;
-            int? monto0 = null;
+            int? tasaItbis18 = null;
+            int? tasaItbis16 = null;
+            int? tasaItbis0 = null;
             decimal? MontoTotal = 0.0M;
 
             foreach (var venta in detallesVenta)
@@ -787,7 +787,7 @@ namespace WelneRa.DGII
                 switch (indicadorFacturacion)
                 {
                     case 1:
-                        monto18 = 18;
+                        tasaItbis18 = 18;
                         if (TotalITBIS18 == null)
                         {
                             TotalITBIS18 = 0.0M;
@@ -797,7 +797,7 @@ namespace WelneRa.DGII
                         MontoGravado18 += montoLinea;
                         break;
                     case 2:
-                        monto16 = 16;
+                        tasaItbis16 = 16;
                         if (TotalITBIS16 == null)
                         {
                             TotalITBIS16 = 0.0M;
@@ -807,7 +807,7 @@ namespace WelneRa.DGII
                         MontoGravado16 += montoLinea;
                         break;
                     case 3:
-                        monto0 = 0;
+                        tasaItbis0 = 0;
                         if (TotalITBIS0 == null)
                         {
                             TotalITBIS0 = 0.0M;
@@ -824,7 +824,7 @@ namespace WelneRa.DGII
                     case 0:
                         break;
                     default:
-                        monto18 = 18;
+                        tasaItbis18 = 18;
                         if (TotalITBIS18 == null)
                         {
                             TotalITBIS18 = 0.0M;
@@ -929,9 +929,9 @@ namespace WelneRa.DGII
                 TotalITBIS1 = TotalITBIS18 <= 0.0m ? null : TotalITBIS18,
                 TotalITBIS2 = TotalITBIS16 <= 0.0m ? null : TotalITBIS16,
                 TotalITBIS3 = TotalITBIS0,
-                ITBIS1 = monto18 <= 0 ? null : monto18,
-                ITBIS2 = monto16 <= 0 ? null : monto16,
-                ITBIS3 = MontoExento <= 0.0m ? null : monto0,
+                ITBIS1 = tasaItbis18 <= 0 ? null : tasaItbis18,
+                ITBIS2 = tasaItbis16 <= 0 ? null : tasaItbis16,
+                ITBIS3 = MontoExento <= 0.0m ? null : tasaItbis0,
                 MontoExento = MontoExento <= 0m ? null : MontoExento,
                 MontoImpuestoAdicional = MontoImpuestoAdicional <= 0m ? null : MontoImpuestoAdicional,
                 TotalITBISRetenido = TotalITBISRetenido <= 0m ? null : TotalITBISRetenido,
@@ -970,9 +970,9 @@ namespace WelneRa.DGII
             decimal? TotalITBISPercepcion = null;
             decimal? TotalISRPercepcion = null;
 
-            int? monto18 = null;
-            int? monto16 = null;
-            int? monto0 = null;
+            int? tasaItbis18 = null;
+            int? tasaItbis16 = null;
+            int? tasaItbis0 = null;
             decimal? MontoImpuestoAdicional = null;
             decimal MontoGravadoTotal = 0.0M;
 
@@ -993,7 +993,7 @@ namespace WelneRa.DGII
                         break;
 
                     case 1:
-                        monto18 = 18;
+                        tasaItbis18 = 18;
                         if (!TotalITBIS18.HasValue)
                         {
                             TotalITBIS18 = 0.0M;
@@ -1004,7 +1004,7 @@ namespace WelneRa.DGII
                         break;
 
                     case 2:
-                        monto16 = 16;
+                        tasaItbis16 = 16;
                         if (!TotalITBIS16.HasValue)
                         {
                             TotalITBIS16 = 0.0M;
@@ -1015,7 +1015,7 @@ namespace WelneRa.DGII
                         break;
 
                     case 3:
-                        monto0 = 0;
+                        tasaItbis0 = 0;
                         if (!TotalITBIS0.HasValue)
                         {
                             TotalITBIS0 = 0.0M;
@@ -1030,7 +1030,7 @@ namespace WelneRa.DGII
                         break;
 
                     default:
-                        monto18 = 18;
+                        tasaItbis18 = 18;
                         if (!TotalITBIS18.HasValue)
                         {
                             TotalITBIS18 = 0.0M;
@@ -1057,14 +1057,13 @@ namespace WelneRa.DGII
                     // MontoTotal, MontoPeriodo and ValorPagar.
                     case 43:
                         decimal MontoGtotal43 = MontoGravadoTotal + TotalITBIS + MontoExento;
-                        var regimenEspecial43 = new Totales
+                        return new Totales
                         {
                             MontoExento = MontoGtotal43,
                             MontoTotal = MontoGtotal43,
                             MontoPeriodo = MontoGtotal43,
                             ValorPagar = MontoGtotal43,
                         };
-                        return regimenEspecial43;
 
                     // Type 47 puts the whole amount into MontoExento and MontoTotal and carries
                     // the ISR retention as its only tax field.
@@ -1080,7 +1079,7 @@ namespace WelneRa.DGII
                         // InvalidOperationException.
                         if (isrRetencion47 <= 0m && detallesCompras.Any())
                             isrRetencion47 = detallesCompras.Max(d => d.Retencion_Neto ?? 0.0m);
-                        var regimenExterior47 = new Totales
+                        return new Totales
                         {
                             MontoExento = MontoGtotal47,
                             MontoTotal = MontoGtotal47,
@@ -1091,7 +1090,6 @@ namespace WelneRa.DGII
                             ValorPagar = null,
                             TotalISRRetencion = isrRetencion47 > 0m ? isrRetencion47 : null,
                         };
-                        return regimenExterior47;
                 }
             }
 
@@ -1106,9 +1104,9 @@ namespace WelneRa.DGII
                 TotalITBIS1 = TotalITBIS18,
                 TotalITBIS2 = TotalITBIS16,
                 TotalITBIS3 = TotalITBIS0,
-                ITBIS1 = monto18,
-                ITBIS2 = monto16,
-                ITBIS3 = monto0,
+                ITBIS1 = tasaItbis18,
+                ITBIS2 = tasaItbis16,
+                ITBIS3 = tasaItbis0,
                 MontoExento = MontoExento,
                 MontoImpuestoAdicional = MontoImpuestoAdicional,
                 TotalITBISRetenido = TotalITBISRetenido,
@@ -1600,14 +1598,14 @@ namespace WelneRa.DGII
                         // over bases of 300.00 and 700.00 gives 30.00 and 70.00. Rounding each
                         // share can leave a remainder: three equal lines get 33.33 each, which is
                         // 99.99 in total.
-                        decimal? monttoRetenido_Itbis = compra.Dretencion_Neto;
+                        decimal? isrRetenidoLinea = compra.Dretencion_Neto;
                         if (compra.Dretencion_Neto == null || compra.Dretencion_Neto <= 0)
                         {
                             if (compra.Retencion_Neto != null && compra.Retencion_Neto > 0)
                             {
                                 if (detallesCompra.Count == 1)
                                 {
-                                    monttoRetenido_Itbis = compra.Retencion_Neto.Value;
+                                    isrRetenidoLinea = compra.Retencion_Neto.Value;
                                 }
                                 else
                                 {
@@ -1619,7 +1617,7 @@ namespace WelneRa.DGII
                                     decimal totalBaseNeta = detallesCompra.Sum(d => d.Dsub_Total ?? ((d.Cantidad.GetValueOrDefault()) * (d.Precio ?? 0m) - (d.Ddescuento ?? d.Descuento ?? 0m)));
                                     if (totalBaseNeta > 0m)
                                     {
-                                        monttoRetenido_Itbis = Math.Round(compra.Retencion_Neto.Value * importeLinea / totalBaseNeta, 2);
+                                        isrRetenidoLinea = Math.Round(compra.Retencion_Neto.Value * importeLinea / totalBaseNeta, 2);
                                     }
                                 }
                             }
@@ -1634,7 +1632,7 @@ namespace WelneRa.DGII
                             Retencion = new Retencion
                             {
                                 IndicadorAgenteRetencionoPercepcion = IndicadorAgenteRetencionoPercepcionType.Retencion,
-                                MontoISRRetenido = Math.Round(monttoRetenido_Itbis ?? 0.0M, 2),
+                                MontoISRRetenido = Math.Round(isrRetenidoLinea ?? 0.0M, 2),
                                 MontoITBISRetenido = null
                             },
                             NombreItem = compra.Descripcion,
@@ -1844,9 +1842,9 @@ namespace WelneRa.DGII
             decimal? TotalISRRetencion = null;
             decimal? TotalITBISPercepcion = null;
             decimal? TotalISRPercepcion = null;
-            int? monto18 = null;
-            int? monto16 = null;
-            int? monto0 = null;
+            int? tasaItbis18 = null;
+            int? tasaItbis16 = null;
+            int? tasaItbis0 = null;
             decimal? MontoTotal = 0.0M;
 
             foreach (var venta in detallesVenta)
@@ -1863,7 +1861,7 @@ namespace WelneRa.DGII
                 switch (indicadorFacturacion)
                 {
                     case 1:
-                        monto18 = 18;
+                        tasaItbis18 = 18;
                         if (TotalITBIS18 == null)
                         {
                             TotalITBIS18 = 0.0M;
@@ -1873,7 +1871,7 @@ namespace WelneRa.DGII
                         MontoGravado18 += venta.Sub_Total ?? 0.0M;
                         break;
                     case 2:
-                        monto16 = 16;
+                        tasaItbis16 = 16;
                         if (TotalITBIS16 == null)
                         {
                             TotalITBIS16 = 0.0M;
@@ -1883,7 +1881,7 @@ namespace WelneRa.DGII
                         MontoGravado16 += venta.Sub_Total ?? 0.0M;
                         break;
                     case 3:
-                        monto0 = 0;
+                        tasaItbis0 = 0;
                         if (TotalITBIS0 == null)
                         {
                             TotalITBIS0 = 0.0M;
@@ -1900,7 +1898,7 @@ namespace WelneRa.DGII
                     case 0:
                         break;
                     default:
-                        monto18 = 18;
+                        tasaItbis18 = 18;
                         if (TotalITBIS18 == null)
                         {
                             TotalITBIS18 = 0.0M;
@@ -1941,9 +1939,9 @@ namespace WelneRa.DGII
                 TotalITBIS1 = TotalITBIS18 <= 0 ? null : TotalITBIS18,
                 TotalITBIS2 = TotalITBIS16 <= 0 ? null : TotalITBIS16,
                 TotalITBIS3 = TotalITBIS0,
-                ITBIS1 = monto18 <= 0 ? null : monto18,
-                ITBIS2 = monto16 <= 0 ? null : monto16,
-                ITBIS3 = monto0,
+                ITBIS1 = tasaItbis18 <= 0 ? null : tasaItbis18,
+                ITBIS2 = tasaItbis16 <= 0 ? null : tasaItbis16,
+                ITBIS3 = tasaItbis0,
                 MontoExento = MontoExento <= 0 ? null : MontoExento,
                 MontoImpuestoAdicional = MontoImpuestoAdicional <= 0 ? null : MontoImpuestoAdicional,
                 TotalITBISRetenido = TotalITBISRetenido <= 0 ? null : TotalITBISRetenido,
@@ -2084,14 +2082,14 @@ namespace WelneRa.DGII
                 // the indicator; Tasa_Itbis only matters for the fallback at 1741. For example,
                 // 118.00 at indicator 1 gives 100.00. A null Precio leaves the unit price null,
                 // which becomes 0 below.
-                decimal? montoTasaImpuesto = venta.Precio / (1 + Impuesto / 100);
-                precioUnitarioLinea = montoTasaImpuesto;
+                decimal? precioSinItbis = venta.Precio / (1 + Impuesto / 100);
+                precioUnitarioLinea = precioSinItbis;
 
                 decimal? cantidadLinea = venta.Cantidad ?? 0.0M;
                 // MontoItem comes from the unrounded unit price, while PrecioUnitarioItem is
                 // rounded to 2 places. For example, 10.00 at 18% gives 8.474576…, so the price is
                 // 8.47 but a quantity of 3 gives 25.42, not 25.41.
-                montoItemTotalLinea = cantidadLinea * montoTasaImpuesto;
+                montoItemTotalLinea = cantidadLinea * precioSinItbis;
 
                 var item = new Item
                 {
