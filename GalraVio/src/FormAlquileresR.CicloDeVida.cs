@@ -486,7 +486,7 @@ namespace GalraVio
 
             decimal montoAPagarCobro = (decimal)frm.aPagar;
             // montoDeduda is taken as the remaining credit balance of the invoice.
-            decimal montoDevoluto = (decimal)frm.montoDeduda;
+            decimal montoCredito = (decimal)frm.montoDeduda;
             decimal efectivoRecibido = (decimal)frm.enEfectivo;
             decimal chequesRecibido = (decimal)frm.enCheques;
             decimal tarjetasRecibido = (decimal)frm.enTarjetas;
@@ -499,7 +499,7 @@ namespace GalraVio
 
                 if (_alquileresBLL.ConfirmarYFacturarAlquiler(
                     EmpresaId, OficinaId, _alquilerActual.Alquiler_Id, NombreUsuario, tipoNCF,
-                    montoAPagarCobro, montoDevoluto, efectivoRecibido, chequesRecibido, tarjetasRecibido, transferenciaRecibido,
+                    montoAPagarCobro, montoCredito, efectivoRecibido, chequesRecibido, tarjetasRecibido, transferenciaRecibido,
                     out int facturaNo, out string ncf, out string errMsg))
                 {
                     _alquilerActual.Factura_Id = facturaNo;
@@ -508,11 +508,11 @@ namespace GalraVio
                     // The received deposit is replaced with the amount collected in the dialog
                     // rather than added to it, and the remaining credit goes to Saldo_Pendiente.
                     _alquilerActual.Total_Deposito_Recibido = montoAPagarCobro;
-                    _alquilerActual.Saldo_Pendiente = montoDevoluto;
+                    _alquilerActual.Saldo_Pendiente = montoCredito;
 
                     // When nothing was collected, the message reports a full-credit invoice
                     // instead of deposit figures.
-                    string infoCobro = montoAPagarCobro > 0 ? $"\nDepósito Inicial Cobrado: RD$ {montoAPagarCobro:N2}\nSaldo a Crédito: RD$ {montoDevoluto:N2}" : "\nFactura emitida a Crédito Total.";
+                    string infoCobro = montoAPagarCobro > 0 ? $"\nDepósito Inicial Cobrado: RD$ {montoAPagarCobro:N2}\nSaldo a Crédito: RD$ {montoCredito:N2}" : "\nFactura emitida a Crédito Total.";
                     objUtil.MostrarMensajeInformacion($"¡Alquiler Confirmado Exitosamente!\n\nFactura Oficial No.: {facturaNo}\nNCF Asignado: {ncf}{infoCobro}", "Facturación Exitosa", "Información del sistema");
                     // The rental is reloaded so the screen shows the invoice and the state that
                     // were stored.
