@@ -1261,8 +1261,8 @@ namespace MireRio.AdministracionEmpresas
             // A registration error counts even when the DGII state is something else, so a case
             // can fall in more than one KPI. The KPIs need not add up to the total.
             int err = _casosLote.Count(c => c.EstadoDGII == "RECHAZADO" || c.EstadoDGII == "ERROR" || c.EstadoRegistro == "ERROR");
-            int porp = _casosLote.Count(c => c.RequierePortal);
-            int confp = _casosLote.Count(c => c.RequierePortal && string.Equals(c.EstadoPortal, "CONFIRMADO", StringComparison.OrdinalIgnoreCase));
+            int requierenPortal = _casosLote.Count(c => c.RequierePortal);
+            int confirmadosPortal = _casosLote.Count(c => c.RequierePortal && string.Equals(c.EstadoPortal, "CONFIRMADO", StringComparison.OrdinalIgnoreCase));
 
             _lblKpiTotal.Text = $"Casos: {total}";
             _lblKpiErp.Text = $"Docs ERP: {erp}/{total}";
@@ -1270,7 +1270,7 @@ namespace MireRio.AdministracionEmpresas
             _lblKpiProceso.Text = $"En Proceso: {proc}";
             _lblKpiErrores.Text = $"Errores / Rechazados: {err}";
             // Shown as confirmed over required, for example "Portal E32: 2/5".
-            _lblKpiPortal.Text = $"Portal E32: {confp}/{porp}";
+            _lblKpiPortal.Text = $"Portal E32: {confirmadosPortal}/{requierenPortal}";
         }
 
         #endregion
