@@ -93,23 +93,23 @@ namespace MireRio.AdministracionEmpresas
             };
 
             // Lbl: Etapa
-            Label lblE1 = new Label { Text = "Etapa:", Font = new Font("Segoe UI", 8.5F, FontStyle.Bold), ForeColor = ColorTokens.TextSecondary, AutoSize = true, Margin = new Padding(0, 4, 4, 0) };
-            Label lblEVal = new Label { Text = item.GrupoEtapa, Font = new Font("Segoe UI", 8.5F, FontStyle.Regular), ForeColor = ColorTokens.TextPrimary, AutoSize = true, Margin = new Padding(0, 4, 25, 0) };
+            Label lblEtapa = new Label { Text = "Etapa:", Font = new Font("Segoe UI", 8.5F, FontStyle.Bold), ForeColor = ColorTokens.TextSecondary, AutoSize = true, Margin = new Padding(0, 4, 4, 0) };
+            Label lblEtapaValor = new Label { Text = item.GrupoEtapa, Font = new Font("Segoe UI", 8.5F, FontStyle.Regular), ForeColor = ColorTokens.TextPrimary, AutoSize = true, Margin = new Padding(0, 4, 25, 0) };
 
             // Lbl: TrackId
-            Label lblT1 = new Label { Text = "TrackId:", Font = new Font("Segoe UI", 8.5F, FontStyle.Bold), ForeColor = ColorTokens.TextSecondary, AutoSize = true, Margin = new Padding(0, 4, 4, 0) };
-            Label lblTVal = new Label { Text = string.IsNullOrEmpty(item.TrackId) ? "No emitido / N/D" : item.TrackId, Font = new Font("Segoe UI", 8.5F, FontStyle.Regular), ForeColor = ColorTokens.TextPrimary, AutoSize = true, Margin = new Padding(0, 4, 25, 0) };
+            Label lblTrackId = new Label { Text = "TrackId:", Font = new Font("Segoe UI", 8.5F, FontStyle.Bold), ForeColor = ColorTokens.TextSecondary, AutoSize = true, Margin = new Padding(0, 4, 4, 0) };
+            Label lblTrackIdValor = new Label { Text = string.IsNullOrEmpty(item.TrackId) ? "No emitido / N/D" : item.TrackId, Font = new Font("Segoe UI", 8.5F, FontStyle.Regular), ForeColor = ColorTokens.TextPrimary, AutoSize = true, Margin = new Padding(0, 4, 25, 0) };
 
             // Lbl: CodigoSeguridad
-            Label lblC1 = new Label { Text = "Cód. Seguridad:", Font = new Font("Segoe UI", 8.5F, FontStyle.Bold), ForeColor = ColorTokens.TextSecondary, AutoSize = true, Margin = new Padding(0, 4, 4, 0) };
-            Label lblCVal = new Label { Text = string.IsNullOrEmpty(item.CodigoSeguridad) ? "N/D" : item.CodigoSeguridad, Font = new Font("Segoe UI", 8.5F, FontStyle.Regular), ForeColor = ColorTokens.TextPrimary, AutoSize = true, Margin = new Padding(0, 4, 0, 0) };
+            Label lblCodigoSeguridad = new Label { Text = "Cód. Seguridad:", Font = new Font("Segoe UI", 8.5F, FontStyle.Bold), ForeColor = ColorTokens.TextSecondary, AutoSize = true, Margin = new Padding(0, 4, 4, 0) };
+            Label lblCodigoSeguridadValor = new Label { Text = string.IsNullOrEmpty(item.CodigoSeguridad) ? "N/D" : item.CodigoSeguridad, Font = new Font("Segoe UI", 8.5F, FontStyle.Regular), ForeColor = ColorTokens.TextPrimary, AutoSize = true, Margin = new Padding(0, 4, 0, 0) };
 
-            flowTraza.Controls.Add(lblE1);
-            flowTraza.Controls.Add(lblEVal);
-            flowTraza.Controls.Add(lblT1);
-            flowTraza.Controls.Add(lblTVal);
-            flowTraza.Controls.Add(lblC1);
-            flowTraza.Controls.Add(lblCVal);
+            flowTraza.Controls.Add(lblEtapa);
+            flowTraza.Controls.Add(lblEtapaValor);
+            flowTraza.Controls.Add(lblTrackId);
+            flowTraza.Controls.Add(lblTrackIdValor);
+            flowTraza.Controls.Add(lblCodigoSeguridad);
+            flowTraza.Controls.Add(lblCodigoSeguridadValor);
 
             pnlTraza.Controls.Add(flowTraza);
 
