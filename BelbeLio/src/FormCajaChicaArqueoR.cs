@@ -197,10 +197,10 @@ namespace BelbeLio
 
                 if (dr != null)
                 {
-                    string aEmpleadoId = objUtil.GetAsString("Empleado_Id", dr, "");
-                    string anombres = objUtil.GetAsString("Nombres", dr, "") + " " + objUtil.GetAsString("Apellidos", dr, "");
-                    txtAuditorId.Text = aEmpleadoId;
-                    txtAuditorNombre.Text = anombres.Trim();
+                    string auditorEmpleadoId = objUtil.GetAsString("Empleado_Id", dr, "");
+                    string auditorNombres = objUtil.GetAsString("Nombres", dr, "") + " " + objUtil.GetAsString("Apellidos", dr, "");
+                    txtAuditorId.Text = auditorEmpleadoId;
+                    txtAuditorNombre.Text = auditorNombres.Trim();
                 }
             }
             catch (Exception ex)
