@@ -191,7 +191,7 @@ namespace BelbeLio
                     frm.ShowDialog();
                     if (frm.filaSelecionada != null)
                     {
-                        dr = (DataRow)frm.filaSelecionada;
+                        dr = frm.filaSelecionada;
                     }
                 }
 
