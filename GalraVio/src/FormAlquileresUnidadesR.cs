@@ -257,8 +257,7 @@ namespace GalraVio
                         new SqlParameter("@Usuario", NombreUsuario)
                     };
 
-                    List<SqlParameter> parametros = insParams;
-                    objDB.EjecutarSQL(insertSql, parametros);
+                    objDB.EjecutarSQL(insertSql, insParams);
                     objUtil.MostrarMensajeInformacion("Unidad guardada exitosamente.");
                     return true;
                 }
