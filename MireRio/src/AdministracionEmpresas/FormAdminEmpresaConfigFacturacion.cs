@@ -1001,8 +1001,7 @@ namespace MireRio.AdministracionEmpresas
 
             // Si no se encuentra (ej. usuario inactivo o externo), lo añadimos dinámicamente para no perderlo de vista
             var extra = new ComboUsuarioItem(usuario.Trim(), usuario.Trim() + " (Inactivo / Externo)");
-            int ix = cb.Items.Add(extra);
-            cb.SelectedIndex = ix;
+            cb.SelectedIndex = cb.Items.Add(extra);
         }
         #endregion
         #region EVENTOS BOTONES
