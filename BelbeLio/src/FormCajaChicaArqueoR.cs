@@ -191,16 +191,16 @@ namespace BelbeLio
                     frm.ShowDialog();
                     if (frm.filaSelecionada != null)
                     {
-                        dr = (DataRow)frm.filaSelecionada;
+                        dr = frm.filaSelecionada;
                     }
                 }
 
                 if (dr != null)
                 {
-                    string aEmpleadoId = objUtil.GetAsString("Empleado_Id", dr, "");
-                    string anombres = objUtil.GetAsString("Nombres", dr, "") + " " + objUtil.GetAsString("Apellidos", dr, "");
-                    txtAuditorId.Text = aEmpleadoId;
-                    txtAuditorNombre.Text = anombres.Trim();
+                    string auditorEmpleadoId = objUtil.GetAsString("Empleado_Id", dr, "");
+                    string auditorNombres = objUtil.GetAsString("Nombres", dr, "") + " " + objUtil.GetAsString("Apellidos", dr, "");
+                    txtAuditorId.Text = auditorEmpleadoId;
+                    txtAuditorNombre.Text = auditorNombres.Trim();
                 }
             }
             catch (Exception ex)
