@@ -183,16 +183,15 @@ public partial class FormGestionCasosList : FormPlantillaIndex
             // Verificar si está vencido comparando con la hora actual
             if (!sla.Equals("CUMPLIDO", StringComparison.OrdinalIgnoreCase) && !sla.Equals("INCUMPLIDO", StringComparison.OrdinalIgnoreCase))
             {
-                // This variable holds the grid itself, not a row. Every lookup below indexes into
-                // it with e.RowIndex.
-                var row = DataGridConsulta;
+                // Every lookup below indexes into the grid with e.RowIndex.
+                var dgv = DataGridConsulta;
                 // The hours column wins over the deadline date. If that cell has a value, the date
                 // branch is skipped even when the value fails to parse.
-                if (row != null && row.Columns.Contains("HorasRestantesSLA") &&
-                    row.Rows[e.RowIndex].Cells["HorasRestantesSLA"].Value != null &&
-                    row.Rows[e.RowIndex].Cells["HorasRestantesSLA"].Value != DBNull.Value)
+                if (dgv != null && dgv.Columns.Contains("HorasRestantesSLA") &&
+                    dgv.Rows[e.RowIndex].Cells["HorasRestantesSLA"].Value != null &&
+                    dgv.Rows[e.RowIndex].Cells["HorasRestantesSLA"].Value != DBNull.Value)
                 {
-                    if (int.TryParse(row.Rows[e.RowIndex].Cells["HorasRestantesSLA"].Value?.ToString(), out int hrs))
+                    if (int.TryParse(dgv.Rows[e.RowIndex].Cells["HorasRestantesSLA"].Value?.ToString(), out int hrs))
                     {
                         // A negative count overrides whatever state the source sent. For example,
                         // -3 hours turns "EN_TIEMPO" into a Vencido cell. Zero hours is not
@@ -200,10 +199,10 @@ public partial class FormGestionCasosList : FormPlantillaIndex
                         if (hrs < 0) sla = "VENCIDO";
                     }
                 }
-                else if (row != null && row.Columns.Contains("Fecha_Limite_Resolucion") &&
-                         row.Rows[e.RowIndex].Cells["Fecha_Limite_Resolucion"].Value != DBNull.Value)
+                else if (dgv != null && dgv.Columns.Contains("Fecha_Limite_Resolucion") &&
+                         dgv.Rows[e.RowIndex].Cells["Fecha_Limite_Resolucion"].Value != DBNull.Value)
                 {
-                    if (DateTime.TryParse(row.Rows[e.RowIndex].Cells["Fecha_Limite_Resolucion"].Value?.ToString(), out DateTime limiteFecha))
+                    if (DateTime.TryParse(dgv.Rows[e.RowIndex].Cells["Fecha_Limite_Resolucion"].Value?.ToString(), out DateTime limiteFecha))
                     {
                         // The deadline is compared against the local clock of this machine, so the
                         // result can change between repaints without any reload.
