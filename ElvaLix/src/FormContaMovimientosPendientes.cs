@@ -403,11 +403,11 @@ namespace ElvaLix
 
             btnAjustarPeriodo.Enabled = true;
 
-            int numAsientos = dt.Rows.Count;
-            // Distinct Asiento_No values from the view, while numAsientos counts every line. For
+            int numLineas = dt.Rows.Count;
+            // Distinct Asiento_No values from the view, while numLineas counts every line. For
             // example, 3 entries with 2 lines each show "3 asientos (6 líneas)".
             int numAsientosUnicos = dt.DefaultView.ToTable(true, "Asiento_No").Rows.Count;
-            lblTotalRegistros.Text = $"Pendientes: {numAsientosUnicos} asientos ({numAsientos} líneas)";
+            lblTotalRegistros.Text = $"Pendientes: {numAsientosUnicos} asientos ({numLineas} líneas)";
 
             double totalDeb = 0d;
             double totalCred = 0d;
