@@ -250,10 +250,9 @@ namespace TeldaRio
             try
             {
                 // --- FECHA ---
-                float fechaYmm = ParseMm(txtFechaPosY.Text);
                 // Day, month and year share this single Y position, so only their X values are set
                 // separately.
-                int y_fecha = MmToPxY(fechaYmm, 20);
+                int y_fecha = MmToPxY(ParseMm(txtFechaPosY.Text), 20);
 
                 int x_dia = MmToPxX(ParseMm(txtDiasPosX.Text), 270);
                 int x_mes = MmToPxX(ParseMm(txtMesPosX.Text), 310);
