@@ -202,7 +202,7 @@ namespace WelneRa.DGII
             }
 
             // Codes 0 and 1 both mean non-financial operations. Null or any code outside 0–6 falls
-            // back to the same value at 186.
+            // back to the same value below.
             TipoIngresosValidationType? tipoIngreso = null;
             if (venta.Tipo_Ingreso_Dgii.HasValue)
             {
@@ -837,7 +837,7 @@ namespace WelneRa.DGII
             }
 
             // Compensation runs only when no line carries a prorated share. A discount already
-            // taken out per line at 672 is therefore never applied a second time.
+            // taken out per line above is therefore never applied a second time.
             decimal descTotalProrrateadoTotal = detallesVenta.Sum(d => d.Descuento_General_Prorrateado ?? 0.0m);
             // Solo compensar si hay un descuento global que NO quedó distribuido
             // en las líneas: se reduce la base de forma proporcional.
@@ -1168,7 +1168,7 @@ namespace WelneRa.DGII
                 }
 
                 UnidadMedidaType? unidadMedida = null;
-                // Codes 1–62 map one to one. A null or unknown code falls back to UND at 1086. The
+                // Codes 1–62 map one to one. A null or unknown code falls back to UND below. The
                 // same table is repeated in the purchase and return mappers, so changes must be
                 // mirrored there.
                 if (venta.Codigo_dgii.HasValue)
@@ -1248,7 +1248,7 @@ namespace WelneRa.DGII
                 if (Tipo_Ncf.HasValue && Tipo_Ncf.Value == 44 && indicador != IndicadorFacturacionType.Exento && indicador != IndicadorFacturacionType.NoFacturable)
                     throw new Exception("Los comprobantes tipo 44 solo permiten indicador de facturación exento y no facturable. \nProducto o Servicio '" + venta.Descripcion + "'");
 
-                // A null quantity counts as 0, which also skips the price rebuild at 1108.
+                // A null quantity counts as 0, which also skips the price rebuild below.
                 decimal cantidad = venta.Cantidad ?? 0.0m;
 
                 // 1) Extraer los datos POS nativos de línea
@@ -1306,7 +1306,7 @@ namespace WelneRa.DGII
                 {
                     // A percentage is declared only when Tipo_Descuento is "P" (trimmed, any case)
                     // and Porc_Descuento is positive. Either way, MontoSubDescuento carries the
-                    // effective amount from 1123, not the stored one.
+                    // effective amount computed above, not the stored one.
                     bool esPorcentaje = string.Equals(venta.Tipo_Descuento?.Trim(), "P", StringComparison.OrdinalIgnoreCase)
                         && (venta.Porc_Descuento ?? 0.0m) > 0.0m;
 
@@ -2079,7 +2079,7 @@ namespace WelneRa.DGII
                 decimal? montoItemTotalLinea = null;
                 decimal? precioUnitarioLinea = null;
                 // Precio is read as ITBIS-inclusive, and the tax is taken out at the fixed rate of
-                // the indicator; Tasa_Itbis only matters for the fallback at 1741. For example,
+                // the indicator; Tasa_Itbis only matters for the indicator fallback above. For example,
                 // 118.00 at indicator 1 gives 100.00. A null Precio leaves the unit price null,
                 // which becomes 0 below.
                 decimal? precioSinItbis = venta.Precio / (1 + Impuesto / 100);
