@@ -32,9 +32,9 @@ namespace Microsoft.Data.SqlClient
         #region Ayudas
 
         private static bool Nulo(object? v) => v == null || v is DBNull;
-        private static string S(object? v) => v is byte[] b ? Encoding.UTF8.GetString(b) : Convert.ToString(v, Inv) ?? "";
-        private static double D(object? v) => v is string s ? double.Parse(s.Trim(), NumberStyles.Float, Inv) : Convert.ToDouble(v, Inv);
-        private static long L(object? v) => v is string s ? long.Parse(s.Trim(), NumberStyles.Integer, Inv) : Convert.ToInt64(v is double d ? Math.Truncate(d) : v, Inv);
+        private static string ATexto(object? v) => v is byte[] b ? Encoding.UTF8.GetString(b) : Convert.ToString(v, Inv) ?? "";
+        private static double ADoble(object? v) => v is string s ? double.Parse(s.Trim(), NumberStyles.Float, Inv) : Convert.ToDouble(v, Inv);
+        private static long AEntero(object? v) => v is string s ? long.Parse(s.Trim(), NumberStyles.Integer, Inv) : Convert.ToInt64(v is double d ? Math.Truncate(d) : v, Inv);
         private static bool EsNumero(object? v) => v is long or double or int;
 
         /// <summary>Texto sin acentos (salvo la ñ) y en mayúsculas: la clave de comparación de TSQL_CI.</summary>
@@ -62,13 +62,13 @@ namespace Microsoft.Data.SqlClient
         /// Base de las funciones: un error no puede cruzar el código nativo de SQLite, así que se guarda
         /// en la sesión (la sentencia se deshace y el error se lanza al terminar) y se devuelve NULL.
         /// </summary>
-        internal abstract class FS : SqliteFunction
+        internal abstract class FuncionTSql : SqliteFunction
         {
-            protected abstract object? C(object[] a);
+            protected abstract object? Calcular(object[] a);
 
             public sealed override object? Invoke(object[] a)
             {
-                try { return C(a); }
+                try { return Calcular(a); }
                 catch (Exception e)
                 {
                     var s = TSqlSession.Actual;
@@ -87,8 +87,8 @@ namespace Microsoft.Data.SqlClient
             if (a is string sa && b is string sb)
                 return sa + sb;
             if (a is byte[] ba && b is byte[] bb) return ba.Concat(bb).ToArray();
-            if (a is string fa && TSqlTypes.EsTextoFecha(fa) && EsNumero(b)) return TSqlTypes.TextoFecha(TSqlTypes.ADateTime(fa).AddDays(D(b)));
-            if (b is string fb && TSqlTypes.EsTextoFecha(fb) && EsNumero(a)) return TSqlTypes.TextoFecha(TSqlTypes.ADateTime(fb).AddDays(D(a)));
+            if (a is string fa && TSqlTypes.EsTextoFecha(fa) && EsNumero(b)) return TSqlTypes.TextoFecha(TSqlTypes.ADateTime(fa).AddDays(ADoble(b)));
+            if (b is string fb && TSqlTypes.EsTextoFecha(fb) && EsNumero(a)) return TSqlTypes.TextoFecha(TSqlTypes.ADateTime(fb).AddDays(ADoble(a)));
             var x = ANumero(a);
             var y = ANumero(b);
             if (x is long lx && y is long ly) return lx + ly;
@@ -100,7 +100,7 @@ namespace Microsoft.Data.SqlClient
             if (Nulo(a) || Nulo(b)) return null;
             if (a is string fa && TSqlTypes.EsTextoFecha(fa))
             {
-                if (EsNumero(b)) return TSqlTypes.TextoFecha(TSqlTypes.ADateTime(fa).AddDays(-D(b)));
+                if (EsNumero(b)) return TSqlTypes.TextoFecha(TSqlTypes.ADateTime(fa).AddDays(-ADoble(b)));
                 if (b is string fb && TSqlTypes.EsTextoFecha(fb)) return (TSqlTypes.ADateTime(fa) - TSqlTypes.ADateTime(fb)).TotalDays;
             }
             var x = ANumero(a);
@@ -122,8 +122,8 @@ namespace Microsoft.Data.SqlClient
             return v is int i ? (long)i : v!;
         }
 
-        [SqliteFunction(Name = "TSQL_ADD", Arguments = 2)] private sealed class FAdd : FS { protected override object? C(object[] a) => Sumar(a[0], a[1]); }
-        [SqliteFunction(Name = "TSQL_SUB", Arguments = 2)] private sealed class FSub : FS { protected override object? C(object[] a) => Restar(a[0], a[1]); }
+        [SqliteFunction(Name = "TSQL_ADD", Arguments = 2)] private sealed class FAdd : FuncionTSql { protected override object? Calcular(object[] a) => Sumar(a[0], a[1]); }
+        [SqliteFunction(Name = "TSQL_SUB", Arguments = 2)] private sealed class FSub : FuncionTSql { protected override object? Calcular(object[] a) => Restar(a[0], a[1]); }
 
         #endregion
 
@@ -132,7 +132,7 @@ namespace Microsoft.Data.SqlClient
         [SqliteFunction(Name = "TSQL_CI", FuncType = FunctionType.Collation)]
         private sealed class CI : SqliteFunction { public override int Compare(string x, string y) => string.CompareOrdinal(Clave(x), Clave(y)); }
 
-        [SqliteFunction(Name = "upper", Arguments = 1)] private sealed class FUpper : FS { protected override object? C(object[] a) => Nulo(a[0]) ? null : EsNumero(a[0]) ? a[0] : S(a[0]).ToUpperInvariant(); }
+        [SqliteFunction(Name = "upper", Arguments = 1)] private sealed class FUpper : FuncionTSql { protected override object? Calcular(object[] a) => Nulo(a[0]) ? null : EsNumero(a[0]) ? a[0] : ATexto(a[0]).ToUpperInvariant(); }
 
         private static readonly Dictionary<string, Regex> Patrones = new();
 
@@ -140,7 +140,7 @@ namespace Microsoft.Data.SqlClient
         internal static object? Like(object? patron, object? valor, string? escape)
         {
             if (Nulo(patron) || Nulo(valor)) return null;
-            var p = Clave(S(patron));
+            var p = Clave(ATexto(patron));
             var clave = p + "\u0001" + escape;
             Regex? re;
             lock (Patrones)
@@ -170,27 +170,27 @@ namespace Microsoft.Data.SqlClient
                     Patrones[clave] = re;
                 }
             }
-            return re.IsMatch(Clave(S(valor))) ? 1L : 0L;
+            return re.IsMatch(Clave(ATexto(valor))) ? 1L : 0L;
         }
 
-        [SqliteFunction(Name = "like", Arguments = 2)] private sealed class FLike2 : FS { protected override object? C(object[] a) => Like(a[0], a[1], null); }
-        [SqliteFunction(Name = "like", Arguments = 3)] private sealed class FLike3 : FS { protected override object? C(object[] a) => Like(a[0], a[1], Nulo(a[2]) ? null : S(a[2])); }
+        [SqliteFunction(Name = "like", Arguments = 2)] private sealed class FLike2 : FuncionTSql { protected override object? Calcular(object[] a) => Like(a[0], a[1], null); }
+        [SqliteFunction(Name = "like", Arguments = 3)] private sealed class FLike3 : FuncionTSql { protected override object? Calcular(object[] a) => Like(a[0], a[1], Nulo(a[2]) ? null : ATexto(a[2])); }
 
-        [SqliteFunction(Name = "TSQL_LEN", Arguments = 1)] private sealed class FLen : FS { protected override object? C(object[] a) => Nulo(a[0]) ? null : (object)(long)(a[0] is byte[] b ? b.Length : S(a[0]).TrimEnd(' ').Length); }
-        [SqliteFunction(Name = "TSQL_LEFT", Arguments = 2)] private sealed class FLeft : FS { protected override object? C(object[] a) { if (Nulo(a[0]) || Nulo(a[1])) return null; var s = S(a[0]); var n = (int)Math.Max(0, L(a[1])); return s.Length <= n ? s : s.Substring(0, n); } }
-        [SqliteFunction(Name = "TSQL_RIGHT", Arguments = 2)] private sealed class FRight : FS { protected override object? C(object[] a) { if (Nulo(a[0]) || Nulo(a[1])) return null; var s = S(a[0]); var n = (int)Math.Max(0, L(a[1])); return s.Length <= n ? s : s.Substring(s.Length - n); } }
-        [SqliteFunction(Name = "TSQL_REPLICATE", Arguments = 2)] private sealed class FRepl : FS { protected override object? C(object[] a) => Nulo(a[0]) || Nulo(a[1]) ? null : string.Concat(Enumerable.Repeat(S(a[0]), (int)Math.Max(0, L(a[1])))); }
+        [SqliteFunction(Name = "TSQL_LEN", Arguments = 1)] private sealed class FLen : FuncionTSql { protected override object? Calcular(object[] a) => Nulo(a[0]) ? null : (object)(long)(a[0] is byte[] b ? b.Length : ATexto(a[0]).TrimEnd(' ').Length); }
+        [SqliteFunction(Name = "TSQL_LEFT", Arguments = 2)] private sealed class FLeft : FuncionTSql { protected override object? Calcular(object[] a) { if (Nulo(a[0]) || Nulo(a[1])) return null; var s = ATexto(a[0]); var n = (int)Math.Max(0, AEntero(a[1])); return s.Length <= n ? s : s.Substring(0, n); } }
+        [SqliteFunction(Name = "TSQL_RIGHT", Arguments = 2)] private sealed class FRight : FuncionTSql { protected override object? Calcular(object[] a) { if (Nulo(a[0]) || Nulo(a[1])) return null; var s = ATexto(a[0]); var n = (int)Math.Max(0, AEntero(a[1])); return s.Length <= n ? s : s.Substring(s.Length - n); } }
+        [SqliteFunction(Name = "TSQL_REPLICATE", Arguments = 2)] private sealed class FRepl : FuncionTSql { protected override object? Calcular(object[] a) => Nulo(a[0]) || Nulo(a[1]) ? null : string.Concat(Enumerable.Repeat(ATexto(a[0]), (int)Math.Max(0, AEntero(a[1])))); }
 
 
         [SqliteFunction(Name = "TSQL_ROUND", Arguments = -1)]
-        private sealed class FRound : FS
+        private sealed class FRound : FuncionTSql
         {
-            protected override object? C(object[] a)
+            protected override object? Calcular(object[] a)
             {
                 if (Nulo(a[0])) return null;
-                int n = a.Length > 1 && !Nulo(a[1]) ? (int)L(a[1]) : 0;
-                bool truncar = a.Length > 2 && !Nulo(a[2]) && L(a[2]) != 0;
-                var m = (decimal)D(a[0]);
+                int n = a.Length > 1 && !Nulo(a[1]) ? (int)AEntero(a[1]) : 0;
+                bool truncar = a.Length > 2 && !Nulo(a[2]) && AEntero(a[2]) != 0;
+                var m = (decimal)ADoble(a[0]);
                 var f = (decimal)Math.Pow(10, n);
                 var r = truncar ? Math.Truncate(m * f) / f : n >= 0 ? Math.Round(m, n, MidpointRounding.AwayFromZero) : Math.Round(m * f, MidpointRounding.AwayFromZero) / f;
                 return a[0] is long ? (object)(long)r : (double)r;
@@ -201,9 +201,9 @@ namespace Microsoft.Data.SqlClient
 
         #region Fechas
 
-        [SqliteFunction(Name = "GETDATE", Arguments = 0)] private sealed class FGetDate : FS { protected override object? C(object[] a) => TSqlTypes.TextoFecha(DateTime.Now); }
+        [SqliteFunction(Name = "GETDATE", Arguments = 0)] private sealed class FGetDate : FuncionTSql { protected override object? Calcular(object[] a) => TSqlTypes.TextoFecha(DateTime.Now); }
 
-        private static DateTime F(object? v) => TSqlTypes.ADateTime(v);
+        private static DateTime AFecha(object? v) => TSqlTypes.ADateTime(v);
 
         internal static DateTime SumarParte(string parte, long n, DateTime d) => parte switch
         {
@@ -236,8 +236,8 @@ namespace Microsoft.Data.SqlClient
 
         private static DateTime Trunc(DateTime d, long ticks) => new(d.Ticks - d.Ticks % ticks);
 
-        [SqliteFunction(Name = "TSQL_DATEADD", Arguments = 3)] private sealed class FDateAdd : FS { protected override object? C(object[] a) => Nulo(a[1]) || Nulo(a[2]) ? null : TSqlTypes.TextoFecha(SumarParte(S(a[0]), L(a[1]), F(a[2]))); }
-        [SqliteFunction(Name = "TSQL_DATEDIFF", Arguments = 3)] private sealed class FDateDiff : FS { protected override object? C(object[] a) => Nulo(a[1]) || Nulo(a[2]) ? null : Diferencia(S(a[0]), F(a[1]), F(a[2])); }
+        [SqliteFunction(Name = "TSQL_DATEADD", Arguments = 3)] private sealed class FDateAdd : FuncionTSql { protected override object? Calcular(object[] a) => Nulo(a[1]) || Nulo(a[2]) ? null : TSqlTypes.TextoFecha(SumarParte(ATexto(a[0]), AEntero(a[1]), AFecha(a[2]))); }
+        [SqliteFunction(Name = "TSQL_DATEDIFF", Arguments = 3)] private sealed class FDateDiff : FuncionTSql { protected override object? Calcular(object[] a) => Nulo(a[1]) || Nulo(a[2]) ? null : Diferencia(ATexto(a[0]), AFecha(a[1]), AFecha(a[2])); }
         #endregion
 
         #region CONVERT / CAST
@@ -278,7 +278,7 @@ namespace Microsoft.Data.SqlClient
         internal static object? Convertir(string tipo, object? v, object? estiloObj)
         {
             if (Nulo(v)) return null;
-            long? estilo = Nulo(estiloObj) ? null : L(estiloObj);
+            long? estilo = Nulo(estiloObj) ? null : AEntero(estiloObj);
             var t = tipo.Trim().ToUpperInvariant();
             var baseT = Regex.Replace(t, @"\s*\(.*$", "");
             var clr = TSqlTypes.TipoDeclarado(baseT);
@@ -295,24 +295,24 @@ namespace Microsoft.Data.SqlClient
                 if (v is string s && estilo != null && !TSqlTypes.EsTextoFecha(s))
                 {
                     var f = estilo switch { 112 => "yyyyMMdd", 103 => "dd/MM/yyyy", 101 => "MM/dd/yyyy", 105 => "dd-MM-yyyy", 23 => "yyyy-MM-dd", 120 => "yyyy-MM-dd HH:mm:ss", _ => null };
-                    if (f == null || !DateTime.TryParseExact(s.Trim(), f, Inv, DateTimeStyles.None, out d)) d = F(s);
+                    if (f == null || !DateTime.TryParseExact(s.Trim(), f, Inv, DateTimeStyles.None, out d)) d = AFecha(s);
                 }
                 else if (EsNumero(v) && v is long l && l > 19000000 && l < 99991232) d = DateTime.ParseExact(l.ToString(Inv), "yyyyMMdd", Inv);
-                else d = F(v);
+                else d = AFecha(v);
                 return TSqlTypes.TextoFecha(baseT == "DATE" ? d.Date : d);
             }
-            if (clr == typeof(TimeSpan)) return F(v).ToString("HH:mm:ss.fff", Inv);
+            if (clr == typeof(TimeSpan)) return AFecha(v).ToString("HH:mm:ss.fff", Inv);
             return TSqlTypes.AVariable(v, t);
         }
 
-        [SqliteFunction(Name = "TSQL_CONVERT", Arguments = -1)] private sealed class FConvert : FS { protected override object? C(object[] a) => Convertir(S(a[0]), a[1], a.Length > 2 ? a[2] : null); }
+        [SqliteFunction(Name = "TSQL_CONVERT", Arguments = -1)] private sealed class FConvert : FuncionTSql { protected override object? Calcular(object[] a) => Convertir(ATexto(a[0]), a[1], a.Length > 2 ? a[2] : null); }
 
         #endregion
 
         #region Sistema
 
-        [SqliteFunction(Name = "OBJECT_ID", Arguments = -1)] private sealed class FObjectId : FS { protected override object? C(object[] a) => Nulo(a[0]) ? null : Sesion().IdObjeto(S(a[0]), a.Length > 1 && !Nulo(a[1]) ? S(a[1]) : null); }
-        [SqliteFunction(Name = "__udf", Arguments = -1)] private sealed class FUdf : FS { protected override object? C(object[] a) => Sesion().LlamarFuncion(S(a[0]), a.Skip(1).Select(x => Nulo(x) ? null : x).ToArray()); }
+        [SqliteFunction(Name = "OBJECT_ID", Arguments = -1)] private sealed class FObjectId : FuncionTSql { protected override object? Calcular(object[] a) => Nulo(a[0]) ? null : Sesion().IdObjeto(ATexto(a[0]), a.Length > 1 && !Nulo(a[1]) ? ATexto(a[1]) : null); }
+        [SqliteFunction(Name = "__udf", Arguments = -1)] private sealed class FUdf : FuncionTSql { protected override object? Calcular(object[] a) => Sesion().LlamarFuncion(ATexto(a[0]), a.Skip(1).Select(x => Nulo(x) ? null : x).ToArray()); }
 
         /// <summary>Hash de PWDENCRYPT con la sal dada (0x0200 + sal + SHA-512 de la clave en UTF-16 + sal).</summary>
         internal static byte[] Cifrar(string clave, byte[] sal)
@@ -324,13 +324,13 @@ namespace Microsoft.Data.SqlClient
 
 
         [SqliteFunction(Name = "TSQL_PWDCOMPARE", Arguments = -1)]
-        private sealed class FPwdCmp : FS
+        private sealed class FPwdCmp : FuncionTSql
         {
-            protected override object? C(object[] a)
+            protected override object? Calcular(object[] a)
             {
                 if (Nulo(a[0]) || Nulo(a[1])) return null;
                 if (a[1] is not byte[] h || h.Length != 70 || h[0] != 2) return 0L;
-                return Cifrar(S(a[0]), h.Skip(2).Take(4).ToArray()).SequenceEqual(h) ? 1L : 0L;
+                return Cifrar(ATexto(a[0]), h.Skip(2).Take(4).ToArray()).SequenceEqual(h) ? 1L : 0L;
             }
         }
 
