@@ -190,6 +190,24 @@ namespace VelreFenERP.Tests.ECF
         }
 
         [Fact]
+        public void NotaDeCreditoDeOtraEmpresa_TomaElNcfDeLaVentaDeEsaEmpresa()
+        {
+            // La venta 107 existe en la empresa 1 y, con otro NCF, en la empresa 2.
+            GuardarVenta(107, 31);
+            _db.EjecutarSQL(@"INSERT INTO TVENTAS (Identificador_Id, Empresa_Id, Oficina_Id, Numero, Fecha, Nombre, Tipo_Ncf, Ncf, Monto, Adicionado_Por)
+                VALUES (107, 2, 1, 107, @Fecha, 'CLIENTE', 31, 'E310000000207', 1500, 'ADMIN')", new List<Parametro> { new Parametro("@Fecha", DateTime.Now) });
+            var nota = new DataTable();
+            nota.Columns.Add("Factura_Id", typeof(int));
+            nota.Columns.Add("NCF_Modificado", typeof(string));
+            DataRow fila = nota.Rows.Add(107, DBNull.Value);
+
+            var r = new ValidacionPreventivaECFService(_db).ValidarFactura(fila, new DataTable(), 34, 2);
+
+            Assert.DoesNotContain(r.Errores, e => e.CodigoRegla == "ECF-REF-001");
+            Assert.Equal("E310000000207", fila["NCF_Modificado"]);
+        }
+
+        [Fact]
         public async Task SinBusFiscal_LaVentaQuedaEnContingencia_YElCentroLaReintentaDesdeElMonitor()
         {
             int id = GuardarVenta(104, 32);

@@ -84,7 +84,7 @@ namespace IxteTro.DGII.ValidacionPreventiva
             // 6. Validar Referencias (Notas de Crédito / Débito)
             if (tipoNCF == 33 || tipoNCF == 34)
             {
-                ValidarReferenciaDesdeDataRow(resultado, filaEncabezado, tipoNCF);
+                ValidarReferenciaDesdeDataRow(resultado, filaEncabezado, tipoNCF, empresaIdEfectivo);
             }
 
             return resultado;
@@ -1479,7 +1479,7 @@ namespace IxteTro.DGII.ValidacionPreventiva
             }
         }
 
-        private void ValidarReferenciaDesdeDataRow(ResultadoValidacionECF resultado, DataRow row, int tipoNCF)
+        private void ValidarReferenciaDesdeDataRow(ResultadoValidacionECF resultado, DataRow row, int tipoNCF, int empresaId)
         {
             // Columns are read in order through ObtenerString, so the first present non-null
             // column wins even when it is empty. Comentario is reached only when every earlier
@@ -1517,9 +1517,9 @@ namespace IxteTro.DGII.ValidacionPreventiva
                 {
                     try
                     {
-                        // The company comes from the DataDB instance, or 1 when that is unset. The
-                        // empresaId passed to ValidarFactura is not used here.
-                        int empresaIdRef = (_db as DataDB)?.EMPRESA_ID ?? 0;
+                        // The company is the one being validated; without it, the DataDB instance's,
+                        // or 1 when that is unset too.
+                        int empresaIdRef = empresaId > 0 ? empresaId : ((_db as DataDB)?.EMPRESA_ID ?? 0);
                         int empresaIdConsulta = empresaIdRef > 0 ? empresaIdRef : 1;
 
                         // Matches the reference against either the sale identifier or its number,
