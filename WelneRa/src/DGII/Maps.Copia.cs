@@ -664,7 +664,7 @@ namespace WelneRa.DGII
 
                     case 4: // Exento
                         if (!totalExento.HasValue) totalExento = 0.0M;
-                        totalExento += detalle.Sub_Total;
+                        totalExento += detalle.Sub_Total ?? 0.0M;
                         break;
                 }
             }
@@ -1685,7 +1685,7 @@ namespace WelneRa.DGII
                         break;
                     case 4:
                         if (totalExento == null) totalExento = 0.0M;
-                        totalExento += detalle.Sub_Total;
+                        totalExento += detalle.Sub_Total ?? 0.0M;
                         break;
                 }
             }

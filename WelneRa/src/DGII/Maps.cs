@@ -1893,7 +1893,7 @@ namespace WelneRa.DGII
                     case 4:
                         if (MontoExento == null)
                             MontoExento = 0.0M;
-                        MontoExento += venta.Sub_Total;
+                        MontoExento += venta.Sub_Total ?? 0.0M;
                         break;
                     case 0:
                         break;

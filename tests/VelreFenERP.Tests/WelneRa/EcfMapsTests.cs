@@ -124,6 +124,19 @@ namespace VelreFenERP.Tests.WelneRa
         }
 
         [Fact]
+        public void NotaCredito_LineaExentaSinSubTotalNoBorraLasDemas()
+        {
+            var lineas = new List<Tventas_Devoluciones_Detalles>
+            {
+                new Tventas_Devoluciones_Detalles { Indicador_Facturacion = 4, Sub_Total = 200m, Itbis = 0m },
+                new Tventas_Devoluciones_Detalles { Indicador_Facturacion = 4, Sub_Total = null, Itbis = 0m }
+            };
+            Totales totales = Maps.MapearTotales(lineas, 34);
+            Assert.Equal(200m, totales.MontoExento);
+            Assert.Equal(200m, totales.MontoTotal);
+        }
+
+        [Fact]
         public void Comprador_ExtranjeroSoloEnTiposQueLoAdmiten()
         {
             var extranjero = Cliente(tipoDocumento: 3);
