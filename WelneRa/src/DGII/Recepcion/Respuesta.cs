@@ -10,7 +10,7 @@ public record Respuesta
 {
     public EstadoCF Codigo { get; set; }
     public string? Estado { get; set; }
-    public RespuestaResumenDGII[]? Mensajes { get; set; }
+    public MensajeRespuesta[]? Mensajes { get; set; }
     [JsonPropertyName("encf")]
     public string? Enfc { get; set; }
     public bool SecuenciaUtilizada { get; set; }
