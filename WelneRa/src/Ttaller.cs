@@ -57,11 +57,7 @@ namespace WelneRa
         public string? Cedularnc { get; set; }
         public string? Nombre { get; set; }
         public string? Direccion { get; set; }
-        /// <summary>
-        /// Telefono1 is an int, so leading zeros and '+' are lost, and numbers above 2,147,483,647
-        /// do not fit, for example 18095551234. Ttaller_Recepcion stores it as a string.
-        /// </summary>
-        public int Telefono1 { get; set; }
+        public string? Telefono1 { get; set; }
 
         // =========================
         // Estado y control
