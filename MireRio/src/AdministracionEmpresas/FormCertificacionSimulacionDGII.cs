@@ -671,8 +671,16 @@ namespace MireRio.AdministracionEmpresas
             };
             if (ofd.ShowDialog(this) != DialogResult.OK) return;
 
-            byte[] data = await File.ReadAllBytesAsync(ofd.FileName);
-            _ultimaImportacion = _importer.Importar(data, Path.GetFileName(ofd.FileName));
+            // A file that cannot be read or parsed is reported by EjecutarOperacionAsync and leaves
+            // the previous import in place.
+            DgiiImportacionResultado? importado = null;
+            await EjecutarOperacionAsync("Leyendo archivo DGII...", async ct =>
+            {
+                byte[] data = await File.ReadAllBytesAsync(ofd.FileName);
+                importado = _importer.Importar(data, Path.GetFileName(ofd.FileName));
+            });
+            if (importado == null) return;
+            _ultimaImportacion = importado;
             // The hash is shortened to its first 16 characters for display only.
             _lblArchivoInfo.Text = $"Archivo: {_ultimaImportacion.ArchivoNombre} | Formato: {_ultimaImportacion.ArchivoFormato} | SHA-256: {_ultimaImportacion.ArchivoSha256.Substring(0, 16)}... | Casos: {_ultimaImportacion.Casos.Count} | RFCE: {_ultimaImportacion.RfceFilas.Count} | Terceros: {_ultimaImportacion.TercerosDetectados.Count} | Productos: {_ultimaImportacion.ProductosDetectados.Count}";
             // Saving is allowed only when the import produced at least one case.

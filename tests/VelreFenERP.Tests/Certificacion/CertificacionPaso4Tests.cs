@@ -136,6 +136,38 @@ namespace VelreFenERP.Tests.Certificacion
         }
 
         [Fact]
+        public void ImportarArchivoVacio_MuestraElError_YCadaLoteGuardadoPasaACatalogos()
+        {
+            string vacio = Path.Combine(_carpeta, "vacio.xlsx");
+            File.WriteAllBytes(vacio, new byte[0]);
+            string menu = _db.GetOpcionesUsuario("ADMIN").Rows.Cast<DataRow>().Select(r => Convert.ToString(r["Formulario_Aejecutar"])!)
+                .Single(f => f.EndsWith(".FormCertificacionSimulacionDGII"));
+            var marshal = new Control();
+            marshal.CreateControl();
+            typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic)?.SetValue(null, marshal);
+            using var form = (FormCertificacionSimulacionDGII)ERPFromSuperBase.CrearFormulario(menu);
+            using var dialogos = new Dialogos();
+            form.Show();
+            Esperar(() => Campo<Label>(form, "_lblVinculacionBadge").Text == "WEB #1: Vinculada");
+
+            dialogos.Archivo = vacio;
+            Operar(form, 0, "Importar Excel / CSV DGII", () => dialogos.Mensajes.Count > 0);
+            Assert.StartsWith("El archivo de certificación DGII está vacío.", dialogos.Ultimo);
+            Assert.StartsWith("Ningún archivo importado", Campo<Label>(form, "_lblArchivoInfo").Text);
+
+            // Del segundo lote en adelante, guardar cambia el lote seleccionado del combo.
+            foreach (var (archivo, encf) in new[] { ("catalogos1.xlsx", "E310000000101"), ("catalogos2.xlsx", "E310000000102") })
+            {
+                dialogos.Archivo = CrearLibro(Path.Combine(_carpeta, archivo), "ECF", Encabezados,
+                    Caso("FC-31", 31, encf, "101000015", "CLIENTE CERTIFICACION SRL", 1000, "SERVICIO DE CONSULTORIA", 2, 2));
+                Operar(form, 0, "Importar Excel / CSV DGII", () => Campo<Label>(form, "_lblArchivoInfo").Text.Contains(archivo));
+                Operar(form, 0, "Guardar Lote en BD", () => Campo<ComboBox>(form, "_cboLotes").Text.Contains(archivo));
+                Assert.Equal("Operación finalizada correctamente.", Campo<Label>(form, "_lblProgreso").Text);
+                Assert.Equal(1, Campo<TabControl>(form, "_tabs").SelectedIndex);
+            }
+        }
+
+        [Fact]
         public async Task Preflight_BloqueaLaSecuenciaAgotadaQueElErpRechaza_YProdNoAdmiteLotes()
         {
             _db.EjecutarSQL("UPDATE TEMPRESAS_NCF_X_OFICINAS SET Numeroncf = Numero_Maximo WHERE Tipo_Ncf = 43", new List<Parametro>());
