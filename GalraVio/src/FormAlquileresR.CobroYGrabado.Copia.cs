@@ -97,7 +97,7 @@ namespace GalraVio
 
                 // On failure this returns without calling ConfirmarTransaccion. The transaction is
                 // never confirmed on this path, and the error form reads the messages through the
-                // same objDB.
+                // same objDB before the finally below rolls it back.
                 if (filasInsertadas < 0)
                 {
                     using (var frmErrores = new ERPFormMensajeErrores())
@@ -144,6 +144,7 @@ namespace GalraVio
             }
             finally
             {
+                objDB?.CancelarTransaccion();
                 this.Cursor = Cursors.Default;
             }
         }

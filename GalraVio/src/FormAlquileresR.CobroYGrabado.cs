@@ -84,7 +84,8 @@ namespace GalraVio
                 int totalFacturas = objDB.EjecutarSP("SP_CAJA_RECIBO_GRUPO_ATEMPORAL", parameters);
 
                 // A negative count means the procedure reported errors. They are shown through the
-                // error form using the same temporal ID, and no commit follows.
+                // error form using the same temporal ID, and no commit follows: the finally below
+                // rolls the transaction back once the form has read them.
                 if (totalFacturas < 0)
                 {
                     using (var objErrores = new ERPFormMensajeErrores { TemporalId = temporalID, objDB = objDB, objUtil = objUtil })
@@ -130,8 +131,9 @@ namespace GalraVio
             }
             finally
             {
-                // The cursor is restored here on every path, including the early return after the
-                // error form and any exception.
+                // The cursor is restored, and a transaction left open is rolled back, here on every
+                // path, including the early return after the error form and any exception.
+                objDB?.CancelarTransaccion();
                 Cursor = Cursors.Default;
             }
         }

@@ -152,6 +152,25 @@ namespace VelreFenERP.Tests.GalraVio
         }
 
         [Fact]
+        public void Cobro_ConErrorDelProcedimiento_MuestraElMensajeYNoDejaLaTransaccionAbierta()
+        {
+            int id = Guardar(Contrato(2, Inicio.AddDays(240), 1));
+            DataTable? mensajes = null;
+            using (var ficha = Abrir(new FormAlquileresR(id)))
+            {
+                // Facturado, sin depósito pendiente, y su cliente ya no existe: el procedimiento devuelve -1.
+                var alq = Campo<Talquileres>(ficha, "_alquilerActual");
+                (alq.Entidad_Id, alq.Factura_Id, alq.Total_Deposito_Requerido) = (99, 1, 0m);
+                using (AlAbrir<ERPFormMensajeErrores>(d => { mensajes = d.Mensajes; d.Close(); }))
+                    Llamar(ficha, "EjecutarCobro");
+            }
+            Assert.Equal("El cliente 99 no existe en la empresa.", mensajes?.Rows[0]["Mensaje"]);
+
+            // Otra conexión puede escribir después: la transacción del cobro no quedó abierta con sus bloqueos.
+            Assert.True(_bll.CancelarAlquiler(1, id, "ADMIN", "Cliente desistió", out string err), err);
+        }
+
+        [Fact]
         public void Ficha_GrabaYRecargaElAlquiler_YNoAgregaUnaUnidadOcupada()
         {
             DateTime inicio = Inicio.AddDays(150);
