@@ -64,6 +64,18 @@ namespace VelreFenERP.Tests.Certificacion
 
         private object Escalar(string sql) => _db.GetSQL(sql, new List<Parametro>()).Rows[0][0];
 
+        private FormCertificacionSimulacionDGII AbrirDesdeElMenu()
+        {
+            string menu = _db.GetOpcionesUsuario("ADMIN").Rows.Cast<DataRow>().Select(r => Convert.ToString(r["Formulario_Aejecutar"])!)
+                .Single(f => f.EndsWith(".FormCertificacionSimulacionDGII"));
+            // Mono entrega las continuaciones async de la UI a un control estático, creado en el hilo
+            // que lo pidió primero (quizá el de otra prueba): se crea de nuevo en el de esta prueba.
+            var marshal = new Control();
+            marshal.CreateControl();
+            typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic)?.SetValue(null, marshal);
+            return (FormCertificacionSimulacionDGII)ERPFromSuperBase.CrearFormulario(menu);
+        }
+
         [Fact]
         public void LoteDesdeElMenu_GeneraDocumentosDelErp_EmiteConConfirmacion_YEmpaquetaEvidencias()
         {
@@ -74,14 +86,7 @@ namespace VelreFenERP.Tests.Certificacion
                 Caso("NC-34", 34, "E340000000001", "101000015", "CLIENTE CERTIFICACION SRL", 500, "SERVICIO DE CONSULTORIA", 2, 1, "E310000000001"));
             string zip = Path.Combine(_carpeta, "evidencias.zip");
 
-            string menu = _db.GetOpcionesUsuario("ADMIN").Rows.Cast<DataRow>().Select(r => Convert.ToString(r["Formulario_Aejecutar"])!)
-                .Single(f => f.EndsWith(".FormCertificacionSimulacionDGII"));
-            // Mono entrega las continuaciones async de la UI a un control estático, creado en el hilo
-            // que lo pidió primero (quizá el de otra prueba): se crea de nuevo en el de esta prueba.
-            var marshal = new Control();
-            marshal.CreateControl();
-            typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic)?.SetValue(null, marshal);
-            using var form = (FormCertificacionSimulacionDGII)ERPFromSuperBase.CrearFormulario(menu);
+            using var form = AbrirDesdeElMenu();
             using var dialogos = new Dialogos();
             form.Show();
             Func<List<CertificacionCasoEstadoDto>> casos = () => Campo<List<CertificacionCasoEstadoDto>>(form, "_casosLote");
@@ -140,12 +145,7 @@ namespace VelreFenERP.Tests.Certificacion
         {
             string vacio = Path.Combine(_carpeta, "vacio.xlsx");
             File.WriteAllBytes(vacio, new byte[0]);
-            string menu = _db.GetOpcionesUsuario("ADMIN").Rows.Cast<DataRow>().Select(r => Convert.ToString(r["Formulario_Aejecutar"])!)
-                .Single(f => f.EndsWith(".FormCertificacionSimulacionDGII"));
-            var marshal = new Control();
-            marshal.CreateControl();
-            typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic)?.SetValue(null, marshal);
-            using var form = (FormCertificacionSimulacionDGII)ERPFromSuperBase.CrearFormulario(menu);
+            using var form = AbrirDesdeElMenu();
             using var dialogos = new Dialogos();
             form.Show();
             Esperar(() => Campo<Label>(form, "_lblVinculacionBadge").Text == "WEB #1: Vinculada");
